@@ -1,0 +1,118 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+
+public class BoardsImage : MonoBehaviour {
+
+	public GameObject unlockImage;
+
+	public Sprite[] colorSprites;
+
+	public Image thisRenderer;
+
+	/// <summary>
+	/// The field is static, so every BoardsImage shares one index and other scripts can set it
+	/// before calling ChangeCustomize.
+	/// </summary>
+	[SerializeField]
+	public static int skinNumber;
+
+	void Awake() {
+		skinNumber = PlayerPrefs.GetInt ("CurrentBoard");
+		thisRenderer.sprite = colorSprites [skinNumber];
+	}
+
+	/// <summary>
+	/// Indexes 0 to 3 and 12 upward have no unlock check, so play stays allowed for them. Indexes 4
+	/// to 11 gate play on a saved flag, where 0 means not earned. Both 8 and 9 read
+	/// "Level1Complete".
+	/// </summary>
+	public void ChangeCustomize () {
+
+		thisRenderer.sprite = colorSprites [skinNumber];
+
+		// Play is allowed by default here, so an ungated index never inherits a block left by an
+		// earlier selection.
+		TSUIButtons.canPlay = true;
+
+		if (skinNumber == 4) {
+			if (PlayerPrefs.GetInt ("TwitterFollow") == 0) {
+				unlockImage.SetActive (false);
+				TSUIButtons.canPlay = false;
+			} else {
+				unlockImage.SetActive (true);
+				TSUIButtons.canPlay = true;
+			}
+		}
+
+		if (skinNumber == 5) {
+			if (PlayerPrefs.GetInt ("FacebookLike") == 0) {
+				unlockImage.SetActive (false);
+				TSUIButtons.canPlay = false;
+			} else {
+				unlockImage.SetActive (true);
+				TSUIButtons.canPlay = true;
+			}
+		}
+
+		if (skinNumber == 6) {
+			if (PlayerPrefs.GetInt ("RateGame") == 0) {
+				unlockImage.SetActive (false);
+				TSUIButtons.canPlay = false;
+			} else {
+				unlockImage.SetActive (true);
+				TSUIButtons.canPlay = true;
+			}
+		}
+
+		if (skinNumber == 7) {
+			if (PlayerPrefs.GetInt ("Level1Practice") == 0) {
+				unlockImage.SetActive (false);
+				TSUIButtons.canPlay = false;
+			} else {
+				unlockImage.SetActive (true);
+				TSUIButtons.canPlay = true;
+			}
+		}
+
+		if (skinNumber == 8) {
+			if (PlayerPrefs.GetInt ("Level1Complete") == 0) {
+				unlockImage.SetActive (false);
+				TSUIButtons.canPlay = false;
+			} else {
+				unlockImage.SetActive (true);
+				TSUIButtons.canPlay = true;
+			}
+		}
+
+		if (skinNumber == 9) {
+			if (PlayerPrefs.GetInt ("Level1Complete") == 0) {
+				unlockImage.SetActive (false);
+				TSUIButtons.canPlay = false;
+			} else {
+				unlockImage.SetActive (true);
+				TSUIButtons.canPlay = true;
+			}
+		}
+
+		if (skinNumber == 10) {
+			if (PlayerPrefs.GetInt ("Level1Attempt") == 0) {
+				unlockImage.SetActive (false);
+				TSUIButtons.canPlay = false;
+			} else {
+				unlockImage.SetActive (true);
+				TSUIButtons.canPlay = true;
+			}
+		}
+
+		if (skinNumber == 11) {
+			if (PlayerPrefs.GetInt ("Level1Secret") == 0) {
+				unlockImage.SetActive (false);
+				TSUIButtons.canPlay = false;
+			} else {
+				unlockImage.SetActive (true);
+				TSUIButtons.canPlay = true;
+			}
+		}
+	}
+}

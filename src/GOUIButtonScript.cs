@@ -1,0 +1,49 @@
+using UnityEngine;
+
+
+public class GOUIButtonScript : MonoBehaviour {
+
+	/// <summary>
+	/// The flag is static, so it outlives a scene reload. A second Pause call does nothing until it
+	/// is reset.
+	/// </summary>
+	public static bool pauseBool;
+
+	public void Pause () {
+		if(pauseBool == false) {
+			pauseBool = true;
+			// Time scale 0 stops time-based movement and WaitForSeconds, so the pause prefab must
+			// work on unscaled time.
+			Time.timeScale = 0;
+			// Audio is only touched when unmuted, so unpausing later cannot override the player's
+			// mute.
+			if(PlayerPrefs.GetInt("mute") == 0) {
+				AudioListener.pause = true;
+			}
+			GameObject confirmedPrefab = Resources.Load("JumpPause") as GameObject;
+			Instantiate(confirmedPrefab, new Vector3(0,0,0), transform.rotation);
+		}
+	}
+
+	public void Replay() {
+		if (PlayerPrefs.GetInt ("mute") == 0) {
+			AudioListener.pause = false;
+		}
+		UnityEngine.SceneManagement.SceneManager.LoadScene (UnityEngine.SceneManagement.SceneManager.GetActiveScene().buildIndex);
+	}
+
+	public void MainMenu() {
+		if (PlayerPrefs.GetInt ("mute") == 0) {
+			AudioListener.pause = false;
+		}
+		// Scene build index 1 is treated as the main menu and index 2 as awards.
+		UnityEngine.SceneManagement.SceneManager.LoadScene (1);
+	}
+
+	public void AwardsButton() {
+		if (PlayerPrefs.GetInt ("mute") == 0) {
+			AudioListener.pause = false;
+		}
+		UnityEngine.SceneManagement.SceneManager.LoadScene (2);
+	}
+}

@@ -1,0 +1,14 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class Level16Slider : MonoBehaviour 
+{
+	public Slider slider;
+	
+	
+	// Use this for initialization
+	void Start () {
+		// The value is clamped to the slider's range, so it should span 0 to 100.
+		slider.value = PlayerPrefs.GetInt ("Level16Percentage");
+	}
+}

@@ -1,0 +1,18 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class Trophy3Level10 : MonoBehaviour {
+
+	public Sprite sprite;
+	Image images;
+	// Use this for initialization
+	void Start () {
+		images = gameObject.GetComponent<Image> ();
+
+		// A missing Unlock57 key reads as 0, so the default sprite stays.
+		if (PlayerPrefs.GetInt ("Unlock57") == 1) {
+			images.sprite = sprite;
+		}
+	}
+	
+}

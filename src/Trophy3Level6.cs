@@ -1,0 +1,22 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+
+public class Trophy3Level6 : MonoBehaviour
+{
+    public Sprite sprite;
+    private Image images;
+
+    private void Start()
+    {
+        images = gameObject.GetComponent<Image>();
+        // Swaps in the unlocked sprite only when "Unlock31" is exactly 1; a missing key reads as
+        // 0.
+        if (PlayerPrefs.GetInt("Unlock31") == 1)
+        {
+           images.sprite = sprite;
+        }
+    }
+
+
+}

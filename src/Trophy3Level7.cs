@@ -1,0 +1,22 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+
+public class Trophy3Level7 : MonoBehaviour
+{
+    public Sprite sprite;
+    private Image images;
+
+    private void Start()
+    {
+        images = gameObject.GetComponent<Image>();
+        // Swaps in the unlocked sprite only when "Unlock35" is exactly 1; a missing key reads as
+        // 0.
+        if (PlayerPrefs.GetInt("Unlock35") == 1)
+        {
+           images.sprite = sprite;
+        }
+    }
+
+
+}
