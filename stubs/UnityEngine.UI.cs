@@ -1,0 +1,46 @@
+// Stand-in for UnityEngine.UI (Text, Image, Slider, InputField, Button): plain components that
+// keep what src/ sets on them, so a host reads what the player would see.
+using System;
+using System.Collections.Generic;
+
+namespace UnityEngine.UI
+{
+    public class Graphic : Behaviour
+    {
+        public Color color = Color.white;
+        internal override void CopyFrom(Component o, Func<object, object> map) { Engine.CopyFields(this, o, map, true); }
+    }
+
+    public class Text : Graphic
+    {
+        public string text = "";
+        public int fontSize = 14;
+    }
+
+    public class Image : Graphic
+    {
+        public Sprite sprite;
+        public float fillAmount = 1;
+    }
+
+    public class Slider : Behaviour
+    {
+        public float minValue;
+        public float maxValue = 1;
+        float valueField;
+        public float value { get { return valueField; } set { valueField = Mathf.Clamp(value, minValue, maxValue); } }
+        internal override void CopyFrom(Component o, Func<object, object> map) { Engine.CopyFields(this, o, map, true); }
+    }
+
+    public class InputField : Behaviour
+    {
+        public string text = "";
+        internal override void CopyFrom(Component o, Func<object, object> map) { Engine.CopyFields(this, o, map, true); }
+    }
+
+    public class Button : Behaviour
+    {
+        public bool interactable = true;
+        internal override void CopyFrom(Component o, Func<object, object> map) { Engine.CopyFields(this, o, map, true); }
+    }
+}

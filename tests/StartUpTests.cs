@@ -1,0 +1,51 @@
+using System.Linq;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using UnityEngine.UI;
+using Xunit;
+
+public class StartUpTests
+{
+    /// <summary>Scene 0 as the build holds it: the loading text and the loader.</summary>
+    static Text BuildStartScene()
+    {
+        Text tip = World.Add<Text>("LoadingText");
+        tip.gameObject.AddComponent<LoadingScript>();
+        World.Add<Delay>("Loader");
+        return tip;
+    }
+
+    [Fact]
+    public void J1_StartUpShowsATipLoadsTheMenuAndBuildsTheCanvasForTheOrientation()
+    {
+        World.Fresh();
+        World.Prefab("maincanvas");
+        World.Prefab("mainlandscapecanvas");
+        SceneManager.sceneLoaded += (s, m) => { if (s.buildIndex == 1) World.Add<ShowChartboostAd>("Menu"); };
+        Text tip = BuildStartScene();
+
+        Engine.Frame();
+        Assert.NotEqual("", tip.text);
+        World.Run(1.9f);
+        Assert.Equal(0, SceneManager.GetActiveScene().buildIndex);
+        World.Run(0.2f);
+        Engine.Frame();
+
+        Assert.Equal(1, SceneManager.GetActiveScene().buildIndex);
+        Assert.Single(World.Named("maincanvas(Clone)"));
+        Assert.Empty(World.Named("mainlandscapecanvas"));
+    }
+
+    [Fact]
+    public void J1_LandscapeSaveBuildsTheLandscapeCanvas()
+    {
+        World.Fresh();
+        World.Prefab("maincanvas");
+        World.Prefab("mainlandscapecanvas");
+        PlayerPrefs.SetInt("orientation", 1);
+        World.Add<ShowChartboostAd>("Menu");
+        Engine.Frame();
+        Assert.Single(World.Named("mainlandscapecanvas(Clone)"));
+        Assert.Empty(World.Named("maincanvas"));
+    }
+}
