@@ -139,14 +139,14 @@ namespace UnityEngine
             return Engine.SceneObjects().SelectMany(g => g.components.OfType<Collider>()).Where(c => c.Live).ToList();
         }
 
-        /// <summary>The nearest non-trigger collider the ray meets within maxDistance.</summary>
+        /// <summary>The nearest collider on the mask's layers that the ray meets within maxDistance.</summary>
         public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hit, float maxDistance, int layerMask = DefaultRaycastLayers)
         {
             hit = new RaycastHit();
             float bestT = float.MaxValue;
             foreach (Collider c in All())
             {
-                if (c.isTrigger || (layerMask & (1 << c.gameObject.layer)) == 0) continue;
+                if ((layerMask & (1 << c.gameObject.layer)) == 0) continue;
                 if (Geometry.Ray(origin, direction, c.bounds, maxDistance, out float t) && t < bestT)
                 {
                     bestT = t;
