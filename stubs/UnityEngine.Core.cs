@@ -184,6 +184,7 @@ namespace UnityEngine
         internal MonoBehaviour owner;
         internal object waiting;
         internal float resumeAt;
+        internal int steppedFrame = -1;
         internal bool done;
     }
 
@@ -381,11 +382,11 @@ namespace UnityEngine
             if (r is IEnumerator routine) mb.StartCoroutine(routine);
         }
 
-        /// <summary>Sends a message to every enabled script on an object, as Unity's callbacks do.</summary>
+        /// <summary>Sends a trigger message to every script on an active object (disabled ones too, as the engine does).</summary>
         public static void Send(GameObject go, string name, params object[] args)
         {
             foreach (MonoBehaviour mb in go.components.OfType<MonoBehaviour>().ToList())
-                if (mb.awoken && mb.enabled && !mb.destroyed && go.activeInHierarchy) Call(mb, name, args);
+                if (mb.awoken && !mb.destroyed && go.activeInHierarchy) Call(mb, name, args);
         }
 
         /// <summary>Runs frames until the given seconds of scaled game time have passed.</summary>
@@ -433,7 +434,7 @@ namespace UnityEngine
                 foreach (GameObject go in SceneObjects())
                     foreach (MonoBehaviour mb in go.components.OfType<MonoBehaviour>().ToList())
                         foreach (Coroutine co in mb.coroutines.ToList())
-                            if (!co.done && Ready(co)) Step(co);
+                            if (!co.done && co.steppedFrame != frameCount && Ready(co)) Step(co);
                 Broadcast("LateUpdate");
                 foreach (var d in pendingDestroy.ToList())
                     if (d.at <= Time.time + 1e-5f) { pendingDestroy.Remove(d); DestroyNow(d.obj); }
@@ -459,6 +460,7 @@ namespace UnityEngine
 
         internal static void Step(Coroutine co)
         {
+            co.steppedFrame = frameCount;
             while (co.stack.Count > 0 && !co.done)
             {
                 IEnumerator top = co.stack.Peek();
