@@ -1,0 +1,156 @@
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using UnityEngine.UI;
+using EZ_Pooling;
+using Xunit;
+
+public class RunnerTests
+{
+    /// <summary>A trigger collider with the tag at the given place (as a level's mode/hazard/end zones).</summary>
+    static GameObject Zone(string tag, Vector3 at)
+    {
+        GameObject z = World.Go(tag);
+        z.tag = tag;
+        z.transform.position = at;
+        z.AddComponent<BoxCollider>().isTrigger = true;
+        return z;
+    }
+
+    static GameObject Shown(string name)
+    {
+        GameObject go = World.Go(name);
+        go.SetActive(false);
+        return go;
+    }
+
+    /// <summary>The 3D runner scene: the player with its wiring and a long floor on layer 8.</summary>
+    static TSPlayer BuildRunner()
+    {
+        GameObject floor = World.Go("Floor");
+        floor.layer = 8;
+        floor.AddComponent<BoxCollider>().size = new Vector3(1000, 1, 1);
+
+        GameObject music = World.Go("MUSIC");
+        music.AddComponent<MusicOff>().musicPlayer = music.GetComponent<AudioSource>();
+        GameObject audio = World.Go("PLAY AUDIO");
+        audio.AddComponent<AudioSource>();
+        PlayAudioDash dash = audio.AddComponent<PlayAudioDash>();
+        dash.deathSound01 = new AudioClip("death");
+        dash.celebrationSound = new AudioClip("celebration");
+
+        GameObject go = World.Go("Player");
+        go.tag = "Player";
+        go.transform.position = new Vector3(0, 3, 0);
+        TSPlayer p = go.AddComponent<TSPlayer>();
+        go.GetComponent<RunPhysics>().collisionMask = 1 << 8;
+        p.audioSource = go.AddComponent<AudioSource>();
+        p.switchPowersAnim = World.Anim(World.Go("Powers", go), "Board", "Normal", "Jetpack", "DeathAnim");
+        p.jetpackAnim = World.Anim(World.Go("Jetpack", go), "flap");
+        p.boardAnim = World.Anim(World.Go("BoardAnim", go), "boardJump");
+        p.MAINCANVASgameObject = World.Go("MainCanvas");
+        p.PRACTICEgameObject = Shown("Practice");
+        p.MUSICgameObject = music;
+        p.AUDIOgameObject = audio;
+        p.levelCompleteParticles = Shown("LevelCompleteParticles");
+        p.removeMainCanvas = World.Go("RemoveMainCanvas");
+        p.showLevelComplete = Shown("LevelComplete");
+        p.showJetpack = World.Go("ShowJetpack");
+        p.showBoard = World.Go("ShowBoard");
+        p.deathParticle2 = World.Add<ParticleSystem>("DeathParticle");
+        p.switchModeParticle = World.Add<ParticleSystem>("SwitchParticle");
+        p.moveParticle = World.Add<ParticleSystem>("MoveParticle");
+        p.flappyJumpParticle = World.Add<ParticleSystem>("FlappyParticle");
+        return p;
+    }
+
+    [Fact]
+    public void J33_RunnerRunsLandsJumpsSwitchesModesFinishesAndRespawns()
+    {
+        World.Fresh();
+        TSPlayer p = BuildRunner();
+        RunPhysics physics = p.GetComponent<RunPhysics>();
+        Transform t = p.transform;
+
+        Engine.Frame();
+        Assert.Equal("Board", p.switchPowersAnim.lastPlayed);
+        Assert.False(p.showJetpack.activeSelf);
+
+        // Runs 0.07 per physics step and falls onto the floor (top at 0.5, player half-height 0.5).
+        World.Run(1f);
+        Assert.True(physics.grounded);
+        Assert.Equal(1f, t.position.y, 2);
+        float x = t.position.x;
+        Assert.True(x > 3f, "x " + x);
+        World.Run(0.2f);
+        Assert.Equal(x + 0.7f, t.position.x, 2);
+
+        // A press in board mode jumps from the ground; a press in the air does nothing.
+        p.PointerDown();
+        World.Run(0.2f);
+        Assert.False(physics.grounded);
+        Assert.True(t.position.y > 1.5f, "y " + t.position.y);
+        p.PointerDown();
+        Assert.Single(p.boardAnim.played);
+        World.Run(1.5f);
+        Assert.True(physics.grounded);
+        Assert.Equal(1f, t.position.y, 2);
+
+        // Normal mode: a hold slows the runner to 0.01 per step, PointerUp restores it; no jump.
+        Zone("NormalMode", t.position);
+        World.Run(0.05f);
+        Assert.Equal("Normal", p.switchPowersAnim.lastPlayed);
+        Assert.False(p.showBoard.activeSelf);
+        p.PointerDown();
+        x = t.position.x;
+        World.Run(0.2f);
+        Assert.Equal(x + 0.1f, t.position.x, 2);
+        Assert.True(physics.grounded);
+        Assert.Single(p.boardAnim.played);
+        p.PointerUp();
+        x = t.position.x;
+        World.Run(0.2f);
+        Assert.Equal(x + 0.7f, t.position.x, 2);
+
+        Zone("FlappyMode", t.position);
+        World.Run(0.05f);
+        Assert.Equal("Jetpack", p.switchPowersAnim.lastPlayed);
+        Assert.True(p.showJetpack.activeSelf);
+        Zone("BoardMode", t.position);
+        World.Run(0.05f);
+        Assert.Equal("Board", p.switchPowersAnim.lastPlayed);
+        Assert.True(p.showBoard.activeSelf);
+        Assert.False(p.showJetpack.activeSelf);
+        Assert.Equal(3, p.switchModeParticle.playCount);
+
+        // The two level ends record their completion.
+        Zone("EndLevel2", t.position);
+        World.Run(0.05f);
+        Assert.Equal(1, PlayerPrefs.GetInt("Level2Complete"));
+        Assert.Equal(1, PlayerPrefs.GetInt("Level2Attempt"));
+        Assert.True(p.showLevelComplete.activeSelf);
+        Assert.True(p.levelCompleteParticles.activeSelf);
+        Assert.False(p.removeMainCanvas.activeSelf);
+        Zone("EndLevel", t.position);
+        World.Run(0.05f);
+        Assert.Equal(1, PlayerPrefs.GetInt("Level1Complete"));
+        Assert.Equal(0, PlayerPrefs.GetInt("Level1Practice"));
+        Assert.Equal("celebration", p.AUDIOgameObject.GetComponent<AudioSource>().lastPlayed.name);
+
+        // A hazard plays the death at half speed, then reloads the scene at full speed.
+        int loads = SceneManager.loadCount;
+        Zone("Respawn", t.position);
+        World.Run(0.05f);
+        Assert.Equal("DeathAnim", p.switchPowersAnim.lastPlayed);
+        Assert.Equal(0.5f, Time.timeScale);
+        Assert.True(TSPlayer.isDead);
+        Assert.Equal(0f, p.MUSICgameObject.GetComponent<AudioSource>().volume);
+        Assert.Equal("death", p.AUDIOgameObject.GetComponent<AudioSource>().lastPlayed.name);
+        Assert.Equal(loads, SceneManager.loadCount);
+        World.Run(0.5f);
+        Engine.Frame();
+        Assert.Equal(1f, Time.timeScale);
+        Assert.Equal(loads + 1, SceneManager.loadCount);
+        Assert.Equal(0, SceneManager.GetActiveScene().buildIndex);
+        Assert.Empty(World.Named("Player"));
+    }
+}
