@@ -153,4 +153,101 @@ public class RunnerTests
         Assert.Equal(0, SceneManager.GetActiveScene().buildIndex);
         Assert.Empty(World.Named("Player"));
     }
+    /// <summary>A collider with the tag standing where something else is, so they start to overlap.</summary>
+    static GameObject Visit(string tag, GameObject at)
+    {
+        GameObject v = World.Go("visitor " + tag);
+        v.tag = tag;
+        v.transform.position = at.transform.position;
+        v.AddComponent<BoxCollider>();
+        return v;
+    }
+
+    /// <summary>A pooled prefab whose script despawns its own transform.</summary>
+    static Transform Pooled<T>(string name) where T : MonoBehaviour
+    {
+        GameObject go = World.Go(name);
+        go.AddComponent<BoxCollider>().isTrigger = true;
+        typeof(T).GetField("thisTrans").SetValue(go.AddComponent<T>(), go.transform);
+        return Engine.Prefab(go).transform;
+    }
+
+    [Fact]
+    public void J33_TriggerScriptsReactOnlyToTheirTag()
+    {
+        World.Fresh();
+        GameObject coin = World.Go("Coin");
+        coin.transform.position = new Vector3(0, 10, 0);
+        coin.AddComponent<BoxCollider>().isTrigger = true;
+        CoinCollected collected = coin.AddComponent<CoinCollected>();
+        collected.coinSprite = new Sprite("coin");
+        collected.plus1Sprite = new Sprite("plus1");
+        collected.spriteRenderer = coin.AddComponent<SpriteRenderer>();
+        collected.playAnim = World.Anim(coin, "coinCollectanim");
+
+        GameObject fades = World.Go("Fades");
+        fades.transform.position = new Vector3(10, 10, 0);
+        fades.AddComponent<BoxCollider>().isTrigger = true;
+        fades.AddComponent<FadeIn>().fadeIn = World.Anim(World.Go("FadeInImage"), "fadeInAnim");
+        fades.AddComponent<FadeOut>().fadeOut = World.Anim(World.Go("FadeOutImage"), "fadeOutAnim");
+
+        GameObject end = World.Go("EndZone");
+        end.transform.position = new Vector3(20, 10, 0);
+        end.AddComponent<BoxCollider>().isTrigger = true;
+        PlayEndLevelAnim endAnim = end.AddComponent<PlayEndLevelAnim>();
+        endAnim.anim = World.Anim(World.Go("EndAnim"), "end");
+        endAnim.anim2 = World.Anim(World.Go("EndAnim2"), "end2");
+        endAnim.particle = World.Add<ParticleSystem>("EndParticle");
+        endAnim.coins = Shown("Coins");
+        endAnim.coinsCanvas = Shown("CoinsCanvas");
+        endAnim.unlocksGameObject = Shown("Unlocks");
+        endAnim.buttonsGameObject = Shown("Buttons");
+        endAnim.removePause = World.Go("Pause");
+
+        Transform blockPrefab = Pooled<DespawnerScript>("Block"), powerPrefab = Pooled<FadeOutPowers>("Power");
+        Transform block = EZ_PoolManager.Spawn(blockPrefab, new Vector3(30, 10, 0), Quaternion.identity);
+        Transform power = EZ_PoolManager.Spawn(powerPrefab, new Vector3(40, 10, 0), Quaternion.identity);
+
+        // Anything else passing through changes nothing.
+        GameObject other = World.Go("Other");
+        other.AddComponent<BoxCollider>().size = new Vector3(100, 1, 1);
+        other.transform.position = new Vector3(20, 10, 0);
+        World.Run(0.1f);
+        Assert.Equal("coin", collected.spriteRenderer.sprite.name);
+        Assert.Empty(collected.playAnim.played);
+        Assert.Empty(fades.GetComponent<FadeIn>().fadeIn.played);
+        Assert.Empty(endAnim.anim.played);
+        Assert.True(block.gameObject.activeSelf);
+        Assert.True(power.gameObject.activeSelf);
+
+        Visit("Player", coin);
+        Visit("AddScore", fades);
+        Visit("Despawn", block.gameObject);
+        Visit("FadeOutTag4", power.gameObject);
+        Visit("Player", end);
+        World.Run(0.05f);
+        Assert.Equal("plus1", collected.spriteRenderer.sprite.name);
+        Assert.Equal("coinCollectanim", collected.playAnim.lastPlayed);
+        Assert.Equal("fadeInAnim", fades.GetComponent<FadeIn>().fadeIn.lastPlayed);
+        Assert.Equal("fadeOutAnim", fades.GetComponent<FadeOut>().fadeOut.lastPlayed);
+        // Despawned back into the pool: hidden, and the next Spawn of the prefab reuses it.
+        Assert.False(block.gameObject.activeSelf);
+        Assert.False(power.gameObject.activeSelf);
+        Assert.Same(block, EZ_PoolManager.Spawn(blockPrefab, Vector3.zero, Quaternion.identity));
+        Assert.Same(power, EZ_PoolManager.Spawn(powerPrefab, Vector3.zero, Quaternion.identity));
+
+        // The level's end zone: effects at once, unlocks at 3 s, buttons at 6 s.
+        Assert.Equal("end", endAnim.anim.lastPlayed);
+        Assert.Equal("end2", endAnim.anim2.lastPlayed);
+        Assert.Equal(1, endAnim.particle.playCount);
+        Assert.True(endAnim.coins.activeSelf && endAnim.coinsCanvas.activeSelf);
+        Assert.False(endAnim.removePause.activeSelf);
+        World.Run(2.8f);
+        Assert.False(endAnim.unlocksGameObject.activeSelf);
+        World.Run(0.2f);
+        Assert.True(endAnim.unlocksGameObject.activeSelf);
+        Assert.False(endAnim.buttonsGameObject.activeSelf);
+        World.Run(3f);
+        Assert.True(endAnim.buttonsGameObject.activeSelf);
+    }
 }
