@@ -250,4 +250,67 @@ public class RunnerTests
         World.Run(3f);
         Assert.True(endAnim.buttonsGameObject.activeSelf);
     }
+    [Fact]
+    public void J33_CoinsAndCameraScrollEachPhysicsStepAndTheCoinTextShowsTheSave()
+    {
+        World.Fresh();
+        PlayerPrefs.SetInt("Coins", 42);
+        Text coins = World.Add<Text>("CoinText");
+        DisplayCurrentCoins display = coins.gameObject.AddComponent<DisplayCurrentCoins>();
+        Transform coin = World.Add<CoinDown>("Coin").transform;
+        Transform cam = World.Add<RunCam>("Camera").transform;
+
+        Engine.Frame();
+        Assert.Equal("42", coins.text);
+        World.Run(1f);
+        // 50 physics steps: the coins fall 0.25 each, the camera rises 0.07 each.
+        Assert.Equal(-12.5f, coin.position.y, 2);
+        Assert.Equal(3.5f, cam.position.y, 2);
+
+        PlayerPrefs.SetInt("Coins", 7);
+        display.CoinUpdate();
+        Assert.Equal("7", coins.text);
+    }
+
+    [Fact]
+    public void J33_Level2TrophiesRevealInTurnOnlyWhenEarned()
+    {
+        World.Fresh();
+        PlayerPrefs.SetInt("Level2Complete", 1);
+        PlayerPrefs.SetInt("Level2Attempt", 1);
+        GameObject audio = World.Go("PLAY AUDIO");
+        AudioSource sound = audio.AddComponent<AudioSource>();
+        audio.AddComponent<PlayAudioDash>().awardSound = new AudioClip("award");
+
+        Image Trophy<T>(string name) where T : MonoBehaviour
+        {
+            Image image = World.Add<Image>(name);
+            T t = image.gameObject.AddComponent<T>();
+            typeof(T).GetField("buttons").SetValue(t, Shown(name + "Buttons"));
+            typeof(T).GetField("playAnim").SetValue(t, World.Anim(image.gameObject, "shine"));
+            typeof(T).GetField("trophySprite").SetValue(t, new Sprite(name));
+            typeof(T).GetField("playParticle").SetValue(t, image.gameObject.AddComponent<ParticleSystem>());
+            return image;
+        }
+        Image complete = Trophy<Level2Complete>("complete");
+        Image practice = Trophy<Level2Practice>("practice");
+        Image attempt = Trophy<Level2Attempt>("attempt");
+
+        Engine.Frame();
+        World.Run(3.9f);
+        Assert.Null(complete.sprite);
+        World.Run(0.2f);
+        Assert.Equal("complete", complete.sprite.name);
+        Assert.True(GameObject.Find("completeButtons").activeSelf);
+        Assert.Equal("shine", complete.GetComponent<Animation>().lastPlayed);
+        Assert.Equal(1, complete.GetComponent<ParticleSystem>().playCount);
+        Assert.Null(attempt.sprite);
+        World.Run(4f);
+        Assert.Equal("attempt", attempt.sprite.name);
+        // Practice was not earned: it stays hidden, and only two award sounds played.
+        Assert.Null(practice.sprite);
+        Assert.Empty(practice.GetComponent<Animation>().played);
+        Assert.Equal(2, sound.played.Count);
+        Assert.Equal("award", sound.lastPlayed.name);
+    }
 }
