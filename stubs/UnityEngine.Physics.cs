@@ -139,7 +139,7 @@ namespace UnityEngine
             return Engine.SceneObjects().SelectMany(g => g.components.OfType<Collider>()).Where(c => c.Live).ToList();
         }
 
-        /// <summary>The nearest collider on the mask's layers that the ray meets within maxDistance.</summary>
+        /// <summary>The nearest collider on the mask's layers that the ray meets within maxDistance; one it starts inside is not met.</summary>
         public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hit, float maxDistance, int layerMask = DefaultRaycastLayers)
         {
             hit = new RaycastHit();
@@ -147,7 +147,7 @@ namespace UnityEngine
             foreach (Collider c in All())
             {
                 if ((layerMask & (1 << c.gameObject.layer)) == 0) continue;
-                if (Geometry.Ray(origin, direction, c.bounds, maxDistance, out float t) && t < bestT)
+                if (Geometry.Ray(origin, direction, c.bounds, maxDistance, out float t) && t > 0 && t < bestT)
                 {
                     bestT = t;
                     hit = new RaycastHit { collider = c, distance = t, point = origin + direction * t };
