@@ -9,8 +9,8 @@ public class Trophy1Level12 : MonoBehaviour {
 	void Start () {
 		images = gameObject.GetComponent<Image> ();
 
-		// A missing Unlock59 key reads as 0, so the default sprite stays.
-		if (PlayerPrefs.GetInt ("Unlock59") == 1) {
+		// A missing Unlock79 key reads as 0, so the default sprite stays.
+		if (PlayerPrefs.GetInt ("Unlock79") == 1) {
 			images.sprite = sprite;
 		}
 	}
