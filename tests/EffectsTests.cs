@@ -10,7 +10,8 @@ public class EffectsTests
     /// <summary>
     /// The script on a new object holding the given components first (for its GetComponent calls);
     /// each public Sprite/Texture field gets an asset named after the field, each unset component
-    /// field a child object named after the field with that component (an Animation knows "anim").
+    /// field the object's own component of that type, else a child object named after the field with
+    /// one (an Animation knows "anim").
     /// </summary>
     static T Make<T>(params Type[] own) where T : Component { return (T)Make(typeof(T), own); }
 
@@ -25,7 +26,7 @@ public class EffectsTests
             else if (f.FieldType == typeof(Texture)) f.SetValue(c, new Texture(f.Name));
             else if (f.FieldType == typeof(Animation)) f.SetValue(c, World.Anim(World.Go(f.Name, go), "anim"));
             else if (typeof(Component).IsAssignableFrom(f.FieldType) && f.GetValue(c) == null)
-                f.SetValue(c, World.Go(f.Name, go).AddComponent(f.FieldType == typeof(Collider2D) ? typeof(BoxCollider2D) : f.FieldType));
+                f.SetValue(c, go.GetComponent(f.FieldType) ?? World.Go(f.Name, go).AddComponent(f.FieldType));
         }
         return c;
     }
@@ -41,8 +42,6 @@ public class EffectsTests
     }
 
     static void At(float time) { World.Run(time - Time.time); }
-
-    static T Field<T>(Component c, string name) { return (T)c.GetType().GetField(name).GetValue(c); }
 
     [Fact]
     public void J35_BackgroundsAndColoursChangeOnTheirSchedule()
@@ -208,5 +207,120 @@ public class EffectsTests
         Assert.Equal(picked, picks.Select(Shown));
         At(4.15f);
         Assert.Equal("sprite02", Shown(boss));
+    }
+
+    /// <summary>
+    /// An object with the tag steps onto the target's trigger and stays for half a second; returns
+    /// the values read each frame, repeats left out.
+    /// </summary>
+    static float[] Record(Component target, string tag, Func<float> read)
+    {
+        GameObject toucher = World.Go("Toucher");
+        toucher.tag = tag;
+        toucher.transform.position = target.transform.position;
+        toucher.AddComponent<BoxCollider2D>();
+        var seen = new System.Collections.Generic.List<float>();
+        for (int f = 0; f < 30; f++)
+        {
+            float v = read();
+            if (seen.Count == 0 || seen[seen.Count - 1] != v) seen.Add(v);
+            Engine.Frame();
+        }
+        UnityEngine.Object.Destroy(toucher);
+        return seen.ToArray();
+    }
+
+    static void Touch(Component target, string tag) { Record(target, tag, () => 0); }
+
+    [Fact]
+    public void J37_CollisionEffectsReactOnlyToTheirTriggerTags()
+    {
+        World.Fresh();
+        T Trigger<T>(int i) where T : Component
+        {
+            T c = Make<T>(typeof(BoxCollider2D));
+            c.GetComponent<BoxCollider2D>().isTrigger = true;
+            c.transform.position = new Vector3(10 * i, 0, 0);
+            return c;
+        }
+        SpikeDropScript spike = Trigger<SpikeDropScript>(0);
+        DestroyBoard board = Trigger<DestroyBoard>(1);
+        ChangeSpriteOnPlayerHit hit = Trigger<ChangeSpriteOnPlayerHit>(2);
+        ChangeOtherOnPlayerHit other = Trigger<ChangeOtherOnPlayerHit>(3);
+        TeleportFix teleport = Trigger<TeleportFix>(4);
+        teleport.tag = "Teleport";
+        speedDownBatteryFix battery = Trigger<speedDownBatteryFix>(5);
+        FadeInOutSprite fadeInOut = Trigger<FadeInOutSprite>(6);
+        FadeLevel7 fade7 = Trigger<FadeLevel7>(7);
+        FadeLevel10 fade10 = Trigger<FadeLevel10>(8);
+        PlayAnimOnCollide playAnim = Trigger<PlayAnimOnCollide>(9);
+        FadePlayer fadePlayer = Trigger<FadePlayer>(10);
+        FadePlayer practiceFade = Trigger<FadePlayer>(11);
+        Engine.Frame();
+        Assert.Equal("sprite01", Shown(hit));
+        Assert.Equal(new[] { 0f, 0f, 0f }, new[] { fadeInOut.sprite, fade7.sprite, fade10.sprite }.Select(r => r.color.a));
+
+        foreach (Component c in new Component[] { spike, board, hit, other, teleport, battery, fadeInOut, fade7, fade10, playAnim, fadePlayer })
+            Touch(c, "Enemy");
+        DashPlayer.SpeedDownOnce = false;
+        Touch(battery, "Player");
+        Assert.Empty(spike.spikeDropAnim.played.Concat(board.objectAnim.played));
+        Assert.Equal(new[] { "sprite01", null, "Teleport" }, new[] { Shown(hit), other.rend.sprite?.name, teleport.tag });
+        Assert.True(battery.thisCollider.enabled);
+        Assert.Equal(new[] { 0f, 1f }, new[] { fade7.sprite.color.a, fadePlayer.sprite.color.a });
+
+        DashPlayer.SpeedDownOnce = true;
+        foreach (Component c in new Component[] { spike, board, hit, other, teleport, battery, playAnim })
+            Touch(c, "Player");
+        Assert.Equal(new[] { "anim", "anim" }, spike.spikeDropAnim.played.Concat(board.objectAnim.played));
+        Assert.Equal(new[] { "sprite02", "sprite", "sprite", "sprite", "Untagged" },
+            new[] { Shown(hit), other.rend.sprite?.name, other.rend2.sprite?.name, other.rend3.sprite?.name, teleport.tag });
+        Assert.False(battery.thisCollider.enabled);
+        Assert.Empty(playAnim.anim.played);
+        Touch(playAnim, "FadeInTag");
+        Assert.Equal(new[] { "anim" }, playAnim.anim.played);
+
+        float[] fadeIn = { 0, 0.35f, 0.7f, 1 }, fadeOut = { 1, 0.7f, 0.35f, 0 };
+        Assert.Equal(fadeIn, Record(fadeInOut, "FadeInTag", () => fadeInOut.sprite.color.a));
+        Assert.Equal(new[] { 1f }, Record(fadeInOut, "FadeOutTag", () => fadeInOut.sprite.color.a));
+        Assert.Equal(fadeIn, Record(fade7, "FadeInTag", () => fade7.sprite.color.a));
+        Assert.Equal(fadeOut, Record(fade7, "FadeOutTag", () => fade7.sprite.color.a));
+        Assert.Equal(fadeIn, Record(fade10, "FadeInTag", () => fade10.sprite.color.a));
+        Assert.Equal(fadeOut, Record(fade10, "FadeOutTag", () => fade10.sprite.color.a));
+
+        Assert.Equal(new[] { 1f, 0f, 0.7f, 0.4f, 0f }, Record(fadePlayer, "Respawn", () => fadePlayer.sprite6.color.a));
+        Assert.All(new[] { fadePlayer.sprite, fadePlayer.sprite2, fadePlayer.sprite3, fadePlayer.sprite4, fadePlayer.sprite5 },
+            r => Assert.Equal(0f, r.color.a));
+        Assert.Equal(new[] { 0f }, Record(fadePlayer, "EndlessRespawn", () => fadePlayer.sprite.color.a));
+        DashPlayer.inPractice = true;
+        Assert.Equal(new[] { 1f }, Record(practiceFade, "Respawn", () => practiceFade.sprite.color.a));
+    }
+
+    [Fact]
+    public void J38_AutoNoticeShowsOnlyWithAnAutoModeOnAndTurnsThemAllOff()
+    {
+        World.Fresh();
+        TurnOffAuto Notice()
+        {
+            TurnOffAuto t = World.Add<TurnOffAuto>("AutoNotice");
+            t.canvasGO = World.Go("AutoCanvas");
+            t.checkmarkGO = World.Go("Checkmark", t.canvasGO);
+            return t;
+        }
+        TurnOffAuto none = Notice();
+        Engine.Frame();
+        Assert.False(none.canvasGO.activeSelf);
+        foreach (string key in new[] { "autoSlowMo", "autoJump", "autoDash" })
+        {
+            World.Fresh();
+            PlayerPrefs.SetInt(key, 1);
+            TurnOffAuto on = Notice();
+            Engine.Frame();
+            Assert.True(on.canvasGO.activeSelf);
+            Assert.False(on.checkmarkGO.activeSelf);
+            on.TurnOffAutoStart();
+            Assert.True(on.checkmarkGO.activeInHierarchy);
+            Assert.Equal(new[] { 0, 0, 0 }, new[] { "autoSlowMo", "autoJump", "autoDash" }.Select(k => PlayerPrefs.GetInt(k)));
+        }
     }
 }
