@@ -6,9 +6,10 @@ using Xunit;
 
 public class StartUpTests
 {
-    /// <summary>Scene 0 as the build holds it: the loading text and the loader.</summary>
+    /// <summary>Scene 0 as the build holds it: the options start-up, the loading text and the loader.</summary>
     static Text BuildStartScene()
     {
+        World.Add<InitOptions>("InitOptions");
         Text tip = World.Add<Text>("LoadingText");
         tip.gameObject.AddComponent<LoadingScript>();
         World.Add<Delay>("Loader");
@@ -16,7 +17,7 @@ public class StartUpTests
     }
 
     [Fact]
-    public void J1_StartUpShowsATipLoadsTheMenuAndBuildsTheCanvasForTheOrientation()
+    public void J1_StartUpSetsFirstRunDefaultsShowsATipAndBuildsTheLandscapeMenu()
     {
         World.Fresh();
         World.Prefab("maincanvas");
@@ -26,14 +27,17 @@ public class StartUpTests
 
         Engine.Frame();
         Assert.NotEqual("", tip.text);
+        Assert.Equal(4, PlayerPrefs.GetInt("CharactersUnlocked"));
+        Assert.Equal(1, PlayerPrefs.GetInt("orientation"));
+        Assert.Equal(ScreenOrientation.LandscapeLeft, Screen.orientation);
         World.Run(1.9f);
         Assert.Equal(0, SceneManager.GetActiveScene().buildIndex);
         World.Run(0.2f);
         Engine.Frame();
 
         Assert.Equal(1, SceneManager.GetActiveScene().buildIndex);
-        Assert.Single(World.Named("maincanvas(Clone)"));
-        Assert.Empty(World.Named("mainlandscapecanvas"));
+        Assert.Single(World.Named("mainlandscapecanvas(Clone)"));
+        Assert.Empty(World.Named("maincanvas"));
     }
 
     [Fact]

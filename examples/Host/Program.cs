@@ -15,6 +15,7 @@ SceneManager.sceneLoaded += (scene, mode) =>
     if (scene.buildIndex == 1) new GameObject("Main Camera").AddComponent<ShowChartboostAd>();
 };
 
+new GameObject("InitOptions").AddComponent<InitOptions>();
 GameObject loading = new GameObject("LoadingText");
 Text tip = loading.AddComponent<Text>();
 loading.AddComponent<LoadingScript>();
