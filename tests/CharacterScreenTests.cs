@@ -277,4 +277,207 @@ public class CharacterScreenTests
         Assert.Single(World.Named("levelcustomize(Clone)"));
         Assert.Empty(World.Named("characterselect"));
     }
+
+    // ---- J13 pets ----
+
+    [Fact]
+    public void J13_PetsWrapAndShowTheirLockAndRequirement()
+    {
+        World.Fresh();
+        PlayerPrefs.SetInt("CurrentPet", 16);
+        PlayerPrefs.SetInt("CharactersUnlocked", 20);
+        PlayerPrefs.SetInt("Level", 5);
+        PlayerPrefs.SetInt("Unlock8", 1);
+        PlayerPrefs.SetInt("Unlock12", 1);
+        GameObject c = World.Go("characterselect");
+        World.Add<CharacterKeysUnlockedText>("Keys", c).txt = World.Add<Text>("KeysText", c);
+        GameObject req = ReqText(c);
+        CustomizeButtonsPets pets = Pets(c, req);
+        GameObject lockGO = pets.UNLOCKgameObject, number = pets.NUMBERgameObject;
+        Engine.Frame();
+
+        Assert.Equal("17 of 25", Shown(number));
+        Assert.Equal("pet16", Sprite(pets.MAINCHARACTERgameObject));
+        Assert.False(lockGO.activeSelf);
+        pets.RightButton();
+        Assert.True(lockGO.activeSelf);
+        Assert.False(CustomizeButtonsPets.canPlay);
+        Assert.Equal("Unlock 35 characters!", Shown(req));
+        Step(pets.RightButton, 7);
+        Assert.Equal("Unlock 90 characters!", Shown(req));
+        pets.RightButton();
+        Assert.Equal("1 of 25", Shown(number));
+        Assert.Equal("", Shown(req));
+        Assert.False(lockGO.activeSelf);
+        pets.LeftButton();
+        Assert.Equal("25 of 25", Shown(number));
+
+        // Level 5, two secret keys and no demon keys: the first pet of each need is free, the next locked.
+        // Steps from pet 24 to pets 4, 5, 8, 9 and 12.
+        string[] expected = { "", "Reach Lv 10!", "", "Find 5 secret keys!", "Find 2 demon keys!" };
+        int[] steps = { 5, 1, 3, 1, 3 };
+        for (int i = 0; i < steps.Length; i++)
+        {
+            Step(pets.RightButton, steps[i]);
+            Assert.Equal(expected[i], Shown(req));
+            Assert.Equal(expected[i] != "", lockGO.activeSelf);
+            Assert.Equal(expected[i] == "", CustomizeButtonsPets.canPlay);
+        }
+    }
+
+    // ---- J14 spaceships ----
+
+    [Fact]
+    public void J14_ShipsNeedAllFiveAwardsOfTheirLevel()
+    {
+        World.Fresh();
+        foreach (int k in new[] { 5, 6, 7, 8, 63, 9, 10, 11, 12 }) PlayerPrefs.SetInt("Unlock" + k, 1);
+        PlayerPrefs.SetInt("CurrentSpaceship", 1);
+        GameObject c = World.Go("characterselect");
+        GameObject req = ReqText(c);
+        CustomizeButtonsSpaceship ships = Ships(c, req);
+        Engine.Frame();
+
+        Assert.Equal("2 of 10", Shown(ships.NUMBERgameObject));
+        Assert.Equal("shipLeft1", Sprite(ships.LEFTCHARACTERgameObject));
+        Assert.True(CustomizeButtonsSpaceship.canPlay);
+        Assert.False(ships.UNLOCKgameObject.activeSelf);
+        ships.RightButton();
+        Assert.Equal("Get all 5 awards of Level 2!", Shown(req));
+        Assert.True(ships.UNLOCKgameObject.activeSelf);
+        Assert.False(CustomizeButtonsSpaceship.canPlay);
+        ships.LeftButton();
+        ships.LeftButton();
+        Assert.Equal("", Shown(req));
+        Assert.False(ships.UNLOCKgameObject.activeSelf);
+        ships.LeftButton();
+        Assert.Equal("10 of 10", Shown(ships.NUMBERgameObject));
+        Assert.Equal("ship9", Sprite(ships.MAINCHARACTERgameObject));
+        Assert.Equal("Get all 5 awards of Level 13!", Shown(req));
+        PlayerPrefs.SetInt("Unlock64", 1);
+        Step(ships.RightButton, 3);
+        Assert.Equal("", Shown(req));
+        Assert.True(CustomizeButtonsSpaceship.canPlay);
+    }
+
+    // ---- J15 flags ----
+
+    [Fact]
+    public void J15_FlagsWrapOverSixtyAndAreKeptOnLeaving()
+    {
+        World.Fresh();
+        World.Prefab("maincanvas");
+        PlayerPrefs.SetInt("CurrentFlag", 59);
+        CharScreen s = BuildCharacterScreen();
+        Engine.Frame();
+
+        Assert.Equal("60 of 60", Shown(s.flagNumber));
+        Assert.Equal("flag59", Sprite(s.flagImage));
+        Step(s.flags.RightButton, 3);
+        Assert.Equal("3 of 60", Shown(s.flagNumber));
+        Assert.Equal("flag2", Sprite(s.flagImage));
+        s.board.LeftButton();
+        s.unselect.MainMenu();
+        s.unselect.MainMenu();
+        Assert.Equal(2, PlayerPrefs.GetInt("CurrentFlag"));
+    }
+
+    // ---- J16 main-menu picker ----
+
+    /// <summary>The main menu canvas: the picker with its preview and lock, and the menu buttons.</summary>
+    static (MainMenuButtonScript menu, CustomizeButtonsMM picker) BuildMainMenu()
+    {
+        GameObject c = World.Go("maincanvas");
+        CustomizeButtonsMM picker = World.Add<CustomizeButtonsMM>("Picker", c);
+        picker.UNLOCKgameObject = World.Go("MMLock", c);
+        picker.CHARACTERgameObject = Preview<CustomizeCharacterPref, Image>(c, "mm", 105);
+        picker.changeCharAnim = World.Anim(picker.gameObject, "ScaleCharAnim");
+        MainMenuButtonScript menu = World.Add<MainMenuButtonScript>("Buttons", c);
+        menu.MAINCANVASgameObject = c;
+        menu.CrossPromoImage = World.Go("CrossPromo", c);
+        return (menu, picker);
+    }
+
+    [Fact]
+    public void J16_MainMenuKeepsAChangedUnlockedCharacter()
+    {
+        World.Fresh();
+        World.Prefab("levelscanvas");
+        World.Prefab("characterselect", c =>
+        {
+            CustomizeButtons chars = World.Add<CustomizeButtons>("Characters", c);
+            chars.UNLOCKgameObject = World.Go("CharLock", c);
+            chars.MAINCHARACTERgameObject = Preview<CustomizeSprite, SpriteRenderer>(c, "char", 105);
+            chars.CHARACTERgameObject = Preview<CustomizeCharacter, Image>(c, "charImage", 105);
+            chars.NUMBERgameObject = Number<CharacterNumber>(c, "CharNumber");
+        });
+        PlayerPrefs.SetInt("CurrentCharacter", 2);
+        PlayerPrefs.SetInt("Unlock5", 1);
+        var (menu, picker) = BuildMainMenu();
+        Engine.Frame();
+
+        Assert.Equal("mm2", Sprite(picker.CHARACTERgameObject));
+        Step(picker.RightButton, 2);
+        Assert.True(picker.UNLOCKgameObject.activeSelf);
+        menu.PlayButton();
+        Engine.Frame();
+        Assert.Equal(2, PlayerPrefs.GetInt("CurrentCharacter"));
+        Assert.Single(World.Named("levelscanvas(Clone)"));
+
+        (menu, picker) = BuildMainMenu();
+        Engine.Frame();
+        Step(picker.RightButton, 3);
+        Assert.Equal("mm5", Sprite(picker.CHARACTERgameObject));
+        Assert.False(picker.UNLOCKgameObject.activeSelf);
+        menu.CustomizeButton();
+        Engine.Frame();
+        Assert.Equal(5, PlayerPrefs.GetInt("CurrentCharacter"));
+        Assert.Equal("6 of 105", World.Named("CharNumber")[0].GetComponent<Text>().text);
+        Assert.Equal("charImage5", Sprite(World.Named("charImage")[0]));
+    }
+
+    // ---- J17 progress readouts ----
+
+    [Fact]
+    public void J17_ReadoutsShowLevelKeysCharactersAndName()
+    {
+        World.Fresh();
+        PlayerPrefs.SetInt("Unlock6", 1);
+        PlayerPrefs.SetInt("Unlock14", 1);
+        PlayerPrefs.SetInt("Unlock8", 1);
+        PlayerPrefs.SetInt("Unlock63", 1);
+        PlayerPrefs.SetInt("Unlock64", 2);
+        PlayerPrefs.SetInt("CharactersUnlocked", 110);
+        PlayerPrefs.SetString("Character_Name", "Sam");
+        Text stars = World.Add<Text>("Stars"), keys = World.Add<Text>("Keys"), demon = World.Add<Text>("Demon");
+        Text count = World.Add<Text>("Count"), name = World.Add<Text>("Name");
+        stars.gameObject.AddComponent<CharacterStarsUnlockedText>().txt = stars;
+        keys.gameObject.AddComponent<CharacterKeysUnlockedText>().txt = keys;
+        demon.gameObject.AddComponent<CharacterDemonKeysUnlockedText>().txt = demon;
+        CharactersUnlockedText counter = count.gameObject.AddComponent<CharactersUnlockedText>();
+        counter.txt = count;
+        CharacterNameText namer = name.gameObject.AddComponent<CharacterNameText>();
+        namer.charText = name;
+        namer.inputField = name.gameObject.AddComponent<InputField>();
+        Engine.Frame();
+
+        Assert.Equal("Lv 6", stars.text);
+        Assert.Equal("1", keys.text);
+        Assert.Equal("1", demon.text);
+        Assert.Equal("105", count.text);
+        Assert.Equal("Sam", name.text);
+        PlayerPrefs.SetInt("CharactersUnlocked", 42);
+        counter.TextUpdate();
+        Assert.Equal("42", count.text);
+        namer.inputField.text = "Ace";
+        namer.CharacterField(namer.inputField.text);
+        Assert.Equal("Ace", name.text);
+        Assert.Equal("Ace", PlayerPrefs.GetString("Character_Name"));
+
+        // A second visit adds no XP again.
+        Text again = World.Add<Text>("Stars2");
+        again.gameObject.AddComponent<CharacterStarsUnlockedText>().txt = again;
+        Engine.Frame();
+        Assert.Equal("Lv 6", again.text);
+    }
 }
