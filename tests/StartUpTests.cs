@@ -41,15 +41,22 @@ public class StartUpTests
     }
 
     [Fact]
-    public void J1_LandscapeSaveBuildsTheLandscapeCanvas()
+    public void J1_AnOldPortraitSaveKeepsItsChoiceAndGetsThePortraitMenu()
     {
         World.Fresh();
         World.Prefab("maincanvas");
         World.Prefab("mainlandscapecanvas");
-        PlayerPrefs.SetInt("orientation", 1);
+        PlayerPrefs.SetInt("FirstTimer", 1);
+        PlayerPrefs.SetInt("FirstTimer2", 1);
+        PlayerPrefs.SetInt("FirstTimer3", 1);
+        PlayerPrefs.SetInt("CharactersUnlocked", 9);
+        World.Add<InitOptions>("Options");
         World.Add<ShowChartboostAd>("Menu");
         Engine.Frame();
-        Assert.Single(World.Named("mainlandscapecanvas(Clone)"));
-        Assert.Empty(World.Named("maincanvas"));
+
+        Assert.Equal(ScreenOrientation.Portrait, Screen.orientation);
+        Assert.Equal(9, PlayerPrefs.GetInt("CharactersUnlocked"));
+        Assert.Single(World.Named("maincanvas(Clone)"));
+        Assert.Empty(World.Named("mainlandscapecanvas"));
     }
 }
