@@ -1367,8 +1367,8 @@ IEnumerator OffscreenEnum()
 
     IEnumerator GameOver() {
 
-        // Recording stops only when the saved everyplay setting is 1.
-        if (PlayerPrefs.GetInt("everyplay") == 1) {
+        // Recording stops only when the saved "recordgame" setting is 1.
+        if (PlayerPrefs.GetInt("recordgame") == 1) {
             Everyplay.StopRecording();
         }
 
