@@ -49,6 +49,29 @@ public class OptionsTests
         Engine.Frame();
         Assert.True(AudioListener.pause);
 
+        // Back on the menu, the main menu's own button (Start reads the save) turns sound on again.
+        MainMenuButtonScript menu = BuildMenuAudio();
+        Engine.Frame();
+        Assert.True(AudioListener.pause);
+        menu.audioBtn();
+        Assert.Equal(0, PlayerPrefs.GetInt("mute"));
+        Assert.False(AudioListener.pause);
+        Assert.Same(menu.audioON, menu.images.sprite);
+        menu.audioBtn();
+        Assert.True(AudioListener.pause);
+        Assert.Same(menu.audioOFF, menu.images.sprite);
+    }
+
+    static MainMenuButtonScript BuildMenuAudio()
+    {
+        GameObject canvas = World.Go("maincanvas");
+        MainMenuButtonScript m = World.Add<MainMenuButtonScript>("AudioButton", canvas);
+        m.MAINCANVASgameObject = canvas;
+        m.CrossPromoImage = World.Go("CrossPromo", canvas);
+        m.images = World.Add<Image>("AudioIcon", canvas);
+        m.audioON = new Sprite("on");
+        m.audioOFF = new Sprite("off");
+        return m;
     }
 
     [Fact]

@@ -28,10 +28,15 @@ public class RecordingTests
     {
         World.Fresh();
         PlayerPrefs.SetInt("recordgame", 1);
-        Everyplay.Initialize();
-        Everyplay.StartRecording();
+
+        // The menu starts recording.
+        World.Add<MainMenuButtonScript>("PlayButton");
+        Engine.Frame();
+        Assert.True(Everyplay.initialized && Everyplay.isRecording);
 
         // Level 16: the player runs into a death trigger.
+        SceneManager.LoadScene(18);
+        Engine.Frame();
         Level16Script.Level16Bool = true;
         DashPlayer player = BuildPlayer();
         World.Add<BoxCollider2D>("Spikes").isTrigger = true;
