@@ -1,0 +1,243 @@
+using System.Linq;
+using UnityEngine;
+using UnityEngine.Advertisements;
+using UnityEngine.SceneManagement;
+using UnityEngine.UI;
+using Xunit;
+
+public class DashLevelTests
+{
+    /// <summary>What the test reads back from a built dash-level scene.</summary>
+    class Lv
+    {
+        public DashPlayer dash;
+        public GameObject player, canvas, practice, gradient, background, bar;
+        public AudioSource music, sfx;
+        public Animation powers, jetpack;
+        public ParticleSystem move;
+        public Transform cam;
+        public Text percent, tries;
+        public Slider slider;
+    }
+
+    static Animation Anim(string name, GameObject parent, params string[] clips)
+    {
+        return World.Anim(World.Go(name, parent), clips.Length == 0 ? new[] { "Default" } : clips);
+    }
+
+    /// <summary>
+    /// A dash level as its scene holds it: a floor (layer 8) with the player on it (DashPlayer,
+    /// Controller2D, BoxCollider2D, trail), the camera, the music and audio objects, the main canvas
+    /// with its progress bar and tries counter, the practice object and the backgrounds.
+    /// </summary>
+    static Lv BuildLevel()
+    {
+        Lv lv = new Lv();
+        GameObject floor = World.Go("Floor");
+        floor.layer = 8;
+        floor.transform.position = new Vector3(0, -0.5f, 0);
+        floor.AddComponent<BoxCollider2D>().size = new Vector2(2000, 1);
+
+        lv.cam = World.Add<CameraFollow>("Main Camera").transform;
+
+        GameObject music = World.Go("Music");
+        lv.music = music.AddComponent<AudioSource>();
+        music.AddComponent<MusicOff>().musicPlayer = lv.music;
+        PracticeMusic pm = music.AddComponent<PracticeMusic>();
+        AudioClip[] songs = World.Clips(6, "song");
+        pm.originalMusic = songs[0];
+        pm.practice01 = songs[1]; pm.practice02 = songs[2]; pm.practice03 = songs[3]; pm.practice04 = songs[4]; pm.practice05 = songs[5];
+
+        GameObject audio = World.Go("Audio");
+        lv.sfx = audio.AddComponent<AudioSource>();
+        PlayAudioDash pad = audio.AddComponent<PlayAudioDash>();
+        AudioClip[] deaths = World.Clips(12, "death");
+        pad.deathSound01 = deaths[0]; pad.deathSound02 = deaths[1]; pad.deathSound03 = deaths[2];
+        pad.deathSound04 = deaths[3]; pad.deathSound05 = deaths[4]; pad.deathSound06 = deaths[5];
+        pad.powerupSound = new AudioClip("powerup");
+        audio.AddComponent<VictoryMusic>().victory01 = new AudioClip("victory");
+
+        lv.canvas = World.Go("MainCanvas");
+        lv.canvas.tag = "MainCanvas";
+        ProgressBarScript pbs = lv.canvas.AddComponent<ProgressBarScript>();
+        lv.bar = World.Go("ProgressBar", lv.canvas);
+        pbs.thisObject = lv.bar;
+        pbs.slider = lv.slider = lv.bar.AddComponent<Slider>();
+        pbs.txt = lv.percent = World.Add<Text>("Percent", lv.bar);
+        lv.tries = World.Add<Text>("Attempt", lv.canvas);
+        lv.tries.gameObject.AddComponent<TriesCounter>();
+
+        lv.practice = World.Go("Practice");
+        lv.practice.SetActive(false);
+        lv.gradient = World.Go("MainGradient");
+        lv.background = World.Go("BackgroundImage");
+
+        lv.player = World.Go("Player");
+        lv.player.tag = "Player";
+        lv.player.transform.position = new Vector3(0, 1, 0);
+        lv.player.AddComponent<BoxCollider2D>();
+        lv.player.AddComponent<Controller2D>().collisionMask = 1 << 8;
+        TrailRenderer trail = lv.player.AddComponent<TrailRenderer>();
+        trail.enabled = false;
+        lv.player.AddComponent<AssignTrailColorWave>().particleSystem01 = trail;
+        DashPlayer d = lv.dash = lv.player.AddComponent<DashPlayer>();
+        d.player = lv.player.transform;
+        d.moveParticleGO = World.Go("MoveParticle", lv.player);
+        d.moveParticle = lv.move = d.moveParticleGO.AddComponent<ParticleSystem>();
+        d.switchModeParticle = World.Go("ModeParticle", lv.player).AddComponent<ParticleSystem>();
+        GameObject[] fx = Enumerable.Range(1, 12).Select(i => Engine.Prefab(World.Go("DeathFx" + i))).ToArray();
+        d.deathParticle = fx[0]; d.deathParticle2 = fx[1]; d.deathParticle3 = fx[2]; d.deathParticle4 = fx[3];
+        d.deathParticle5 = fx[4]; d.deathParticle6 = fx[5]; d.deathParticle7 = fx[6]; d.deathParticle8 = fx[7];
+        d.deathParticle9 = fx[8]; d.deathParticle10 = fx[9]; d.deathParticle11 = fx[10]; d.deathParticle12 = fx[11];
+        d.switchPowersAnim = lv.powers = Anim("Powers", lv.player, "Normal", "Board", "Jetpack", "WaveDown", "WaveUp",
+            "GravityChange", "GravityNormal", "portalCharAnim", "BatteryFix");
+        d.jetpackAnim = lv.jetpack = Anim("Jetpack", lv.player);
+        d.boardAnim = Anim("Board", lv.player, "BoardAnim02", "BoardSpeedAnim");
+        d.powerUpAnim = Anim("PowerUp", lv.player);
+        d.topCollideAnim = Anim("Top", null);
+        d.BottomCollideAnim = Anim("Bottom", null);
+        d.CameraAnim = Anim("CameraAnim", lv.cam.gameObject, "CameraFix");
+        d.showSpaceship = World.Go("ShowSpaceship", lv.player);
+        d.showJetpack = World.Go("ShowJetpack", lv.player);
+        d.showBoard = World.Go("ShowBoard", lv.player);
+        d.SPAWNgameObject = World.Go("Spawn");
+        d.WAVETEXTgameObject = World.Go("WaveText");
+        d.LEVELSCRIPTgameObject = World.Go("LevelScript");
+        d.POOLgameObject = World.Go("Pool");
+        d.MAINCANVASgameObject = lv.canvas;
+        d.PRACTICEgameObject = lv.practice;
+        d.BACKGROUNDIMAGEgameObject = lv.background;
+        d.MAINGRADIENTgameObject = lv.gradient;
+        d.MUSICgameObject = music;
+        d.AUDIOgameObject = audio;
+        d.audioSource = lv.music;
+        return lv;
+    }
+
+    /// <summary>A trigger with the tag, where the player stands, for one fixed step; then it is removed.</summary>
+    static void Touch(Lv lv, string tag)
+    {
+        GameObject t = World.Go(tag);
+        t.tag = tag;
+        t.transform.position = lv.player.transform.position;
+        t.AddComponent<BoxCollider2D>().isTrigger = true;
+        Engine.Frame(); Engine.Frame();
+        Object.Destroy(t);
+    }
+
+    [Fact]
+    public void J22_PlayerRunsLandsOnTheFloorAndEachModeAnswersThePress()
+    {
+        World.Fresh();
+        Lv lv = BuildLevel();
+        World.Run(1f);
+        Touch(lv, "NormalMode");
+        World.Run(1f);
+
+        // Runs forward at full speed standing on the floor (its top at y 0); the camera follows.
+        Vector3 p = lv.player.transform.position;
+        Assert.InRange(p.y, 0.45f, 0.55f);
+        Assert.InRange(DashPlayer.velocity.x, 4.9f, 5.1f);
+        Assert.InRange(lv.cam.position.x, p.x - 0.2f, p.x + 0.2f);
+
+        // Normal: holding slows to 0.5 and stops the move particle; letting go restores speed.
+        lv.dash.PointerDown();
+        World.Run(1f);
+        Assert.InRange(DashPlayer.velocity.x, 0.4f, 0.6f);
+        Assert.False(lv.move.isPlaying);
+        lv.dash.PointerUp();
+        World.Run(1f);
+        Assert.InRange(DashPlayer.velocity.x, 4.9f, 5.1f);
+        Assert.True(lv.move.isPlaying);
+
+        // Board: a press on the floor jumps; an air press jumps again only after DoubleJump.
+        Touch(lv, "BoardMode");
+        Assert.True(lv.dash.showBoard.activeSelf);
+        lv.dash.PointerDown(); Engine.Frame(); lv.dash.PointerUp();
+        World.Run(0.1f);
+        float y = lv.player.transform.position.y;
+        Assert.True(y > 1f);
+        lv.dash.PointerDown(); Engine.Frame(); lv.dash.PointerUp();
+        Assert.True(DashPlayer.velocity.y < 10f);
+        World.Run(1f);
+        Touch(lv, "DoubleJump");
+        lv.dash.PointerDown(); Engine.Frame(); lv.dash.PointerUp();
+        World.Run(0.1f);
+        lv.dash.PointerDown(); Engine.Frame(); lv.dash.PointerUp();
+        Assert.True(DashPlayer.velocity.y > 15f);
+        World.Run(1.5f);
+        Assert.InRange(lv.player.transform.position.y, 0.45f, 0.55f);
+
+        // Jetpack: one flap per press, however long it is held.
+        Touch(lv, "FlappyMode");
+        World.Run(1f);
+        int flaps = lv.jetpack.played.Count;
+        lv.dash.PointerDown();
+        World.Run(0.5f);
+        lv.dash.PointerDown();
+        World.Run(0.5f);
+        Assert.Equal(flaps + 1, lv.jetpack.played.Count);
+        lv.dash.PointerUp();
+        lv.dash.PointerDown(); Engine.Frame(); lv.dash.PointerUp();
+        Assert.Equal(flaps + 2, lv.jetpack.played.Count);
+        World.Run(1.5f);
+
+        // Spaceship: climbs while held, falls when let go; the trail shows.
+        Touch(lv, "SpaceshipMode");
+        Assert.True(lv.player.GetComponent<TrailRenderer>().enabled);
+        y = lv.player.transform.position.y;
+        lv.dash.PointerDown();
+        World.Run(0.5f);
+        Assert.True(lv.player.transform.position.y > y + 5f);
+        Assert.Equal("WaveUp", lv.powers.lastPlayed);
+        lv.dash.PointerUp();
+        y = lv.player.transform.position.y;
+        World.Run(0.2f);
+        Assert.True(lv.player.transform.position.y < y - 2f);
+    }
+
+    [Fact]
+    public void J22_SpeedGravityTeleportAndPowerUpTriggersMoveThePlayer()
+    {
+        World.Fresh();
+        Lv lv = BuildLevel();
+        World.Run(1f);
+        Touch(lv, "SpeedUp2");
+        World.Run(1f);
+        Assert.InRange(DashPlayer.velocity.x, 9.8f, 10.2f);
+        Touch(lv, "SlowDown");
+        World.Run(1f);
+        Assert.InRange(DashPlayer.velocity.x, 4.9f, 5.1f);
+
+        // A portal moves the player exactly 4 up; gravity flips upward and back.
+        float y = lv.player.transform.position.y;
+        Touch(lv, "TeleportUp");
+        Assert.InRange(lv.player.transform.position.y, y + 3.5f, y + 4.01f);
+        World.Run(1f);
+        Touch(lv, "GravityChange");
+        World.Run(0.3f);
+        Assert.True(DashPlayer.velocity.y > 0);
+        Touch(lv, "GravityNormal");
+        World.Run(3f);
+        Assert.InRange(lv.player.transform.position.y, 0.45f, 0.55f);
+
+        // Board power-ups: a forward boost runs at 3x for 0.3 s; a Boost pad launches the player.
+        Touch(lv, "BoardMode");
+        Touch(lv, "BoostForward");
+        World.Run(0.2f);
+        Assert.InRange(DashPlayer.velocity.x, 12f, 15.1f);
+        World.Run(1f);
+        Assert.InRange(DashPlayer.velocity.x, 4.9f, 5.1f);
+        Touch(lv, "Boost");
+        World.Run(0.3f);
+        Assert.True(lv.player.transform.position.y > 3f);
+
+        // Jetpack teleport lifts the player 1.45 on each flap.
+        World.Run(3f);
+        Touch(lv, "FlappyMode");
+        Touch(lv, "FlappyTeleport");
+        y = lv.player.transform.position.y;
+        lv.dash.PointerDown();
+        Assert.InRange(lv.player.transform.position.y, y + 1.44f, y + 1.46f);
+    }
+}
