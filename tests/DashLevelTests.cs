@@ -125,6 +125,77 @@ public class DashLevelTests
         Object.Destroy(t);
     }
 
+    /// <summary>Loads level 1's scene (build index 3), built with spikes ("Respawn") at x on the floor.</summary>
+    static Lv LoadLevel1(float spikesAt, System.Action<Lv> extra = null)
+    {
+        Lv lv = null;
+        SceneManager.sceneLoaded += (s, m) =>
+        {
+            lv = BuildLevel();
+            GameObject spikes = World.Go("Spikes");
+            spikes.tag = "Respawn";
+            spikes.transform.position = new Vector3(spikesAt, 0.5f, 0);
+            spikes.AddComponent<BoxCollider2D>().isTrigger = true;
+            extra?.Invoke(lv);
+        };
+        SceneManager.LoadScene(3);
+        Engine.Frame();
+        return lv;
+    }
+
+    static Lv Current()
+    {
+        DashPlayer d = GameObject.Find("Player").GetComponent<DashPlayer>();
+        return new Lv { dash = d, player = d.gameObject, canvas = d.MAINCANVASgameObject, practice = d.PRACTICEgameObject,
+            gradient = d.MAINGRADIENTgameObject, background = d.BACKGROUNDIMAGEgameObject, move = d.moveParticle,
+            music = d.audioSource, sfx = d.AUDIOgameObject.GetComponent<AudioSource>(),
+            tries = GameObject.Find("Attempt").GetComponent<Text>(), percent = World.Named("Percent")[0].GetComponent<Text>() };
+    }
+
+    [Fact]
+    public void J24_RespawnPlaysTheDeathEffectSavesANewBestReloadsAndCountsAttempts()
+    {
+        World.Fresh();
+        World.Prefab("NEWBEST");
+        PlayerPrefs.SetInt("CurrentDeathSound", 2);
+        PlayerPrefs.SetInt("Level1Percentage", 5);
+        Level1Script.Level1Bool = true; // as the level select leaves it
+        Lv lv = LoadLevel1(55f);
+        Assert.Equal("Attempt: 1", lv.tries.text);
+
+        while (Time.timeScale == 1f && Time.time < 20f) Engine.Frame();
+        Assert.InRange(Time.time, 10.5f, 11.5f);
+        Assert.Equal(0.5f, Time.timeScale);
+        Assert.Equal(lv.percent.text, PlayerPrefs.GetInt("Level1Percentage") + "%");
+        Assert.True(PlayerPrefs.GetInt("Level1Percentage") > 5);
+        Assert.Equal(lv.canvas.transform, World.Named("NEWBEST(Clone)").Single().transform.parent);
+        Assert.Equal(lv.player.transform, World.Named("DeathFx3(Clone)").Single().transform.parent);
+        Assert.Equal("death2", lv.sfx.lastPlayed.name);
+        Assert.Equal(0f, lv.music.volume);
+
+        World.Run(0.6f);
+        Engine.Frame();
+        lv = Current();
+        Assert.Equal(1f, Time.timeScale);
+        Assert.Equal(1f, lv.music.volume);
+        Assert.Equal("Attempt: 2", lv.tries.text);
+
+        // The same progress again is no new best; the sixth load's death asks for the ad.
+        int best = PlayerPrefs.GetInt("Level1Percentage");
+        for (int attempt = 2; attempt <= 6; attempt++)
+        {
+            Assert.Equal(attempt == 6, Advertisement.isInitialized);
+            Assert.Equal(0, Advertisement.shownCount);
+            World.Run(11.2f);
+            Assert.Empty(World.Named("NEWBEST"));
+            World.Run(0.6f);
+            Engine.Frame();
+        }
+        Assert.Equal(best, PlayerPrefs.GetInt("Level1Percentage"));
+        Assert.Equal(1, Advertisement.shownCount);
+        Assert.Equal("Attempt: 7", Current().tries.text);
+    }
+
     [Fact]
     public void J22_PlayerRunsLandsOnTheFloorAndEachModeAnswersThePress()
     {
