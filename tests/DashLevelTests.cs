@@ -8,7 +8,7 @@ using Xunit;
 public class DashLevelTests
 {
     /// <summary>What the test reads back from a built dash-level scene.</summary>
-    class Lv
+    internal class Lv
     {
         public DashPlayer dash;
         public GameObject player, canvas, practice, gradient, background, bar;
@@ -30,7 +30,7 @@ public class DashLevelTests
     /// Controller2D, BoxCollider2D, trail), the camera, the music and audio objects, the main canvas
     /// with its progress bar and tries counter, the practice object and the backgrounds.
     /// </summary>
-    static Lv BuildLevel()
+    internal static Lv BuildLevel()
     {
         Lv lv = new Lv();
         GameObject floor = World.Go("Floor");
