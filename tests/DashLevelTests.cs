@@ -197,6 +197,47 @@ public class DashLevelTests
     }
 
     [Fact]
+    public void J25_PracticeReloadsWithoutDeathOrColourChangesAndPlaysThePracticeSong()
+    {
+        World.Fresh();
+        PlayerPrefs.SetInt("CurrentPracticeSong", 3);
+        Level1Script.Level1Bool = true;
+        TimelineTests.Parts parts = null;
+        PauseDashScript pause = null;
+        Lv lv = LoadLevel1(10f, l =>
+        {
+            parts = TimelineTests.AddLevelScript(typeof(Level1Script), l.player);
+            pause = World.Add<PauseDashScript>("DashPause(Clone)");
+            pause.progressBarImage = World.Add<Image>("ProgressBtn", pause.gameObject);
+            pause.images = World.Add<Image>("OrientationBtn", pause.gameObject);
+            pause.EveryplayButton = World.Go("EveryplayBtn", pause.gameObject);
+        });
+        Assert.Equal("song0", lv.music.clip.name);
+        Assert.False(lv.practice.activeSelf);
+        World.Run(1f);
+
+        pause.Practice();
+        Engine.Frame();
+        lv = Current();
+        Assert.True(DashPlayer.inPractice);
+        Assert.True(lv.practice.activeSelf);
+        Assert.False(lv.gradient.activeSelf);
+        Assert.False(lv.background.activeSelf);
+        Assert.Equal("song4", lv.music.lastPlayed.name);
+        Assert.True(lv.music.isPlaying);
+        Assert.Equal("Attempt: 2", lv.tries.text);
+
+        // The spikes at x 10 are run through: no death, no reload; the colours stay.
+        World.Run(8f);
+        Assert.True(lv.player.transform.position.x > 30f);
+        Assert.Equal(1f, Time.timeScale);
+        Assert.Equal(2, SceneManager.loadCount);
+        Assert.Empty(World.Named("DeathFx"));
+        Assert.Equal(parts.green, parts.particles.startColor);
+        Assert.Null(parts.gradient.sprite);
+    }
+
+    [Fact]
     public void J22_PlayerRunsLandsOnTheFloorAndEachModeAnswersThePress()
     {
         World.Fresh();
