@@ -237,6 +237,43 @@ public class DashLevelTests
         Assert.Null(parts.gradient.sprite);
     }
 
+    /// <summary>A key prefab as the pool spawns it: a tagged trigger with its script and its sprite child.</summary>
+    static Transform KeyPrefab<T>(string tag) where T : MonoBehaviour
+    {
+        GameObject key = World.Go(tag);
+        key.tag = tag;
+        key.AddComponent<BoxCollider2D>().isTrigger = true;
+        typeof(T).GetField("spriteGO").SetValue(key.AddComponent<T>(), World.Go("KeySprite", key));
+        return Engine.Prefab(key).transform;
+    }
+
+    [Fact]
+    public void J27_SecretKeysTakenByThePlayerSetTheFlagsOnlyOutsidePractice()
+    {
+        foreach (bool practice in new[] { false, true })
+        {
+            World.Fresh();
+            DashPlayer.inPractice = practice;
+            Lv lv = BuildLevel();
+            SpawnLv1 spawn = lv.dash.SPAWNgameObject.AddComponent<SpawnLv1>();
+            spawn.SecretKey = KeyPrefab<SecretKeyScript>("SecretKey");
+            spawn.SecretDemonKey = KeyPrefab<SecretDemonKeyScript>("DemonSecretKey");
+            Engine.Frame();
+            spawn.transform.position = new Vector3(5, 0.5f, 0);
+            spawn.SecretKeySpawn();
+            spawn.transform.position = new Vector3(10, 0.5f, 0);
+            spawn.SecretDemonKeySpawn();
+            World.Run(1.5f);
+            Assert.Equal(!practice, DashPlayer.secretKeyBool);
+            Assert.False(DashPlayer.secretDemonKeyBool);
+            World.Run(1.5f);
+            Assert.True(lv.player.transform.position.x > 11f);
+            Assert.Equal(!practice, DashPlayer.secretDemonKeyBool);
+            Assert.Equal(practice ? 2 : 0, World.Named("KeySprite").Length);
+            Assert.Equal(2, lv.sfx.played.Count(c => c.name == "powerup"));
+        }
+    }
+
     [Fact]
     public void J22_PlayerRunsLandsOnTheFloorAndEachModeAnswersThePress()
     {
