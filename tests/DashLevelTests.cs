@@ -275,6 +275,46 @@ public class DashLevelTests
     }
 
     [Fact]
+    public void J31_ProgressCountsOverTheLevelLengthHiddenWhenOffAndTheTimerCountsWhileSet()
+    {
+        World.Fresh();
+        PlayerPrefs.SetInt("showprogressbar", 1);
+        Level2Script.Level2Bool = true; // as the level select leaves them
+        TimerScript.setTimer = true;
+        World.Add<TimerScript>("Timer");
+        Engine.Frame();
+        Slider timeBar = null;
+        Lv lv = LoadLevel1(1500f, l =>
+        {
+            timeBar = World.Add<Slider>("TimeBar");
+            timeBar.maxValue = 200;
+            timeBar.gameObject.AddComponent<ProgressBar>().slider = timeBar;
+        });
+        World.Run(50.1f);
+        Assert.True(lv.bar.activeSelf);
+        Assert.Equal(100f, lv.slider.maxValue);
+        Assert.InRange(lv.slider.value, 49f, 50f);
+        Assert.Equal(lv.slider.value + "%", lv.percent.text);
+        Assert.InRange(timeBar.value, 50f, 50.2f);
+        int seconds = TimerScript.timer;
+        Assert.InRange(seconds, 49, 50);
+
+        // Turned off: after a restart the bar is hidden but still counts; the timer holds once cleared.
+        PlayerPrefs.SetInt("showprogressbar", 0);
+        TimerScript.setTimer = false;
+        SceneManager.LoadScene(SceneManager.GetActiveScene().buildIndex);
+        Engine.Frame();
+        World.Run(10.1f);
+        Assert.False(World.Named("ProgressBar").Single().activeSelf);
+        Assert.InRange(ProgressBarScript.percentComplete, 9, 10);
+        Assert.InRange(timeBar.value, 10f, 10.2f);
+        Assert.Equal(seconds, TimerScript.timer);
+        TimerScript.setTimer = true;
+        World.Run(3f);
+        Assert.InRange(TimerScript.timer, seconds + 2, seconds + 3);
+    }
+
+    [Fact]
     public void J22_PlayerRunsLandsOnTheFloorAndEachModeAnswersThePress()
     {
         World.Fresh();
