@@ -1,0 +1,180 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using UnityEngine;
+using UnityEngine.Advertisements;
+using UnityEngine.UI;
+using Xunit;
+
+public class CosmeticsTests
+{
+    static Type T(string name) { return typeof(CustomizeScript).Assembly.GetType(name); }
+
+    /// <summary>A sprite list and its renderer (Image, SpriteRenderer) on the component's object.</summary>
+    static void WireSprites(Component c, int count)
+    {
+        c.GetType().GetField("colorSprites").SetValue(c, World.Sprites(count, c.GetType().Name));
+        FieldInfo r = c.GetType().GetField("thisRenderer");
+        r.SetValue(c, c.gameObject.AddComponent(r.FieldType));
+    }
+
+    /// <summary>What a label or preview shows: its text, else its sprite's name.</summary>
+    static string Shown(Component c)
+    {
+        object r = c.GetType().GetField("txt")?.GetValue(c) ?? c.GetType().GetField("thisRenderer").GetValue(c);
+        return r is Text t ? t.text : r is Image i ? i.sprite?.name : ((SpriteRenderer)r).sprite?.name;
+    }
+
+    /// <summary>A label object (Text or sprite preview) with its *Number script.</summary>
+    static Component Label(string type, GameObject parent, int count)
+    {
+        GameObject go = World.Go(type, parent);
+        Component n = go.AddComponent(T(type));
+        FieldInfo txt = T(type).GetField("txt");
+        if (txt != null) txt.SetValue(n, go.AddComponent<Text>());
+        else WireSprites(n, count);
+        return n;
+    }
+
+    /// <summary>A picker as a screen holds it; its label is a *Number object, or (null) its own preview.</summary>
+    static (Component picker, Component label) Picker(string type, string number, int count, GameObject parent)
+    {
+        GameObject go = World.Go(type, parent);
+        Component p = go.AddComponent(T(type));
+        T(type).GetField("changeCharAnim").SetValue(p, World.Anim(go, new[] { "ScaleCharAnim" }
+            .Concat(Enumerable.Range(1, 5).Select(i => "extrasBoardAnim0" + i)).ToArray()));
+        if (number == null) { WireSprites(p, count); return (p, p); }
+        Component label = Label(number, parent, count);
+        T(type).GetField("NUMBERgameObject").SetValue(p, label.gameObject);
+        return (p, label);
+    }
+
+    static void Press(Component c, string method) { c.GetType().GetMethod(method).Invoke(c, null); }
+    static int Skin(Component picker) { return (int)picker.GetType().GetField("skinNumber").GetValue(null); }
+
+    /// <summary>
+    /// Steps a picker a full turn right (every choice labelled differently, back where it began), then
+    /// twice left through the wrap, leaving it on the last choice.
+    /// </summary>
+    static void StepAround((Component picker, Component label) p, int count)
+    {
+        int start = Skin(p.picker);
+        string first = Shown(p.label);
+        var seen = new HashSet<string> { first };
+        for (int k = 0; k < count; k++) { Press(p.picker, "RightButton"); seen.Add(Shown(p.label)); }
+        Assert.Equal(count, seen.Count);
+        Assert.Equal(first, Shown(p.label));
+        for (int k = 0; k <= start; k++) Press(p.picker, "LeftButton");
+        Assert.Equal(count - 1, Skin(p.picker));
+        Assert.NotEqual(first, Shown(p.label));
+    }
+
+    static GameObject[] Pages(int count, GameObject parent)
+    {
+        GameObject[] pages = Enumerable.Range(0, count).Select(i => World.Go("page" + i, parent)).ToArray();
+        for (int i = 1; i < count; i++) pages[i].SetActive(false);
+        return pages;
+    }
+
+    static readonly (string picker, string number, string key, int count)[] Extras =
+    {
+        ("CustomizePlaySounds", "PlaySoundsNumber", "CurrentPlaySound", 6),
+        ("CustomizeHoverboardAnimation", "HoverboardAnimationNumber", "CurrentHoverboardAnimation", 5),
+        ("CustomizePracticeSong", "PracticeSongNumber", "CurrentPracticeSong", 5),
+        ("CustomizeMenuSong", "MenuSongNumber", "CurrentMenuSong", 10),
+        ("CustomizeDeathSound", "DeathSoundNumber", "CurrentDeathSound", 12),
+        ("CustomizeTrail", "TrailNumber", "CurrentTrail", 7),
+        ("CustomizeTrailColor", "TrailColorNumber", "CurrentTrailColor", 21),
+        ("CustomizePowerUpColor", "PowerUpColorNumber", "CurrentPowerUpColor", 21),
+        ("CustomizePowerUpImage", "PowerUpImageNumber", "CurrentPowerUpImage", 8),
+        ("CustomizeVictorySong", "VictorySongNumber", "CurrentVictorySong", 10),
+        ("CustomizeSceneAnim", "SceneAnimNumber", "CurrentSceneAnim", 6),
+    };
+
+    [Fact]
+    public void J18_ExtrasPickersStepAndBackButtonSavesRefreshesTheMenuAndTheLevelAppliesThem()
+    {
+        World.Fresh();
+        World.Prefab("maincanvas");
+        foreach (var e in Extras) PlayerPrefs.SetInt(e.key, 1);
+        // The menu's music and its animation, found by tag.
+        GameObject music = World.Go("MainMusic");
+        music.tag = "MainMusic";
+        AssignMenuSong song = music.AddComponent<AssignMenuSong>();
+        song.thisRenderer = music.AddComponent<AudioSource>();
+        AudioClip[] songs = World.Clips(10, "song");
+        for (int i = 0; i < 10; i++) typeof(AssignMenuSong).GetField("clip0" + i).SetValue(song, songs[i]);
+        GameObject dancer = World.Go("MenuAnim");
+        dancer.tag = "Dangerous";
+        dancer.AddComponent<AssignMenuAnim>().thisRenderer = World.Anim(dancer, "StargazingAnim", "BreathAnim", "ThisIsFelicitasAnim");
+        Engine.Frame();
+        Assert.Same(songs[1], music.GetComponent<AudioSource>().lastPlayed);
+        Assert.Equal("BreathAnim", dancer.GetComponent<Animation>().lastPlayed);
+
+        // The extras screen: eleven pages, the plus pairs and a picker per page.
+        GameObject screen = World.Go("extrascanvas");
+        BackButtonExtras back = screen.AddComponent<BackButtonExtras>();
+        GameObject[] pages = Pages(11, screen);
+        for (int i = 0; i < 11; i++) typeof(BackButtonExtras).GetField("object" + i.ToString("00")).SetValue(back, pages[i]);
+        foreach (string pair in new[] { "GO", "GO2", "HOVER", "HOVER2" })
+        {
+            GameObject go = World.Go(pair, screen);
+            typeof(BackButtonExtras).GetField(pair + "gameObject").SetValue(back, go);
+            typeof(BackButtonExtras).GetField(pair + "anim").SetValue(back, World.Anim(go, "plus"));
+        }
+        var pickers = Extras.Select((e, i) => Picker(e.picker, e.number, e.count, pages[i])).ToArray();
+        Component deathImage = Label("DeathImageNumber", pages[4], 12);
+        ((CustomizeDeathSound)pickers[4].picker).IMAGEgameObject = deathImage.gameObject;
+        Engine.Frame();
+
+        // Paging: one page at a time, 0..10 and round; page 8 brings the HOVER pair, page 0 the GO pair.
+        for (int k = 1; k <= 11; k++)
+        {
+            back.SwitchFunc();
+            Engine.Frame();
+            Assert.Equal(new[] { k % 11 }, Enumerable.Range(0, 11).Where(i => pages[i].activeSelf));
+            if (k == 8) Assert.True(back.HOVERgameObject.activeSelf && !back.GOgameObject.activeSelf);
+        }
+        Assert.True(back.GOgameObject.activeSelf && !back.HOVER2gameObject.activeSelf);
+
+        for (int i = 0; i < Extras.Length; i++) StepAround(pickers[i], Extras[i].count);
+        Assert.Equal("extrasBoardAnim05", pickers[1].picker.GetComponent<Animation>().lastPlayed);
+        Assert.Equal("DeathImageNumber11", Shown(deathImage));
+
+        back.BackButton();
+        Engine.Frame();
+        foreach (var e in Extras) Assert.Equal(e.count - 1, PlayerPrefs.GetInt(e.key));
+        Assert.Same(songs[9], music.GetComponent<AudioSource>().lastPlayed);
+        Assert.Equal("ThisIsFelicitasAnim", dancer.GetComponent<Animation>().lastPlayed);
+        Assert.Empty(World.Named("extrascanvas"));
+        Assert.Single(World.Named("maincanvas(Clone)"));
+
+        // A level applies the saved trail, trail colour, power-up colour and image and scene animation.
+        GameObject level = World.Go("Level");
+        AssignSceneAnim sceneAnim = level.AddComponent<AssignSceneAnim>();
+        sceneAnim.thisRenderer = World.Anim(level, "MainCanvasAnim01", "MainCanvasAnim06");
+        AssignTrailImage trail = World.Go("Trail").AddComponent<AssignTrailImage>();
+        trail.colorSprites = Enumerable.Range(0, 7).Select(i => new Texture("trail" + i)).ToArray();
+        trail.rend = trail.gameObject.AddComponent<TrailRenderer>();
+        AssignTrailColor trailColor = World.Go("Particles").AddComponent<AssignTrailColor>();
+        trailColor.particleSystem01 = trailColor.gameObject.AddComponent<ParticleSystem>();
+        trailColor.color20 = Color.green;
+        AssignTrailColorWave waveColor = World.Go("WaveTrail").AddComponent<AssignTrailColorWave>();
+        waveColor.particleSystem01 = waveColor.gameObject.AddComponent<TrailRenderer>();
+        waveColor.color20 = Color.blue;
+        AssignPowerUpColor powerColor = World.Go("PowerUp").AddComponent<AssignPowerUpColor>();
+        powerColor.thisRenderer = powerColor.gameObject.AddComponent<SpriteRenderer>();
+        powerColor.color20 = Color.yellow;
+        AssignPowerUpImage powerImage = powerColor.gameObject.AddComponent<AssignPowerUpImage>();
+        powerImage.colorSprites = World.Sprites(8, "power");
+        powerImage.rend = powerColor.thisRenderer;
+        Engine.Frame();
+        Assert.Equal("MainCanvasAnim01", sceneAnim.thisRenderer.lastPlayed);
+        Assert.Equal("trail6", trail.rend.material.mainTexture.name);
+        Assert.Equal(Color.green, trailColor.particleSystem01.startColor);
+        Assert.Equal(Color.blue, waveColor.particleSystem01.material.GetColor("_TintColor"));
+        Assert.Equal(Color.yellow, powerColor.thisRenderer.color);
+        Assert.Equal("power7", powerColor.thisRenderer.sprite.name);
+    }
+}
