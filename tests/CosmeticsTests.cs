@@ -177,4 +177,70 @@ public class CosmeticsTests
         Assert.Equal(Color.yellow, powerColor.thisRenderer.color);
         Assert.Equal("power7", powerColor.thisRenderer.sprite.name);
     }
+
+    static readonly string[] LookItems =
+    {
+        "Sign", "Battery", "BatterySlow", "BatterySpeed", "BatteryTeleport", "GravityBall", "JumpPad",
+        "UpPortal", "DownPortal", "SpeedBoost01", "SpeedBoost02", "SpeedBoost03", "SpeedBoost04", "FloorImage",
+    };
+
+    [Fact]
+    public void J19_LevelLookPickersStepAndBackButtonSavesRefreshesTheBackgroundAndTheLevelAppliesThem()
+    {
+        World.Fresh();
+        World.Prefab("maincanvas");
+        (string picker, string number, string key, int count)[] looks = LookItems
+            .Select(n => ("Customize" + n, (string)null, "Current" + n, 5))
+            .Append(("CustomizeBackgroundImage", "BackgroundImageNumber", "CurrentBackgroundImage", 7))
+            .Append(("CustomizeBackgroundColor", "BackgroundColorNumber", "CurrentBackgroundColor", 8)).ToArray();
+        foreach (var e in looks) PlayerPrefs.SetInt(e.key, 1);
+        // The menu's background image and colour, found by tag.
+        AssignBackgroundImage bgImage = World.Go("BackgroundImage").AddComponent<AssignBackgroundImage>();
+        bgImage.tag = "Dangerous";
+        WireSprites(bgImage, 7);
+        AssignBackgroundColor bgColor = World.Go("BackgroundColor").AddComponent<AssignBackgroundColor>();
+        bgColor.tag = "Smelly";
+        WireSprites(bgColor, 8);
+        Engine.Frame();
+        Assert.Equal("AssignBackgroundImage1", Shown(bgImage));
+
+        GameObject screen = World.Go("levelcustomizecanvas");
+        BackButtonLevel back = screen.AddComponent<BackButtonLevel>();
+        back.MAINCANVASgameObject = screen;
+        GameObject[] pages = Pages(16, screen);
+        for (int i = 0; i < 16; i++) typeof(BackButtonLevel).GetField("object" + i.ToString("00")).SetValue(back, pages[i]);
+        back.GOgameObject = World.Go("GO", screen);
+        back.GOanim = World.Anim(back.GOgameObject, "plus");
+        back.GO2gameObject = World.Go("GO2", screen);
+        back.GO2anim = World.Anim(back.GO2gameObject, "plus");
+        back.GO2gameObject.SetActive(false);
+        var pickers = looks.Select((e, i) => Picker(e.picker, e.number, e.count, pages[i])).ToArray();
+        Engine.Frame();
+
+        // Paging: one page at a time, 0..15 and round; page 12 brings GO2, the wrap brings GO back.
+        for (int k = 1; k <= 16; k++)
+        {
+            back.SwitchFunc();
+            Engine.Frame();
+            Assert.Equal(new[] { k % 16 }, Enumerable.Range(0, 16).Where(i => pages[i].activeSelf));
+            Assert.Equal(k >= 12 && k < 16, back.GO2gameObject.activeSelf);
+        }
+        Assert.True(back.GOgameObject.activeSelf);
+
+        for (int i = 0; i < looks.Length; i++) StepAround(pickers[i], looks[i].count);
+
+        back.BackButton();
+        Engine.Frame();
+        foreach (var e in looks) Assert.Equal(e.count - 1, PlayerPrefs.GetInt(e.key));
+        Assert.Equal("AssignBackgroundImage6", Shown(bgImage));
+        Assert.Equal("AssignBackgroundColor7", Shown(bgColor));
+        Assert.Empty(World.Named("levelcustomizecanvas"));
+        Assert.Single(World.Named("maincanvas(Clone)"));
+
+        // A level's objects show the saved looks.
+        var assigned = LookItems.Select(n => World.Go(n).AddComponent(T("Assign" + n))).ToArray();
+        foreach (Component a in assigned) WireSprites(a, 5);
+        Engine.Frame();
+        foreach (Component a in assigned) Assert.Equal(a.GetType().Name + "4", Shown(a));
+    }
 }
