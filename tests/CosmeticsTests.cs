@@ -243,4 +243,84 @@ public class CosmeticsTests
         Engine.Frame();
         foreach (Component a in assigned) Assert.Equal(a.GetType().Name + "4", Shown(a));
     }
+
+    [Fact]
+    public void J20_SlotMachineRollsShowsTheUnlockPopupUnlocksOnceAndAsksForAnAd()
+    {
+        World.Fresh();
+        for (int k = 45; k <= 54; k++)
+            World.Prefab("Unlocks/Unlock" + k, go => go.AddComponent<SlotMachineUnlocks>().txt2 = World.Add<Text>("Name", go));
+        PlayerPrefs.SetInt("CharactersUnlocked", 4);
+        GameObject canvas = World.Go("maincanvas");
+        AudioSource audio = canvas.AddComponent<AudioSource>();
+        PlaySounds sounds = canvas.AddComponent<PlaySounds>();
+        sounds.slotMachineSound = new AudioClip("slot");
+        sounds.newHighscore = new AudioClip("new");
+        sounds.notUnlockedSound = new AudioClip("repeat");
+        CharacterBoxPick box = World.Go("CharacterBox", canvas).AddComponent<CharacterBoxPick>();
+        box.MAINCANVASgameObject = canvas;
+        box.lennyAnim = World.Anim(box.gameObject, "slot");
+        box.UnityAdsButtonChar = World.Go("AdButton", canvas);
+        Engine.Frame();
+        Assert.True(Advertisement.isInitialized);
+
+        string name = null;
+        for (int roll = 0; roll < 2; roll++)
+        {
+            UnityEngine.Random.InitState(7);
+            box.UnityAdsFuncCharacters();
+            int r = CharacterBoxPick.randomInt;
+            Assert.InRange(r, 1, 10);
+            Assert.Equal("slot", audio.lastPlayed.name);
+            Assert.Equal(roll + 1, box.lennyAnim.played.Count);
+            Assert.False(box.UnityAdsButtonChar.activeSelf);
+            World.Run(1f);
+            box.UnityAdsFuncCharacters(); // ignored while rolling, but asks for one more ad
+            Assert.Equal(roll + 1, box.lennyAnim.played.Count);
+            World.Run(1.95f);
+            Assert.Empty(World.Named("Unlock"));
+            World.Run(0.1f);
+            GameObject popup = Assert.Single(World.Named("Unlock" + (44 + r) + "(Clone)"));
+            Assert.Same(canvas.transform, popup.transform.parent);
+            Engine.Frame();
+            string shown = popup.GetComponentInChildren<Text>().text;
+            Assert.Equal(1, PlayerPrefs.GetInt("Unlock" + (44 + r)));
+            Assert.Equal(5, PlayerPrefs.GetInt("CharactersUnlocked"));
+            if (roll == 0)
+            {
+                Assert.Equal("new", audio.lastPlayed.name);
+                name = shown;
+                Assert.False(string.IsNullOrEmpty(name));
+            }
+            else
+            {
+                Assert.Equal("repeat", audio.lastPlayed.name);
+                Assert.Equal("( ͡° ͜ʖ ͡° )", shown);
+                Assert.NotEqual(name, shown);
+            }
+            Assert.Equal(2 * roll, Advertisement.shownCount);
+            World.Run(1f);
+            Assert.Equal(2 * roll + 1, Advertisement.shownCount);
+            World.Run(1.3f);
+            Assert.Equal(2 * roll + 2, Advertisement.shownCount);
+            Assert.True(box.UnityAdsButtonChar.activeSelf);
+            UnityEngine.Object.Destroy(popup);
+        }
+
+        // Every roll 1..10 names its own character once and counts it once.
+        var names = new HashSet<string> { name };
+        for (int r = 1; r <= 10; r++)
+        {
+            CharacterBoxPick.randomInt = r;
+            int before = PlayerPrefs.GetInt("CharactersUnlocked");
+            bool owned = PlayerPrefs.GetInt("Unlock" + (44 + r)) == 1;
+            GameObject popup = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("Unlocks/Unlock" + (44 + r)));
+            Engine.Frame();
+            Assert.Equal(1, PlayerPrefs.GetInt("Unlock" + (44 + r)));
+            Assert.Equal(owned ? before : before + 1, PlayerPrefs.GetInt("CharactersUnlocked"));
+            if (!owned) Assert.True(names.Add(popup.GetComponentInChildren<Text>().text));
+        }
+        Assert.Equal(14, PlayerPrefs.GetInt("CharactersUnlocked"));
+        Assert.Equal(10, names.Count);
+    }
 }
