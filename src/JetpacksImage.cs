@@ -18,7 +18,7 @@ public class JetpacksImage : MonoBehaviour {
 	public static int skinNumber;
 
 	void Awake() {
-		skinNumber = PlayerPrefs.GetInt ("CurrentJetpacks");
+		skinNumber = PlayerPrefs.GetInt ("CurrentJetpack");
 		thisRenderer.sprite = colorSprites [skinNumber];
 	}
 

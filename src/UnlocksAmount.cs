@@ -9,11 +9,12 @@ public class UnlocksAmount : MonoBehaviour
 
 
     /// <summary>
-    /// Starts at 3 and adds up to 9 more from saved flags, for a possible total of 12.
+    /// Starts at 4 for the free items 0 to 3 and adds up to 8 more from saved flags, for a possible
+    /// total of 12.
     /// </summary>
     private void Awake()
     {
-        counter = 3;
+        counter = 4;
         if (PlayerPrefs.GetInt ("TwitterFollow") == 1)
             counter++;
         if (PlayerPrefs.GetInt ("FacebookLike") == 1)
@@ -30,7 +31,7 @@ public class UnlocksAmount : MonoBehaviour
         if (PlayerPrefs.GetInt ("Level1Secret") == 1)
             counter++;
 
-        // Shown as "earned/12", for example 3 + 2 + 1 = 6 gives "6/12".
+        // Shown as "earned/12", for example 4 + 2 + 1 = 7 gives "7/12".
         txt.text = "" + counter + "/12";
     }
 }

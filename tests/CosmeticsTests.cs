@@ -323,4 +323,70 @@ public class CosmeticsTests
         Assert.Equal(14, PlayerPrefs.GetInt("CharactersUnlocked"));
         Assert.Equal(10, names.Count);
     }
+
+    [Fact]
+    public void J21_TwelveItemCosmeticsStepWithLocksSaveTheSkinAndShowCountsAndMedals()
+    {
+        World.Fresh();
+        string[] items = { "Board", "Jetpack", "Color", "Hat" };
+        for (int k = 0; k < 4; k++) PlayerPrefs.SetInt("Current" + items[k], k + 2);
+        PlayerPrefs.SetInt("CurrentSkin", 6);
+        PlayerPrefs.SetInt("TwitterFollow", 1);
+        PlayerPrefs.SetInt("Level1Complete", 1);
+        PlayerPrefs.SetInt("Level1Secret", 1);
+        PlayerPrefs.SetInt("HopHighscore", 20);
+        bool[] unlocked = { true, true, true, true, true, false, false, false, true, true, false, true };
+
+        GameObject screen = World.Go("customizecanvas");
+        CustomizeScript ui = screen.AddComponent<CustomizeScript>();
+        var images = new Component[4];
+        for (int k = 0; k < 4; k++)
+        {
+            images[k] = World.Go(items[k] + "s", screen).AddComponent(T(items[k] + "sImage"));
+            WireSprites(images[k], 12);
+            T(items[k] + "sImage").GetField("unlockImage").SetValue(images[k], World.Go("Unlocked", images[k].gameObject));
+            typeof(CustomizeScript).GetField(items[k].ToUpper() + "SgameObject").SetValue(ui, images[k].gameObject);
+        }
+        SkinsImage skins = World.Go("Skins", screen).AddComponent<SkinsImage>();
+        WireSprites(skins, 8);
+        Text amount = World.Add<Text>("UnlocksAmount", screen);
+        amount.gameObject.AddComponent<UnlocksAmount>().txt = amount;
+        newUnlock medals = World.Go("Medals", screen).AddComponent<newUnlock>();
+        foreach (string m in new[] { "bronze", "silver", "gold", "platinum", "diamond", "master" })
+            typeof(newUnlock).GetField(m).SetValue(medals, World.Anim(World.Go(m, medals.gameObject), "shine"));
+        Engine.Frame();
+
+        for (int k = 0; k < 4; k++) Assert.Equal(images[k].GetType().Name + (k + 2), Shown(images[k]));
+        Assert.Equal("SkinsImage6", Shown(skins));
+        Assert.Equal(unlocked.Count(u => u) + "/12", amount.text);
+        Assert.Equal(new[] { 1, 1, 1, 0, 0, 0 }, new[] { medals.bronze, medals.silver, medals.gold, medals.platinum, medals.diamond, medals.master }.Select(a => a.played.Count));
+
+        // Each picker goes a full turn (wrapping 11 to 0); items 4..11 follow their unlock flags.
+        for (int k = 0; k < 4; k++)
+        {
+            GameObject unlockImage = (GameObject)images[k].GetType().GetField("unlockImage").GetValue(images[k]);
+            for (int step = 1; step <= 12; step++)
+            {
+                typeof(CustomizeScript).GetMethod("Customize" + items[k]).Invoke(ui, null);
+                int index = (k + 2 + step) % 12;
+                Assert.Equal(images[k].GetType().Name + index, Shown(images[k]));
+                if (index < 4) continue;
+                Assert.Equal(unlocked[index], TSUIButtons.canPlay);
+                Assert.Equal(unlocked[index], unlockImage.activeSelf);
+            }
+        }
+        ui.CustomizeBoard(); // board 3 is free whatever was shown before
+        Assert.True(TSUIButtons.canPlay);
+
+        skins.Skin3Func();
+        Assert.Equal("SkinsImage3", Shown(skins));
+        Assert.Equal(3, PlayerPrefs.GetInt("CurrentSkin"));
+
+        // The character in a level wears the saved board, jetpack, colour, hat and skin.
+        var worn = items.Select(n => World.Go(n).AddComponent(T(n + "sCustomization")))
+            .Append(World.Go("Skin").AddComponent<SkinsCustomization>()).ToArray();
+        foreach (Component c in worn) WireSprites(c, 12);
+        Engine.Frame();
+        Assert.Equal(new[] { "2", "3", "4", "5", "3" }, worn.Select(c => Shown(c).Replace(c.GetType().Name, "")));
+    }
 }
