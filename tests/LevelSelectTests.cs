@@ -125,17 +125,15 @@ public class LevelSelectTests
             World.Run(0.1f);
             Engine.Frame();
             Assert.Equal(n + 2, SceneManager.GetActiveScene().buildIndex);
+            if (n > 2) continue;
+            // The level's difficulty icon follows the flag the play button set.
+            Difficulty01 d = World.Go("Difficulty01").AddComponent<Difficulty01>();
+            d.imageRenderer = d.gameObject.AddComponent<Image>();
+            d.sprite01 = new Sprite("easy");
+            d.sprite02 = new Sprite("normal");
+            Engine.Frame();
+            Assert.Equal(n == 1 ? "easy" : "normal", d.imageRenderer.sprite.name);
         }
-
-        // The level scene's difficulty icon follows the level flag set by the play button.
-        Level1Script.Level1Bool = true;
-        Level2Script.Level2Bool = true;
-        Difficulty01 d = World.Go("Difficulty01").AddComponent<Difficulty01>();
-        d.imageRenderer = d.gameObject.AddComponent<Image>();
-        Sprite[] ds = World.Sprites(5, "d");
-        d.sprite01 = ds[0]; d.sprite02 = ds[1];
-        Engine.Frame();
-        Assert.Same(ds[1], d.imageRenderer.sprite);
 
         // Trophy room, music link and back to the menu in the saved orientation.
         m = BuildMenu();
