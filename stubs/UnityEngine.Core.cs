@@ -389,12 +389,11 @@ namespace UnityEngine
                 if (mb.awoken && !mb.destroyed && go.activeInHierarchy) Call(mb, name, args);
         }
 
-        /// <summary>Runs frames until the given seconds of scaled game time have passed.</summary>
+        /// <summary>Runs frames until the given seconds of scaled game time have passed (real seconds while time is frozen).</summary>
         public static void Run(float seconds, float dt = 1f / 60f)
         {
-            float end = Time.unscaledTime + seconds / Math.Max(Time.timeScale, 1e-6f);
-            if (Time.timeScale == 0) end = Time.unscaledTime + seconds;
-            while (Time.unscaledTime < end - 1e-5f) Frame(dt);
+            float end = Time.time + seconds, realEnd = Time.unscaledTime + seconds;
+            while (Time.time < end - 1e-5f && !(Time.timeScale == 0 && Time.unscaledTime >= realEnd - 1e-5f)) Frame(dt);
         }
 
         /// <summary>Runs one frame: pending loads, Awake, Start, FixedUpdate and physics, Update, coroutines, Invoke, LateUpdate, destruction.</summary>
@@ -488,8 +487,8 @@ namespace UnityEngine
         internal static void Destroy(Object obj, float t)
         {
             if (ReferenceEquals(obj, null)) return;
-            pendingDestroy.Add((obj, Time.time + t));
-            if (!inFrame && t <= 0) { pendingDestroy.RemoveAt(pendingDestroy.Count - 1); DestroyNow(obj); }
+            if (!inFrame && t <= 0) DestroyNow(obj);
+            else pendingDestroy.Add((obj, Time.time + t));
         }
 
         internal static void DestroyNow(Object obj)

@@ -103,7 +103,6 @@ namespace UnityEngine
                 foreach (Transform d in c.SelfAndDescendants()) yield return d;
         }
 
-        internal override void CopyFrom(Component original, Func<object, object> map) { }
     }
 
     public static class Time
