@@ -158,7 +158,8 @@ namespace UnityEngine
         public T[] GetComponents<T>() { return gameObject.GetComponents<T>(); }
         public T GetComponentInChildren<T>() { return gameObject.GetComponentInChildren<T>(); }
         public bool CompareTag(string t) { return gameObject.tag == t; }
-        internal virtual void CopyFrom(Component original, Func<object, object> map) { }
+        /// <summary>Instantiate's copy of this component's state from the original's.</summary>
+        internal virtual void CopyFrom(Component original, Func<object, object> map) { Engine.CopyFields(this, original, map, true); }
     }
 
     public class Behaviour : Component
@@ -548,7 +549,7 @@ namespace UnityEngine
             Dictionary<object, object> map = new Dictionary<object, object>();
             GameObject copy = CopyTree(source, null, map);
             foreach (var pair in map.ToList())
-                if (pair.Key is Component oc) ((Component)pair.Value).CopyFrom(oc, o => o != null && map.TryGetValue(o, out object n) ? n : o);
+                if (pair.Key is Component oc && !(oc is Transform)) ((Component)pair.Value).CopyFrom(oc, o => o != null && map.TryGetValue(o, out object n) ? n : o);
             if (place) { copy.transform.position = position; copy.transform.rotation = rotation; }
             else { copy.transform.localPosition = source.transform.localPosition; copy.transform.rotation = source.transform.rotation; }
             copy.name = source.name + "(Clone)";

@@ -23,7 +23,6 @@ namespace UnityEngine
             }
         }
         internal bool Live { get { return !destroyed && enabled && gameObject.activeInHierarchy && !gameObject.isPrefab; } }
-        internal override void CopyFrom(Component o, Func<object, object> map) { Engine.CopyFields(this, o, map, true); }
     }
 
     public class BoxCollider2D : Collider2D
@@ -108,7 +107,6 @@ namespace UnityEngine
             }
         }
         internal bool Live { get { return !destroyed && enabled && gameObject.activeInHierarchy && !gameObject.isPrefab; } }
-        internal override void CopyFrom(Component o, Func<object, object> map) { Engine.CopyFields(this, o, map, true); }
     }
 
     public class BoxCollider : Collider

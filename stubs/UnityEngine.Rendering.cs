@@ -77,7 +77,6 @@ namespace UnityEngine
         public Color backgroundColor = new Color(0.19f, 0.3f, 0.47f, 0);
         public float orthographicSize = 5;
         public static Camera main { get { return GameObject.FindGameObjectWithTag("MainCamera")?.GetComponent<Camera>(); } }
-        internal override void CopyFrom(Component o, Func<object, object> map) { Engine.CopyFields(this, o, map, true); }
     }
 
     /// <summary>An animation clip asset: a name and a length.</summary>
@@ -129,7 +128,6 @@ namespace UnityEngine
         public void Play() { playing = true; playCount++; }
         public void Stop() { playing = false; }
         public void Clear() { }
-        internal override void CopyFrom(Component o, Func<object, object> map) { Engine.CopyFields(this, o, map, true); }
     }
 
     /// <summary>A sound asset placeholder with a name.</summary>
@@ -158,7 +156,6 @@ namespace UnityEngine
         public void Stop() { playing = false; }
         public void Pause() { playing = false; }
         public void UnPause() { playing = true; }
-        internal override void CopyFrom(Component o, Func<object, object> map) { Engine.CopyFields(this, o, map, true); played.Clear(); }
     }
 
     public class AudioListener : Behaviour

@@ -1,14 +1,11 @@
 // Stand-in for UnityEngine.UI (Text, Image, Slider, InputField, Button): plain components that
 // keep what src/ sets on them, so a host reads what the player would see.
-using System;
-using System.Collections.Generic;
 
 namespace UnityEngine.UI
 {
     public class Graphic : Behaviour
     {
         public Color color = Color.white;
-        internal override void CopyFrom(Component o, Func<object, object> map) { Engine.CopyFields(this, o, map, true); }
     }
 
     public class Text : Graphic
@@ -29,18 +26,15 @@ namespace UnityEngine.UI
         public float maxValue = 1;
         float valueField;
         public float value { get { return valueField; } set { valueField = Mathf.Clamp(value, minValue, maxValue); } }
-        internal override void CopyFrom(Component o, Func<object, object> map) { Engine.CopyFields(this, o, map, true); }
     }
 
     public class InputField : Behaviour
     {
         public string text = "";
-        internal override void CopyFrom(Component o, Func<object, object> map) { Engine.CopyFields(this, o, map, true); }
     }
 
     public class Button : Behaviour
     {
         public bool interactable = true;
-        internal override void CopyFrom(Component o, Func<object, object> map) { Engine.CopyFields(this, o, map, true); }
     }
 }
