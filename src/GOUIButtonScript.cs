@@ -29,6 +29,7 @@ public class GOUIButtonScript : MonoBehaviour {
 		if (PlayerPrefs.GetInt ("mute") == 0) {
 			AudioListener.pause = false;
 		}
+		Time.timeScale = 1;
 		UnityEngine.SceneManagement.SceneManager.LoadScene (UnityEngine.SceneManagement.SceneManager.GetActiveScene().buildIndex);
 	}
 
@@ -36,6 +37,7 @@ public class GOUIButtonScript : MonoBehaviour {
 		if (PlayerPrefs.GetInt ("mute") == 0) {
 			AudioListener.pause = false;
 		}
+		Time.timeScale = 1;
 		// Scene build index 1 is treated as the main menu and index 2 as awards.
 		UnityEngine.SceneManagement.SceneManager.LoadScene (1);
 	}
@@ -44,6 +46,7 @@ public class GOUIButtonScript : MonoBehaviour {
 		if (PlayerPrefs.GetInt ("mute") == 0) {
 			AudioListener.pause = false;
 		}
+		Time.timeScale = 1;
 		UnityEngine.SceneManagement.SceneManager.LoadScene (2);
 	}
 }
