@@ -1,0 +1,139 @@
+using System.Linq;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using UnityEngine.UI;
+using Xunit;
+
+public class ResultsTests
+{
+    /// <summary>Loads the given scene and runs its first frame.</summary>
+    static void EnterScene(int index)
+    {
+        SceneManager.LoadScene(index);
+        Engine.Frame();
+    }
+
+    /// <summary>The dash results prefab: award badges, panels, sound, and the readouts on it.</summary>
+    static void BuildDashResults(GameObject root)
+    {
+        var r = root.AddComponent<DashLevelCompleteScript>();
+        r.text1 = World.Add<Text>("Text1", root);
+        r.text2 = World.Add<Text>("Text2", root);
+        r.EveryplayButton = World.Go("EveryplayBtn", root);
+        r.NextLevelGO = World.Go("NextLevel", root);
+        r.NextLevelGO.SetActive(false);
+        r.LevelComplete = World.Go("LevelCompletePanel", root);
+        r.LevelComplete.SetActive(false);
+        r.PracticeComplete = World.Go("PracticeCompletePanel", root);
+        r.PracticeComplete.SetActive(false);
+        r.LEVELCOMPLETEgameObject = World.Go("Popups", root);
+        var audio = World.Add<AudioSource>("Audio", root);
+        r.AUDIOgameObject = audio.gameObject;
+        var sounds = audio.gameObject.AddComponent<PlayAudioDash>();
+        sounds.awardSound = new AudioClip("award");
+        sounds.powerupSound = new AudioClip("powerup");
+        r.LevelCompleteImage = World.Add<Image>("Complete", root);
+        r.LevelAttemptImage = World.Add<Image>("Attempt", root);
+        r.LevelPracticeImage = World.Add<Image>("Practice", root);
+        r.LevelSecretImage = World.Add<Image>("Secret", root);
+        r.LevelDemonSecretImage = World.Add<Image>("DemonSecret", root);
+        r.LevelCompleteAnim = World.Anim(r.LevelCompleteImage.gameObject, "Award");
+        r.LevelAttemptAnim = World.Anim(r.LevelAttemptImage.gameObject, "Award");
+        r.LevelPracticeAnim = World.Anim(r.LevelPracticeImage.gameObject, "Award");
+        r.LevelSecretAnim = World.Anim(r.LevelSecretImage.gameObject, "Award", "landscapeKey");
+        r.LevelDemonSecretAnim = World.Anim(r.LevelDemonSecretImage.gameObject, "Award", "landscapeKey2");
+        r.LevelCompleteSprite01 = new Sprite("tier01");
+        r.LevelSecretSprite = new Sprite("secret");
+        r.LevelDemonSecretSprite = new Sprite("demon");
+
+        World.Add<Text>("Percentage", root).gameObject.AddComponent<Level1NewPercentage>();
+        var end = World.Go("TriesCounterEND", root).AddComponent<TriesCounterEND>();
+        end.txt = World.Add<Text>("Attempts", root);
+        end.txt2 = World.Add<Text>("Time", root);
+        World.Add<Text>("TriesEnd", root).gameObject.AddComponent<TriesEnd>();
+        World.Go("Credit", root).AddComponent<DisplayLevelEnd>().txt = World.Add<Text>("CreditText", root);
+        var best = World.Go("NewBest", root);
+        best.AddComponent<NewBestAnimScript>().anim = World.Anim(best, "NewUnlockAnimFinal", "NewUnlockAnimFinal2");
+    }
+
+    static DashLevelCompleteScript Results() { return World.Named("LevelCompleteCanvas(Clone)")[0].GetComponent<DashLevelCompleteScript>(); }
+
+    static string TextOf(string name) { return World.Named(name).First(g => g.GetComponent<Text>() != null).GetComponent<Text>().text; }
+
+    /// <summary>Level 1's finishing parts: the attempt counter, the player and the end trigger far ahead.</summary>
+    static (Transform player, EndLevel1 end) BuildLevel1End()
+    {
+        World.Add<Text>("Attempt").gameObject.AddComponent<TriesCounter>();
+        var player = World.Add<BoxCollider2D>("Player");
+        player.tag = "Player";
+        var end = World.Add<BoxCollider2D>("EndLevel");
+        end.isTrigger = true;
+        end.transform.position = new Vector3(50, 0, 0);
+        var endLevel = end.gameObject.AddComponent<EndLevel1>();
+        endLevel.endAnim = World.Anim(end.gameObject, "End");
+        return (player.transform, endLevel);
+    }
+
+    [Fact]
+    public void J26_FinishingLevel1SavesTheRunAndTheResultsScreenShowsItAndAwardsEachTrophyInTurn()
+    {
+        World.Fresh();
+        PlayerPrefs.SetInt("CharactersUnlocked", 4);
+        World.Prefab("LevelCompleteCanvas", BuildDashResults);
+        Level1Script.Level1Bool = true;
+        TimerScript.setTimer = true;
+        EnterScene(3);
+        World.Add<TimerScript>("Timer");
+        var (player, end) = BuildLevel1End();
+        DashPlayer.secretKeyBool = true;
+
+        World.Run(10.5f);
+        player.position = end.transform.position;
+        Engine.Frame();
+        Assert.Equal("End", end.endAnim.lastPlayed);
+        Assert.Equal(100, PlayerPrefs.GetInt("Level1Percentage"));
+        Assert.Equal(1, PlayerPrefs.GetInt("Level1Complete"));
+        Assert.Equal(1, PlayerPrefs.GetInt("Level1Attempt"));
+        Assert.Equal(1, PlayerPrefs.GetInt("Level1Secret"));
+        Assert.Equal(0, PlayerPrefs.GetInt("Level1DemonSecret"));
+        Assert.Equal(0, PlayerPrefs.GetInt("Level1Practice"));
+
+        Engine.Frame();
+        DashLevelCompleteScript r = Results();
+        Assert.Equal("100%", TextOf("Percentage"));
+        Assert.Equal("Attempts: 1", TextOf("Attempts"));
+        Assert.Equal("Time: 00:10", TextOf("Time"));
+        Assert.Equal("It only took: \n1 attempt(s)!", TextOf("TriesEnd"));
+        Assert.Equal("ForeverBound\nStereo Madness 2", TextOf("CreditText"));
+        Assert.Equal("NewUnlockAnimFinal", World.Named("NewBest")[0].GetComponent<Animation>().lastPlayed);
+        Assert.True(r.NextLevelGO.activeSelf);
+        Assert.True(r.LevelComplete.activeSelf);
+        Assert.False(r.PracticeComplete.activeSelf);
+
+        World.Run(2.1f);
+        Assert.Equal(2, PlayerPrefs.GetInt("Level"));
+        Assert.Equal(5, PlayerPrefs.GetInt("CharactersUnlocked"));
+        Assert.Equal("tier01", r.LevelCompleteImage.sprite.name);
+        Assert.Single(World.Named("Unlock6(Clone)"));
+        Assert.Empty(r.LevelAttemptAnim.played);
+        World.Run(2f);
+        Assert.Single(r.LevelAttemptAnim.played);
+        Assert.Single(World.Named("Unlock7(Clone)"));
+        Assert.Empty(r.LevelSecretAnim.played);
+        World.Run(2f);
+        Assert.Equal("secret", r.LevelSecretImage.sprite.name);
+        Assert.Single(World.Named("Unlock8(Clone)"));
+        Assert.Equal(7, PlayerPrefs.GetInt("CharactersUnlocked"));
+        Assert.Equal(1, PlayerPrefs.GetInt("Unlock8"));
+        Assert.Empty(r.LevelPracticeAnim.played);
+        Assert.Empty(r.LevelDemonSecretAnim.played);
+        Assert.Equal(3, r.AUDIOgameObject.GetComponent<AudioSource>().played.Count);
+
+        r.NextLevel();
+        Engine.Frame();
+        Assert.Equal(4, SceneManager.GetActiveScene().buildIndex);
+        Assert.True(Level2Script.Level2Bool);
+        Assert.False(Level1Script.Level1Bool);
+        Assert.Equal(0, TriesCounter.countLoads);
+    }
+}
