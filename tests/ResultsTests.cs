@@ -136,4 +136,93 @@ public class ResultsTests
         Assert.False(Level1Script.Level1Bool);
         Assert.Equal(0, TriesCounter.countLoads);
     }
+
+    /// <summary>Level 1 built on each load of scene 3; the player reaches the end when the test says.</summary>
+    static System.Action PlayLevel1()
+    {
+        (Transform player, EndLevel1 end) level = (null, null);
+        SceneManager.sceneLoaded += (s, m) => { if (s.buildIndex == 3) level = BuildLevel1End(); };
+        EnterScene(3);
+        return () => { level.player.position = level.end.transform.position; Engine.Frame(); Engine.Frame(); };
+    }
+
+    [Fact]
+    public void J26_ResultsButtonsShareWithAOneTimeRewardRestartTheLevelOrGoToTheMenu()
+    {
+        World.Fresh();
+        PlayerPrefs.SetInt("CharactersUnlocked", 4);
+        World.Prefab("LevelCompleteCanvas", BuildDashResults);
+        Level1Script.Level1Bool = true;
+        var finish = PlayLevel1();
+        finish();
+
+        for (int press = 0; press < 2; press++) { Results().ShareTwitter(); World.Run(0.3f); }
+        Assert.Equal(2, Application.openedURLs.Count(u => u.StartsWith("http://twitter.com/intent/tweet?text=") && u.Contains("Level+1")));
+        Assert.Single(World.Named("Unlock28(Clone)"));
+        Assert.Equal(5, PlayerPrefs.GetInt("CharactersUnlocked"));
+        for (int press = 0; press < 2; press++) { Results().FacebookButton(); World.Run(0.3f); }
+        Assert.Equal(2, Application.openedURLs.Count(u => u.StartsWith("http://www.facebook.com/dialog/feed?app_id=")));
+        Assert.Single(World.Named("Unlock74(Clone)"));
+        Assert.Equal(7, PlayerPrefs.GetInt("CharactersUnlocked"));
+
+        DashPlayer.secretKeyBool = true;
+        Results().RestartButton();
+        Engine.Frame();
+        Assert.Equal(2, SceneManager.loadCount);
+        Assert.Equal(3, SceneManager.GetActiveScene().buildIndex);
+        Assert.True(Level1Script.Level1Bool);
+        Assert.False(DashPlayer.secretKeyBool);
+        Assert.Empty(World.Named("LevelCompleteCanvas"));
+
+        finish();
+        Results().MenuButton();
+        Engine.Frame();
+        Assert.Equal(1, SceneManager.GetActiveScene().buildIndex);
+        Assert.Equal(1, UnityEngine.Advertisements.Advertisement.shownCount);
+        Assert.False(Level1Script.Level1Bool);
+        Assert.Equal(0, TriesCounter.countLoads);
+    }
+
+    [Fact]
+    public void J26_PracticeFinishSavesOnlyPracticeAndXPAndUnlocksComeOnce()
+    {
+        World.Fresh();
+        PlayerPrefs.SetInt("CharactersUnlocked", 4);
+        World.Prefab("LevelCompleteCanvas", BuildDashResults);
+        Level1Script.Level1Bool = true;
+        DashPlayer.inPractice = true;
+        var finish = PlayLevel1();
+        finish();
+        Assert.Equal(1, PlayerPrefs.GetInt("Level1Practice"));
+        Assert.Equal(0, PlayerPrefs.GetInt("Level1Percentage"));
+        Assert.Equal(0, PlayerPrefs.GetInt("Level1Complete"));
+        Assert.True(Results().PracticeComplete.activeSelf);
+        Assert.False(Results().LevelComplete.activeSelf);
+        World.Run(2.1f);
+        Assert.Equal(0, PlayerPrefs.GetInt("Level"));
+        Assert.Single(World.Named("Unlock5(Clone)"));
+        Assert.Equal(5, PlayerPrefs.GetInt("CharactersUnlocked"));
+
+        Results().RestartButton();
+        Engine.Frame();
+        SceneManager.LoadScene(3);
+        Engine.Frame();
+        Assert.Equal(2, TriesCounter.countLoads);
+        finish();
+        Assert.Equal(0, PlayerPrefs.GetInt("Level1Attempt"));
+        World.Run(6.1f);
+        Assert.Equal(2, PlayerPrefs.GetInt("Level"));
+        Assert.Equal(6, PlayerPrefs.GetInt("CharactersUnlocked"));
+        Assert.Single(Results().LevelPracticeAnim.played);
+        Assert.Empty(Results().LevelAttemptAnim.played);
+
+        Results().RestartButton();
+        Engine.Frame();
+        finish();
+        World.Run(6.1f);
+        Assert.Equal(2, PlayerPrefs.GetInt("Level"));
+        Assert.Equal(7, PlayerPrefs.GetInt("CharactersUnlocked"));
+        Assert.Single(Results().LevelCompleteAnim.played);
+        Assert.Empty(World.Named("Unlock6"));
+    }
 }
