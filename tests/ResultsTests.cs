@@ -225,4 +225,167 @@ public class ResultsTests
         Assert.Single(Results().LevelCompleteAnim.played);
         Assert.Empty(World.Named("Unlock6"));
     }
+
+    /// <summary>The wave level's player with what its death routine reaches: sound, music, camera, effects.</summary>
+    static DashPlayer BuildDashPlayer()
+    {
+        GameObject go = World.Go("Player");
+        go.tag = "Player";
+        go.AddComponent<TrailRenderer>();
+        go.AddComponent<AssignTrailColorWave>().particleSystem01 = go.GetComponent<TrailRenderer>();
+        go.AddComponent<Controller2D>();
+        var p = go.AddComponent<DashPlayer>();
+        p.player = go.transform;
+        p.switchModeParticle = World.Add<ParticleSystem>("SwitchParticle", go);
+        p.moveParticle = World.Add<ParticleSystem>("MoveParticle", go);
+        p.moveParticleGO = p.moveParticle.gameObject;
+        p.deathParticle = Engine.Prefab(World.Go("DeathParticle"));
+        p.switchPowersAnim = World.Anim(World.Go("Powers", go), "Normal", "WaveDown");
+        p.CameraAnim = World.Anim(World.Go("Camera"), "CameraFix");
+        p.showSpaceship = World.Go("Spaceship", go);
+        p.showJetpack = World.Go("Jetpack", go);
+        p.showBoard = World.Go("Board", go);
+        p.audioSource = World.Add<AudioSource>("LevelMusic");
+        var music = World.Add<MusicOff>("Music");
+        music.musicPlayer = music.GetComponent<AudioSource>();
+        p.MUSICgameObject = music.gameObject;
+        p.AUDIOgameObject = World.Go("Audio");
+        p.AUDIOgameObject.AddComponent<PlayAudioDash>();
+        p.AUDIOgameObject.AddComponent<VictoryMusic>();
+        p.MAINCANVASgameObject = World.Go("MainCanvas");
+        p.POOLgameObject = World.Go("Pool");
+        return p;
+    }
+
+    /// <summary>The wave results prefab: award badges, sound, wave, time and congratulation texts.</summary>
+    static void BuildWaveResults(GameObject root)
+    {
+        var r = root.AddComponent<Level7CompleteCanvas>();
+        r.text1 = World.Add<Text>("Text1", root);
+        r.NextLevelGO = World.Go("NextLevel", root);
+        r.NextLevelGO.SetActive(false);
+        r.LEVELCOMPLETEgameObject = World.Go("Popups", root);
+        var audio = World.Add<AudioSource>("Audio", root);
+        r.AUDIOgameObject = audio.gameObject;
+        audio.gameObject.AddComponent<PlayAudioDash>();
+        r.LevelCompleteImage = World.Add<Image>("Wave2", root);
+        r.LevelAttemptImage = World.Add<Image>("Wave3", root);
+        r.LevelPracticeImage = World.Add<Image>("Wave1", root);
+        r.LevelSecretImage = World.Add<Image>("Secret", root);
+        r.LevelDemonSecretImage = World.Add<Image>("DemonSecret", root);
+        r.LevelCompleteAnim = World.Anim(r.LevelCompleteImage.gameObject, "Award");
+        r.LevelAttemptAnim = World.Anim(r.LevelAttemptImage.gameObject, "Award");
+        r.LevelPracticeAnim = World.Anim(r.LevelPracticeImage.gameObject, "Award");
+        r.LevelSecretAnim = World.Anim(r.LevelSecretImage.gameObject, "Award");
+        r.LevelDemonSecretAnim = World.Anim(r.LevelDemonSecretImage.gameObject, "Award");
+        r.LevelCompleteSprite04 = new Sprite("tier04");
+        var end = World.Go("WaveEnd", root).AddComponent<WaveEnd>();
+        end.txt = World.Add<Text>("WaveText", root);
+        end.txt2 = World.Add<Text>("TimeText", root);
+        World.Go("Congrats", root).AddComponent<EndlessCongratsText>().txt = World.Add<Text>("CongratsText", root);
+        var last = World.Go("LastWave", root).AddComponent<LastWaveText>();
+        last.txt = World.Add<Text>("LastWaveLabel", root);
+        last.txt.text = "Last wave";
+    }
+
+    static Level7CompleteCanvas WaveResults() { return World.Named("LevelCompleteEndless(Clone)")[0].GetComponent<Level7CompleteCanvas>(); }
+
+    /// <summary>Level 7 as its scene holds it: player, spawner with pooled obstacles, level script, wave and background counters, and the fade-out edge.</summary>
+    static DashPlayer BuildLevel7()
+    {
+        DashPlayer p = BuildDashPlayer();
+        var obstacle = World.Go("Obstacle");
+        obstacle.AddComponent<BoxCollider2D>();
+        var despawn = obstacle.AddComponent<Level7Despawn>();
+        despawn.thisTrans = obstacle.transform;
+        Engine.Prefab(obstacle);
+        var spawner = World.Add<SpawnLevel7>("Spawner");
+        spawner.transform.position = new Vector3(0, 100, 0);
+        spawner.obj = new[] { obstacle.transform };
+        spawner.objSpeed1 = Engine.Prefab(World.Go("Speed1")).transform;
+        spawner.objSpeed2 = Engine.Prefab(World.Go("Speed2")).transform;
+        spawner.objSpeed3 = Engine.Prefab(World.Go("Speed3")).transform;
+        var fadeOut = World.Add<BoxCollider2D>("FadeOut");
+        fadeOut.isTrigger = true;
+        fadeOut.tag = "FadeOutTag";
+        fadeOut.transform.position = spawner.transform.position;
+        var level = World.Add<Level7Script>("Level7");
+        level.PLAYERgameObject = p.gameObject;
+        level.SPAWNgameObject = spawner.gameObject;
+        var wave = World.Add<Text>("WaveCounter");
+        wave.gameObject.AddComponent<WaveCounter>().waveAnim = World.Anim(wave.gameObject, "Wave");
+        var bg = World.Add<BackgroundCounter>("Background");
+        bg.BackgroundAnim = World.Anim(World.Go("BackgroundImage"), "Pulse");
+        bg.mainParticles = World.Add<ParticleSystem>("MainParticles");
+        bg.MAINgameObject = World.Add<Image>("MainGradient").gameObject;
+        bg.MAINgameObject.AddComponent<MainGradientScript>().blueSprite = new Sprite("blue");
+        bg.mainAnim = World.Anim(bg.MAINgameObject, "FadeIn");
+        bg.SECONDARYgameObject = World.Add<Image>("SecondGradient").gameObject;
+        bg.SECONDARYgameObject.AddComponent<MainGradientScript>();
+        bg.secondaryAnim = World.Anim(bg.SECONDARYgameObject, "FadeOut");
+        bg.CameraAnim = World.Anim(World.Go("BgCamera"), "CameraWubWub2", "CameraMoveIn", "CameraMoveOut");
+        p.SPAWNgameObject = spawner.gameObject;
+        p.LEVELSCRIPTgameObject = level.gameObject;
+        p.WAVETEXTgameObject = wave.gameObject;
+        return p;
+    }
+
+    /// <summary>Puts an "EndlessRespawn" hazard on the player and runs the death to the results screen.</summary>
+    static void Die(DashPlayer p)
+    {
+        var hazard = World.Add<BoxCollider2D>("Hazard");
+        hazard.isTrigger = true;
+        hazard.tag = "EndlessRespawn";
+        hazard.transform.position = p.transform.position;
+        Engine.Frame();
+        World.Run(0.8f);
+        Engine.Frame();
+    }
+
+    [Fact]
+    public void J28_WaveLevel7SpawnsAndCountsWavesAndDeathSavesTheRunAndShowsTheWaveResults()
+    {
+        World.Fresh();
+        PlayerPrefs.SetInt("CharactersUnlocked", 4);
+        World.Prefab("LevelCompleteEndless", BuildWaveResults);
+        Level7Script.Level7Bool = true;
+        DashPlayer p = null;
+        SceneManager.sceneLoaded += (s, m) => { if (s.buildIndex == 9) p = BuildLevel7(); };
+        EnterScene(9);
+        World.Run(40f);
+        Assert.Equal("WAVE\n6", World.Named("WaveCounter")[0].GetComponent<Text>().text);
+        // Obstacles every 3.75 s from 1.875 s, every 1.875 s once the speed-up comes at 14.9 s.
+        Assert.Equal(4 + 13 + 1, EZ_Pooling.EZ_PoolManager.spawnCount);
+        Assert.Single(World.Named("Obstacle(Clone)"));
+        Assert.Contains("CameraMoveOut", World.Named("BgCamera")[0].GetComponent<Animation>().played);
+        Assert.Equal("blue", World.Named("MainGradient")[0].GetComponent<Image>().sprite.name);
+
+        Die(p);
+        Assert.Equal(1, PlayerPrefs.GetInt("Level7wave1"));
+        Assert.Equal(0, PlayerPrefs.GetInt("Level7wave2"));
+        Assert.Equal(6, PlayerPrefs.GetInt("Level7wavebest"));
+        Assert.Empty(World.Named("Spawner"));
+        Assert.Empty(World.Named("WaveCounter"));
+        Assert.Equal(1f, Time.timeScale);
+        int spawned = EZ_Pooling.EZ_PoolManager.spawnCount;
+        Level7CompleteCanvas r = WaveResults();
+        Assert.True(r.NextLevelGO.activeSelf);
+        Assert.Equal("Wave: 6", TextOf("WaveText"));
+        Assert.Contains(TextOf("CongratsText"), new[] { "Way to go!", "WOW! Nice Work!", "Congratulations!", "Awesome!" });
+        Assert.Equal("Last wave", TextOf("LastWaveLabel"));
+
+        World.Run(2.1f);
+        Assert.Single(r.LevelPracticeAnim.played);
+        Assert.Equal("tier04", r.LevelPracticeImage.sprite.name);
+        Assert.Single(World.Named("Unlock33(Clone)"));
+        Assert.Equal(5, PlayerPrefs.GetInt("CharactersUnlocked"));
+        Assert.Empty(r.LevelCompleteAnim.played);
+        Assert.Equal(spawned, EZ_Pooling.EZ_PoolManager.spawnCount);
+
+        r.NextLevel();
+        Engine.Frame();
+        Assert.Equal(10, SceneManager.GetActiveScene().buildIndex);
+        Assert.True(Level8Script.Level8Bool);
+        Assert.False(Level7Script.Level7Bool);
+    }
 }
