@@ -242,6 +242,9 @@ public class ResultsTests
         p.deathParticle = Engine.Prefab(World.Go("DeathParticle"));
         p.switchPowersAnim = World.Anim(World.Go("Powers", go), "Normal", "WaveDown");
         p.CameraAnim = World.Anim(World.Go("Camera"), "CameraFix");
+        p.boardAnim = World.Anim(World.Go("BoardAnim", go), "BoardAnim02");
+        p.topCollideAnim = World.Anim(World.Go("TopCollide"), "TopCollideAnimOut");
+        p.BottomCollideAnim = World.Anim(World.Go("BottomCollide"), "BottomCollideAnimOut");
         p.showSpaceship = World.Go("Spaceship", go);
         p.showJetpack = World.Go("Jetpack", go);
         p.showBoard = World.Go("Board", go);
@@ -305,6 +308,8 @@ public class ResultsTests
         spawner.objSpeed1 = Engine.Prefab(World.Go("Speed1")).transform;
         spawner.objSpeed2 = Engine.Prefab(World.Go("Speed2")).transform;
         spawner.objSpeed3 = Engine.Prefab(World.Go("Speed3")).transform;
+        spawner.secretKey = Engine.Prefab(World.Go("SecretKey")).transform;
+        spawner.secretDemonKey = Engine.Prefab(World.Go("DemonKey")).transform;
         var fadeOut = World.Add<BoxCollider2D>("FadeOut");
         fadeOut.isTrigger = true;
         fadeOut.tag = "FadeOutTag";
@@ -387,5 +392,106 @@ public class ResultsTests
         Assert.Equal(10, SceneManager.GetActiveScene().buildIndex);
         Assert.True(Level8Script.Level8Bool);
         Assert.False(Level7Script.Level7Bool);
+    }
+
+    [Fact]
+    public void J28_WaveMilestonesAndXPComeOnceTheBestIsKeptAndRestartOrMenuLeaveTheResults()
+    {
+        World.Fresh();
+        PlayerPrefs.SetInt("CharactersUnlocked", 4);
+        World.Prefab("LevelCompleteEndless", BuildWaveResults);
+        Level7Script.Level7Bool = true;
+        DashPlayer p = null;
+        SceneManager.sceneLoaded += (s, m) => { if (s.buildIndex == 9) p = BuildLevel7(); };
+        EnterScene(9);
+        World.Run(113f);
+        Die(p);
+        Assert.Equal(16, PlayerPrefs.GetInt("Level7wavebest"));
+        Assert.Equal(3, PlayerPrefs.GetInt("Level7wave1") + PlayerPrefs.GetInt("Level7wave2") + PlayerPrefs.GetInt("Level7wave3"));
+        World.Run(6.1f);
+        Assert.Equal(10, PlayerPrefs.GetInt("Level"));
+        Assert.Equal(7, PlayerPrefs.GetInt("CharactersUnlocked"));
+        Assert.Single(WaveResults().LevelAttemptAnim.played);
+
+        WaveResults().RestartButton();
+        Engine.Frame();
+        Assert.Equal(9, SceneManager.GetActiveScene().buildIndex);
+        Assert.Equal("WAVE\n1", World.Named("WaveCounter")[0].GetComponent<Text>().text);
+        World.Run(10f);
+        Die(p);
+        Assert.Equal(16, PlayerPrefs.GetInt("Level7wavebest"));
+        Assert.Equal("Wave: 2", TextOf("WaveText"));
+        World.Run(6.1f);
+        Assert.Equal(10, PlayerPrefs.GetInt("Level"));
+        Assert.Equal(7, PlayerPrefs.GetInt("CharactersUnlocked"));
+        Assert.Empty(World.Named("Unlock"));
+
+        WaveResults().MenuButton();
+        Engine.Frame();
+        Assert.Equal(1, SceneManager.GetActiveScene().buildIndex);
+        Assert.Equal(1, UnityEngine.Advertisements.Advertisement.shownCount);
+        Assert.False(Level7Script.Level7Bool);
+    }
+
+    /// <summary>Fills a scene script's unset fields with blank scene objects: prefabs for Transforms, a
+    /// "Pulse" clip for Animations, particle systems, and gradient images for GameObjects.</summary>
+    static void Wire(Component c)
+    {
+        foreach (var f in c.GetType().GetFields().Where(f => !f.IsStatic && f.GetValue(c) == null))
+        {
+            if (f.FieldType == typeof(Transform)) f.SetValue(c, Engine.Prefab(World.Go(f.Name)).transform);
+            if (f.FieldType == typeof(Transform[])) f.SetValue(c, new[] { Engine.Prefab(World.Go(f.Name)).transform });
+            if (f.FieldType == typeof(Animation)) f.SetValue(c, World.Anim(World.Go(f.Name), "Pulse"));
+            if (f.FieldType == typeof(ParticleSystem)) f.SetValue(c, World.Add<ParticleSystem>(f.Name));
+            if (f.FieldType == typeof(GameObject)) f.SetValue(c, World.Add<Image>(f.Name).gameObject.AddComponent<MainGradientScript>().gameObject);
+        }
+    }
+
+    [Fact]
+    public void J28_WaveLevels8To10And15SpawnCountAndChangeBackgroundsAndDeathSavesTheirOwnWave()
+    {
+        var levels = new (int level, int scene, System.Action flag, System.Type script, System.Type spawner, System.Type counter, System.Type background, int waves)[]
+        {
+            (8, 10, () => Level8Script.Level8Bool = true, typeof(Level8Script), typeof(SpawnLevel7), typeof(WaveCounterLv8), typeof(BackgroundCounterLv8), 3),
+            (9, 11, () => Level9Script.Level9Bool = true, typeof(Level9Script), typeof(SpawnLevel7), typeof(WaveCounterLv9), typeof(BackgroundCounterLv9), 4),
+            (10, 12, () => Level10Script.Level10Bool = true, typeof(Level10Script), typeof(SpawnLevel10), typeof(WaveCounterLv10), typeof(BackgroundCounterLv10), 2),
+            (15, 17, () => Level15Script.Level15Bool = true, typeof(Level15Script), typeof(SpawnLevel15), typeof(WaveCounterLv15), typeof(BackgroundCounterLv15), 4),
+        };
+        foreach (var l in levels)
+        {
+            World.Fresh();
+            World.Prefab("LevelCompleteEndless", BuildWaveResults);
+            l.flag();
+            EnterScene(l.scene);
+            DashPlayer p = BuildDashPlayer();
+            var spawner = World.Go("Spawner");
+            Wire(spawner.AddComponent(l.spawner));
+            var script = World.Go("LevelScript");
+            Component levelScript = script.AddComponent(l.script);
+            l.script.GetField("PLAYERgameObject").SetValue(levelScript, p.gameObject);
+            l.script.GetField("SPAWNgameObject").SetValue(levelScript, spawner);
+            Wire(levelScript);
+            var wave = World.Add<Text>("WaveCounter");
+            Wire(wave.gameObject.AddComponent(l.counter));
+            var background = World.Go("Background").AddComponent(l.background);
+            Wire(background);
+            p.SPAWNgameObject = spawner;
+            p.LEVELSCRIPTgameObject = script;
+            p.WAVETEXTgameObject = wave.gameObject;
+
+            World.Run(10f);
+            int spawned = EZ_Pooling.EZ_PoolManager.spawnCount;
+            Assert.True(spawned > 0, "level " + l.level);
+            World.Run(9f);
+            Assert.True(EZ_Pooling.EZ_PoolManager.spawnCount > spawned, "level " + l.level);
+            Assert.Equal("WAVE\n" + l.waves, wave.text);
+            Assert.True(((Animation)l.background.GetField("BackgroundAnim").GetValue(background)).played.Count > 4, "level " + l.level);
+
+            Die(p);
+            Assert.Equal(l.waves, PlayerPrefs.GetInt("Level" + l.level + "wavebest"));
+            Assert.Equal("Wave: " + l.waves, TextOf("WaveText"));
+            Assert.Equal(l.level == 8 ? "Wave 15" : "Last wave", TextOf("LastWaveLabel"));
+            Assert.Empty(World.Named("Spawner"));
+        }
     }
 }
