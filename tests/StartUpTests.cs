@@ -50,12 +50,16 @@ public class StartUpTests
         PlayerPrefs.SetInt("FirstTimer2", 1);
         PlayerPrefs.SetInt("FirstTimer3", 1);
         PlayerPrefs.SetInt("CharactersUnlocked", 9);
+        PlayerPrefs.SetInt("CurrentCharacter", 7);
+        PlayerPrefs.SetInt("CurrentPet", 3);
         World.Add<InitOptions>("Options");
         World.Add<ShowChartboostAd>("Menu");
         Engine.Frame();
 
         Assert.Equal(ScreenOrientation.Portrait, Screen.orientation);
         Assert.Equal(9, PlayerPrefs.GetInt("CharactersUnlocked"));
+        Assert.Equal(7, CustomizeButtons.skinNumber);
+        Assert.Equal(3, CustomizeButtonsPets.skinNumber);
         Assert.Single(World.Named("maincanvas(Clone)"));
         Assert.Empty(World.Named("mainlandscapecanvas"));
     }
