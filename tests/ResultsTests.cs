@@ -347,16 +347,23 @@ public class ResultsTests
         Engine.Frame();
     }
 
-    [Fact]
-    public void J28_WaveLevel7SpawnsAndCountsWavesAndDeathSavesTheRunAndShowsTheWaveResults()
+    /// <summary>A fresh run that enters wave level 7 (scene 9); p[0] is the player of the latest load.</summary>
+    static DashPlayer[] StartLevel7()
     {
         World.Fresh();
         PlayerPrefs.SetInt("CharactersUnlocked", 4);
         World.Prefab("LevelCompleteEndless", BuildWaveResults);
         Level7Script.Level7Bool = true;
-        DashPlayer p = null;
-        SceneManager.sceneLoaded += (s, m) => { if (s.buildIndex == 9) p = BuildLevel7(); };
+        DashPlayer[] p = new DashPlayer[1];
+        SceneManager.sceneLoaded += (s, m) => { if (s.buildIndex == 9) p[0] = BuildLevel7(); };
         EnterScene(9);
+        return p;
+    }
+
+    [Fact]
+    public void J28_WaveLevel7SpawnsAndCountsWavesAndDeathSavesTheRunAndShowsTheWaveResults()
+    {
+        DashPlayer[] p = StartLevel7();
         World.Run(40f);
         Assert.Equal("WAVE\n6", World.Named("WaveCounter")[0].GetComponent<Text>().text);
         // Obstacles every 3.75 s from 1.875 s, every 1.875 s once the speed-up comes at 14.9 s.
@@ -365,7 +372,7 @@ public class ResultsTests
         Assert.Contains("CameraMoveOut", World.Named("BgCamera")[0].GetComponent<Animation>().played);
         Assert.Equal("blue", World.Named("MainGradient")[0].GetComponent<Image>().sprite.name);
 
-        Die(p);
+        Die(p[0]);
         Assert.Equal(1, PlayerPrefs.GetInt("Level7wave1"));
         Assert.Equal(0, PlayerPrefs.GetInt("Level7wave2"));
         Assert.Equal(6, PlayerPrefs.GetInt("Level7wavebest"));
@@ -397,15 +404,9 @@ public class ResultsTests
     [Fact]
     public void J28_WaveMilestonesAndXPComeOnceTheBestIsKeptAndRestartOrMenuLeaveTheResults()
     {
-        World.Fresh();
-        PlayerPrefs.SetInt("CharactersUnlocked", 4);
-        World.Prefab("LevelCompleteEndless", BuildWaveResults);
-        Level7Script.Level7Bool = true;
-        DashPlayer p = null;
-        SceneManager.sceneLoaded += (s, m) => { if (s.buildIndex == 9) p = BuildLevel7(); };
-        EnterScene(9);
+        DashPlayer[] p = StartLevel7();
         World.Run(113f);
-        Die(p);
+        Die(p[0]);
         Assert.Equal(16, PlayerPrefs.GetInt("Level7wavebest"));
         Assert.Equal(3, PlayerPrefs.GetInt("Level7wave1") + PlayerPrefs.GetInt("Level7wave2") + PlayerPrefs.GetInt("Level7wave3"));
         World.Run(6.1f);
@@ -418,7 +419,7 @@ public class ResultsTests
         Assert.Equal(9, SceneManager.GetActiveScene().buildIndex);
         Assert.Equal("WAVE\n1", World.Named("WaveCounter")[0].GetComponent<Text>().text);
         World.Run(10f);
-        Die(p);
+        Die(p[0]);
         Assert.Equal(16, PlayerPrefs.GetInt("Level7wavebest"));
         Assert.Equal("Wave: 2", TextOf("WaveText"));
         World.Run(6.1f);
