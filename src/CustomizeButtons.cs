@@ -4,8 +4,8 @@ using UnityEngine;
 /// Character picker over 105 characters, indices 0 to 104. The chosen index lives in the static
 /// skinNumber, which CustomizeSprite (MAINCHARACTERgameObject), CustomizeCharacter
 /// (CHARACTERgameObject) and CharacterNumber read, so each step sets it before refreshing them.
-/// Lock rule: character k is unlocked when k < 4 or PlayerPrefs "Unlock" + k is 1 (each award sets
-/// its "Unlock" key and adds one to "CharactersUnlocked", which a new save starts at 4).
+/// Lock rule: character k is unlocked when k < PlayerPrefs "CharactersUnlocked" (a new save starts
+/// at 4, so 0-3 are free; each award adds one, Unlock74 two, and a full save reaches 105).
 /// </summary>
 public class CustomizeButtons : MonoBehaviour
 {
@@ -91,7 +91,7 @@ public class CustomizeButtons : MonoBehaviour
         MAINCHARACTERgameObject.GetComponent<CustomizeSprite>().ChangeCharacter();
         CHARACTERgameObject.GetComponent<CustomizeCharacter>().ChangeCharacter();
 
-        if (skinNumber < 4 || PlayerPrefs.GetInt("Unlock" + skinNumber) == 1)
+        if (skinNumber < PlayerPrefs.GetInt("CharactersUnlocked"))
         {
             canPlay = true;
 

@@ -3,8 +3,8 @@ using UnityEngine;
 /// <summary>
 /// Board picker over 105 boards, indices 0 to 104. The chosen index lives in the static
 /// skinNumber, which CustomizeCharacterBoard (on both preview objects) and CharacterBoardNumber read, so each step sets it before refreshing them.
-/// Lock rule: board k is unlocked when k < 4 or PlayerPrefs "Unlock" + k is 1 (each award sets
-/// its "Unlock" key and adds one to "CharactersUnlocked", which a new save starts at 4).
+/// Lock rule: board k is unlocked when k < PlayerPrefs "CharactersUnlocked" (a new save starts
+/// at 4, so 0-3 are free; each award adds one, Unlock74 two, and a full save reaches 105).
 /// </summary>
 public class CustomizeButtonsBoard : MonoBehaviour
 {
@@ -80,7 +80,7 @@ public class CustomizeButtonsBoard : MonoBehaviour
         MAINCHARACTERgameObject.GetComponent<CustomizeCharacterBoard>().ChangeCharacter();
         CHARACTERgameObject.GetComponent<CustomizeCharacterBoard>().ChangeCharacter();
 
-        if (skinNumber < 4 || PlayerPrefs.GetInt("Unlock" + skinNumber) == 1)
+        if (skinNumber < PlayerPrefs.GetInt("CharactersUnlocked"))
         {
             canPlay = true;
 

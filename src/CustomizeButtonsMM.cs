@@ -4,7 +4,7 @@ using UnityEngine;
 /// Main-menu character picker over the same 105 characters, indices 0 to 104.
 /// CustomizeCharacterPref reads the static skinNumber; MainMenuButtonScript.PlayButton and
 /// CustomizeButton save it as "CurrentCharacter" when it changed and canPlay is true.
-/// Lock rule: character k is unlocked when k < 4 or PlayerPrefs "Unlock" + k is 1.
+/// Lock rule: character k is unlocked when k < PlayerPrefs "CharactersUnlocked".
 /// </summary>
 public class CustomizeButtonsMM : MonoBehaviour
 {
@@ -75,7 +75,7 @@ public class CustomizeButtonsMM : MonoBehaviour
     {
         CHARACTERgameObject.GetComponent<CustomizeCharacterPref>().ChangeCharacter();
 
-        if (skinNumber < 4 || PlayerPrefs.GetInt("Unlock" + skinNumber) == 1)
+        if (skinNumber < PlayerPrefs.GetInt("CharactersUnlocked"))
         {
             canPlay = true;
 

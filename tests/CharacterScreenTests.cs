@@ -168,8 +168,7 @@ public class CharacterScreenTests
         World.Fresh();
         World.Prefab("mainlandscapecanvas");
         PlayerPrefs.SetInt("orientation", 1);
-        PlayerPrefs.SetInt("CharactersUnlocked", 5);
-        PlayerPrefs.SetInt("Unlock5", 1);
+        PlayerPrefs.SetInt("CharactersUnlocked", 80);
         PlayerPrefs.SetInt("CurrentJetpack", 2);
         CharScreen s = BuildCharacterScreen();
         Engine.Frame();
@@ -181,9 +180,13 @@ public class CharacterScreenTests
         Assert.Equal("105 of 105", Shown(s.charNumber));
         Assert.Equal("charImage104", Sprite(s.charImage));
         Assert.True(s.charLock.activeSelf);
-        Step(s.chars.RightButton, 6);
-        Assert.Equal("6 of 105", Shown(s.charNumber));
-        Assert.Equal("char5", s.charSprite.GetComponent<SpriteRenderer>().sprite.name);
+        // Unlocked by the CharactersUnlocked count alone: 76 has no reward key, 80 is past the count.
+        Step(s.chars.LeftButton, 24);
+        Assert.Equal("81 of 105", Shown(s.charNumber));
+        Assert.True(s.charLock.activeSelf);
+        Step(s.chars.LeftButton, 4);
+        Assert.Equal("77 of 105", Shown(s.charNumber));
+        Assert.Equal("char76", s.charSprite.GetComponent<SpriteRenderer>().sprite.name);
         Assert.False(s.charLock.activeSelf);
         s.jetpack.LeftButton();
         s.board.RightButton();
@@ -199,7 +202,7 @@ public class CharacterScreenTests
 
         s.unselect.MainMenu();
         Engine.Frame();
-        Assert.Equal(5, PlayerPrefs.GetInt("CurrentCharacter"));
+        Assert.Equal(76, PlayerPrefs.GetInt("CurrentCharacter"));
         Assert.Equal(1, PlayerPrefs.GetInt("CurrentJetpack"));
         Assert.Equal(1, PlayerPrefs.GetInt("CurrentBoard"));
         Assert.Equal(1, PlayerPrefs.GetInt("CurrentOutlineColor"));
@@ -252,7 +255,8 @@ public class CharacterScreenTests
         World.Fresh();
         World.Prefab("characterextras");
         World.Prefab("levelcustomize");
-        PlayerPrefs.SetInt("Unlock7", 1);
+        PlayerPrefs.SetInt("CharactersUnlocked", 8);
+        PlayerPrefs.SetInt("Unlock8", 1);
         CharScreen s = BuildCharacterScreen();
         Engine.Frame();
         Step(s.chars.RightButton, 7);
@@ -412,12 +416,13 @@ public class CharacterScreenTests
             chars.NUMBERgameObject = Number<CharacterNumber>(c, "CharNumber");
         });
         PlayerPrefs.SetInt("CurrentCharacter", 2);
-        PlayerPrefs.SetInt("Unlock5", 1);
+        PlayerPrefs.SetInt("CharactersUnlocked", 6);
+        PlayerPrefs.SetInt("Unlock6", 1);
         var (menu, picker) = BuildMainMenu();
         Engine.Frame();
 
         Assert.Equal("mm2", Sprite(picker.CHARACTERgameObject));
-        Step(picker.RightButton, 2);
+        Step(picker.RightButton, 4);
         Assert.True(picker.UNLOCKgameObject.activeSelf);
         menu.PlayButton();
         Engine.Frame();
