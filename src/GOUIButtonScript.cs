@@ -4,10 +4,15 @@ using UnityEngine;
 public class GOUIButtonScript : MonoBehaviour {
 
 	/// <summary>
-	/// The flag is static, so it outlives a scene reload. A second Pause call does nothing until it
-	/// is reset.
+	/// The flag is static, so it outlives a scene reload; Awake clears it on each load. A second
+	/// Pause call in the same scene does nothing.
 	/// </summary>
 	public static bool pauseBool;
+
+	void Awake () {
+		// Static, so it is reset per scene load, or a reload would block pausing.
+		pauseBool = false;
+	}
 
 	public void Pause () {
 		if(pauseBool == false) {

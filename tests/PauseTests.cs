@@ -124,18 +124,21 @@ public class PauseTests
     [Fact]
     public void J30_JumpPauseFreezesAndEachButtonLoadsItsSceneRunning()
     {
+        World.Fresh();
+        World.Prefab("JumpPause");
+        GOUIButtonScript ui = null;
+        SceneManager.sceneLoaded += (s, m) => { if (s.buildIndex == 5) ui = World.Add<GOUIButtonScript>("GOUI"); };
+        EnterScene(5);
+
+        // One run: the pause works again in the level reached after each of its buttons.
         var buttons = new (Action<GOUIButtonScript> press, int scene)[]
         {
             (b => b.Replay(), 5), (b => b.MainMenu(), 1), (b => b.AwardsButton(), 2),
         };
         foreach (var (press, scene) in buttons)
         {
-            World.Fresh();
-            World.Prefab("JumpPause");
-            EnterScene(5);
-            var ui = World.Add<GOUIButtonScript>("GOUI");
-            Engine.Frame();
-
+            if (SceneManager.GetActiveScene().buildIndex != 5) EnterScene(5);
+            ui.Pause();
             ui.Pause();
             Assert.Single(World.Named("JumpPause(Clone)"));
             Assert.Equal(0f, Time.timeScale);
@@ -144,6 +147,7 @@ public class PauseTests
             press(ui);
             Engine.Frame();
             Assert.Equal(scene, SceneManager.GetActiveScene().buildIndex);
+            Assert.Empty(World.Named("JumpPause"));
             Assert.False(AudioListener.pause);
             Assert.Equal(1f, Time.timeScale);
         }
