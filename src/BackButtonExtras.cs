@@ -12,10 +12,9 @@ public class BackButtonExtras : MonoBehaviour
 	public GameObject B;
 
 	/// <summary>
-	/// This is static, so the current page index outlives this object and carries over to the next
-	/// instance.
+	/// The current page index, this screen's own, so a rebuilt screen starts on its first page.
 	/// </summary>
-	public static int switchInt;
+	public int switchInt;
 
 	public GameObject object00;
 	public GameObject object01;

@@ -15,10 +15,10 @@ public class BackButtonLevel : MonoBehaviour {
 	public GameObject B;
 
 	/// <summary>
-	/// This field is static, so the page index outlives this canvas. A rebuilt menu resumes from
-	/// the last page while its own objects start in their scene state.
+	/// The page index, this canvas's own, so a rebuilt menu starts on its first page as its
+	/// objects do.
 	/// </summary>
-	public static int switchInt;
+	public int switchInt;
 	public GameObject object00;
 	public GameObject object01;
 	public GameObject object02;

@@ -92,6 +92,21 @@ public class CosmeticsTests
         ("CustomizeSceneAnim", "SceneAnimNumber", "CurrentSceneAnim", 6),
     };
 
+    static (BackButtonExtras back, GameObject[] pages) ExtrasScreen()
+    {
+        GameObject screen = World.Go("extrascanvas");
+        BackButtonExtras back = screen.AddComponent<BackButtonExtras>();
+        GameObject[] pages = Pages(11, screen);
+        for (int i = 0; i < 11; i++) typeof(BackButtonExtras).GetField("object" + i.ToString("00")).SetValue(back, pages[i]);
+        foreach (string pair in new[] { "GO", "GO2", "HOVER", "HOVER2" })
+        {
+            GameObject go = World.Go(pair, screen);
+            typeof(BackButtonExtras).GetField(pair + "gameObject").SetValue(back, go);
+            typeof(BackButtonExtras).GetField(pair + "anim").SetValue(back, World.Anim(go, "plus"));
+        }
+        return (back, pages);
+    }
+
     [Fact]
     public void J18_ExtrasPickersStepAndBackButtonSavesRefreshesTheMenuAndTheLevelAppliesThem()
     {
@@ -113,16 +128,7 @@ public class CosmeticsTests
         Assert.Equal("BreathAnim", dancer.GetComponent<Animation>().lastPlayed);
 
         // The extras screen: eleven pages, the plus pairs and a picker per page.
-        GameObject screen = World.Go("extrascanvas");
-        BackButtonExtras back = screen.AddComponent<BackButtonExtras>();
-        GameObject[] pages = Pages(11, screen);
-        for (int i = 0; i < 11; i++) typeof(BackButtonExtras).GetField("object" + i.ToString("00")).SetValue(back, pages[i]);
-        foreach (string pair in new[] { "GO", "GO2", "HOVER", "HOVER2" })
-        {
-            GameObject go = World.Go(pair, screen);
-            typeof(BackButtonExtras).GetField(pair + "gameObject").SetValue(back, go);
-            typeof(BackButtonExtras).GetField(pair + "anim").SetValue(back, World.Anim(go, "plus"));
-        }
+        var (back, pages) = ExtrasScreen();
         var pickers = Extras.Select((e, i) => Picker(e.picker, e.number, e.count, pages[i])).ToArray();
         Component deathImage = Label("DeathImageNumber", pages[4], 12);
         ((CustomizeDeathSound)pickers[4].picker).IMAGEgameObject = deathImage.gameObject;
@@ -137,6 +143,7 @@ public class CosmeticsTests
             if (k == 8) Assert.True(back.HOVERgameObject.activeSelf && !back.GOgameObject.activeSelf);
         }
         Assert.True(back.GOgameObject.activeSelf && !back.HOVER2gameObject.activeSelf);
+        back.SwitchFunc();
 
         for (int i = 0; i < Extras.Length; i++) StepAround(pickers[i], Extras[i].count);
         Assert.Equal("extrasBoardAnim05", pickers[1].picker.GetComponent<Animation>().lastPlayed);
@@ -149,6 +156,12 @@ public class CosmeticsTests
         Assert.Equal("ThisIsFelicitasAnim", dancer.GetComponent<Animation>().lastPlayed);
         Assert.Empty(World.Named("extrascanvas"));
         Assert.Single(World.Named("maincanvas(Clone)"));
+
+        // Left on page 1, the screen opens again on its first page: one press shows page 1 alone.
+        (back, pages) = ExtrasScreen();
+        Engine.Frame();
+        back.SwitchFunc();
+        Assert.Equal(new[] { 1 }, Enumerable.Range(0, 11).Where(i => pages[i].activeSelf));
 
         // A level applies the saved trail, trail colour, power-up colour and image and scene animation.
         GameObject level = World.Go("Level");
@@ -184,6 +197,21 @@ public class CosmeticsTests
         "UpPortal", "DownPortal", "SpeedBoost01", "SpeedBoost02", "SpeedBoost03", "SpeedBoost04", "FloorImage",
     };
 
+    static (BackButtonLevel back, GameObject[] pages) LevelLookScreen()
+    {
+        GameObject screen = World.Go("levelcustomizecanvas");
+        BackButtonLevel back = screen.AddComponent<BackButtonLevel>();
+        back.MAINCANVASgameObject = screen;
+        GameObject[] pages = Pages(16, screen);
+        for (int i = 0; i < 16; i++) typeof(BackButtonLevel).GetField("object" + i.ToString("00")).SetValue(back, pages[i]);
+        back.GOgameObject = World.Go("GO", screen);
+        back.GOanim = World.Anim(back.GOgameObject, "plus");
+        back.GO2gameObject = World.Go("GO2", screen);
+        back.GO2anim = World.Anim(back.GO2gameObject, "plus");
+        back.GO2gameObject.SetActive(false);
+        return (back, pages);
+    }
+
     [Fact]
     public void J19_LevelLookPickersStepAndBackButtonSavesRefreshesTheBackgroundAndTheLevelAppliesThem()
     {
@@ -204,16 +232,7 @@ public class CosmeticsTests
         Engine.Frame();
         Assert.Equal("AssignBackgroundImage1", Shown(bgImage));
 
-        GameObject screen = World.Go("levelcustomizecanvas");
-        BackButtonLevel back = screen.AddComponent<BackButtonLevel>();
-        back.MAINCANVASgameObject = screen;
-        GameObject[] pages = Pages(16, screen);
-        for (int i = 0; i < 16; i++) typeof(BackButtonLevel).GetField("object" + i.ToString("00")).SetValue(back, pages[i]);
-        back.GOgameObject = World.Go("GO", screen);
-        back.GOanim = World.Anim(back.GOgameObject, "plus");
-        back.GO2gameObject = World.Go("GO2", screen);
-        back.GO2anim = World.Anim(back.GO2gameObject, "plus");
-        back.GO2gameObject.SetActive(false);
+        var (back, pages) = LevelLookScreen();
         var pickers = looks.Select((e, i) => Picker(e.picker, e.number, e.count, pages[i])).ToArray();
         Engine.Frame();
 
@@ -226,6 +245,7 @@ public class CosmeticsTests
             Assert.Equal(k >= 12 && k < 16, back.GO2gameObject.activeSelf);
         }
         Assert.True(back.GOgameObject.activeSelf);
+        for (int k = 0; k < 3; k++) back.SwitchFunc();
 
         for (int i = 0; i < looks.Length; i++) StepAround(pickers[i], looks[i].count);
 
@@ -236,6 +256,12 @@ public class CosmeticsTests
         Assert.Equal("AssignBackgroundColor7", Shown(bgColor));
         Assert.Empty(World.Named("levelcustomizecanvas"));
         Assert.Single(World.Named("maincanvas(Clone)"));
+
+        // Left on page 3, the screen opens again on its first page: one press shows page 1 alone.
+        (back, pages) = LevelLookScreen();
+        Engine.Frame();
+        back.SwitchFunc();
+        Assert.Equal(new[] { 1 }, Enumerable.Range(0, 16).Where(i => pages[i].activeSelf));
 
         // A level's objects show the saved looks.
         var assigned = LookItems.Select(n => World.Go(n).AddComponent(T("Assign" + n))).ToArray();
