@@ -219,6 +219,12 @@ public class TSPlayer : MonoBehaviour
             currentSpeed = 0.01f;
 		}
 
+		// Each press in jetpack mode starts a rise, in the air too.
+		if(flappyMode)
+		{
+            Flap();
+		}
+
 		// Board jumps only start from the ground, so a press in the air does nothing.
 		if(boardMode && playerPhysics.grounded)
         {

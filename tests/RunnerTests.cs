@@ -115,6 +115,13 @@ public class RunnerTests
         World.Run(0.05f);
         Assert.Equal("Jetpack", p.switchPowersAnim.lastPlayed);
         Assert.True(p.showJetpack.activeSelf);
+        // A press in jetpack mode flaps and lifts the runner, in the air too.
+        p.PointerDown();
+        World.Run(0.2f);
+        Assert.True(t.position.y > 1.5f, "y " + t.position.y);
+        p.PointerDown();
+        Assert.Equal(2, p.jetpackAnim.played.Count);
+        World.Run(1.5f);
         Zone("BoardMode", t.position);
         World.Run(0.05f);
         Assert.Equal("Board", p.switchPowersAnim.lastPlayed);
