@@ -11,8 +11,8 @@ public class CustomizeScript : MonoBehaviour
 
 
 	/// <summary>
-	/// Each method steps a shared static index through 0 to 11, wrapping 11 back to 0, then
-	/// refreshes its display.
+	/// Each method steps a shared static index through 0 to 11, wrapping 11 back to 0, saves it at
+	/// once under the key its *Image and *Customization scripts read, then refreshes its display.
 	/// </summary>
 	public void CustomizeBoard()
     {
@@ -25,6 +25,7 @@ public class CustomizeScript : MonoBehaviour
             {
                 BoardsImage.skinNumber = BoardsImage.skinNumber + 1;
             }
+    	PlayerPrefs.SetInt ("CurrentBoard", BoardsImage.skinNumber);
     	
     	// The target object must carry a BoardsImage, or GetComponent returns null.
     	BOARDSgameObject.GetComponent<BoardsImage>().ChangeCustomize();
@@ -40,6 +41,7 @@ public class CustomizeScript : MonoBehaviour
             {
                 JetpacksImage.skinNumber = JetpacksImage.skinNumber + 1;
             }
+    	PlayerPrefs.SetInt ("CurrentJetpack", JetpacksImage.skinNumber);
     	
     	JETPACKSgameObject.GetComponent<JetpacksImage>().ChangeCustomize();
     }
@@ -54,6 +56,7 @@ public class CustomizeScript : MonoBehaviour
             {
                 ColorsImage.skinNumber = ColorsImage.skinNumber + 1;
             }
+    	PlayerPrefs.SetInt ("CurrentColor", ColorsImage.skinNumber);
     	
     	COLORSgameObject.GetComponent<ColorsImage>().ChangeCustomize();
     }
@@ -68,6 +71,7 @@ public class CustomizeScript : MonoBehaviour
             {
                 HatsImage.skinNumber = HatsImage.skinNumber + 1;
             }
+    	PlayerPrefs.SetInt ("CurrentHat", HatsImage.skinNumber);
     	
     	HATSgameObject.GetComponent<HatsImage>().ChangeCustomize();
     }

@@ -212,6 +212,7 @@ public class MainMenuButtonScript : MonoBehaviour
 
         PlayerPrefs.SetInt("Unlock1", 1);
         PlayerPrefs.SetInt("CharactersUnlocked", PlayerPrefs.GetInt("CharactersUnlocked") + 1);
+        PlayerPrefs.SetInt("RateGame", 1);
     }
 
     public void wikiButton()
@@ -256,6 +257,7 @@ public class MainMenuButtonScript : MonoBehaviour
 
         PlayerPrefs.SetInt("Unlock3", 1);
         PlayerPrefs.SetInt("CharactersUnlocked", PlayerPrefs.GetInt("CharactersUnlocked") + 1);
+        PlayerPrefs.SetInt("TwitterFollow", 1);
     }
 
     public void facebookButton()
@@ -277,6 +279,7 @@ public class MainMenuButtonScript : MonoBehaviour
 
         PlayerPrefs.SetInt("Unlock2", 1);
         PlayerPrefs.SetInt("CharactersUnlocked", PlayerPrefs.GetInt("CharactersUnlocked") + 1);
+        PlayerPrefs.SetInt("FacebookLike", 1);
     }
     public void youtubeButton()
     {

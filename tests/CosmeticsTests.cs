@@ -357,11 +357,22 @@ public class CosmeticsTests
         string[] items = { "Board", "Jetpack", "Color", "Hat" };
         for (int k = 0; k < 4; k++) PlayerPrefs.SetInt("Current" + items[k], k + 2);
         PlayerPrefs.SetInt("CurrentSkin", 6);
-        PlayerPrefs.SetInt("TwitterFollow", 1);
         PlayerPrefs.SetInt("Level1Complete", 1);
         PlayerPrefs.SetInt("Level1Secret", 1);
         PlayerPrefs.SetInt("HopHighscore", 20);
         bool[] unlocked = { true, true, true, true, true, false, false, false, true, true, false, true };
+
+        // The main menu's Twitter reward is what opens item 4.
+        World.Prefab("Unlocks/Unlock3");
+        GameObject menu = World.Go("maincanvas");
+        MainMenuButtonScript buttons = World.Add<MainMenuButtonScript>("Buttons", menu);
+        buttons.MAINCANVASgameObject = menu;
+        buttons.AUDIOgameObject = World.Go("Audio", menu);
+        buttons.AUDIOgameObject.AddComponent<AudioSource>();
+        buttons.AUDIOgameObject.AddComponent<PlaySoundsSlow>();
+        Engine.Frame();
+        buttons.twitterButton();
+        World.Run(0.25f);
 
         GameObject screen = World.Go("customizecanvas");
         CustomizeScript ui = screen.AddComponent<CustomizeScript>();
@@ -403,16 +414,19 @@ public class CosmeticsTests
         }
         ui.CustomizeBoard(); // board 3 is free whatever was shown before
         Assert.True(TSUIButtons.canPlay);
+        ui.CustomizeJetpack();
+        ui.CustomizeColor();
+        ui.CustomizeHat();
 
         skins.Skin3Func();
         Assert.Equal("SkinsImage3", Shown(skins));
         Assert.Equal(3, PlayerPrefs.GetInt("CurrentSkin"));
 
-        // The character in a level wears the saved board, jetpack, colour, hat and skin.
+        // The character in a level wears the board, jetpack, colour, hat and skin picked last.
         var worn = items.Select(n => World.Go(n).AddComponent(T(n + "sCustomization")))
             .Append(World.Go("Skin").AddComponent<SkinsCustomization>()).ToArray();
         foreach (Component c in worn) WireSprites(c, 12);
         Engine.Frame();
-        Assert.Equal(new[] { "2", "3", "4", "5", "3" }, worn.Select(c => Shown(c).Replace(c.GetType().Name, "")));
+        Assert.Equal(new[] { "3", "4", "5", "6", "3" }, worn.Select(c => Shown(c).Replace(c.GetType().Name, "")));
     }
 }
