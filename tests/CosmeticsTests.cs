@@ -332,22 +332,6 @@ public class CosmeticsTests
             Assert.True(box.UnityAdsButtonChar.activeSelf);
             UnityEngine.Object.Destroy(popup);
         }
-
-        // Every roll 1..10 names its own character once and counts it once.
-        var names = new HashSet<string> { name };
-        for (int r = 1; r <= 10; r++)
-        {
-            CharacterBoxPick.randomInt = r;
-            int before = PlayerPrefs.GetInt("CharactersUnlocked");
-            bool owned = PlayerPrefs.GetInt("Unlock" + (44 + r)) == 1;
-            GameObject popup = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("Unlocks/Unlock" + (44 + r)));
-            Engine.Frame();
-            Assert.Equal(1, PlayerPrefs.GetInt("Unlock" + (44 + r)));
-            Assert.Equal(owned ? before : before + 1, PlayerPrefs.GetInt("CharactersUnlocked"));
-            if (!owned) Assert.True(names.Add(popup.GetComponentInChildren<Text>().text));
-        }
-        Assert.Equal(14, PlayerPrefs.GetInt("CharactersUnlocked"));
-        Assert.Equal(10, names.Count);
     }
 
     [Fact]

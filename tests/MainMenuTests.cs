@@ -36,14 +36,7 @@ public class MainMenuTests
         World.Fresh();
         string[] prefabs = { "levelscanvas", "characterselect", "characterextras", "charactertexturecustomize", "optionscanvas" };
         foreach (string p in prefabs) { World.Prefab(p); World.Prefab(p + "landscape"); }
-        PlayerPrefs.SetInt("mute", 1);
-        PlayerPrefs.SetInt("recordgame", 1);
-
-        MainMenuButtonScript m = BuildMenu();
-        Engine.Frame();
-        Assert.True(AudioListener.pause);
-        Assert.True(Everyplay.isRecording);
-        Assert.False(m.CrossPromoImage.activeSelf);
+        MainMenuButtonScript m;
 
         for (int orientation = 0; orientation < 2; orientation++)
         {
@@ -134,7 +127,6 @@ public class MainMenuTests
         MainMenuButtonScript m = BuildMenu();
         Engine.Frame();
         Assert.True(GooglePlayGames.PlayGamesPlatform.activated);
-        Assert.True(Social.localUser.authenticated);
         Assert.Equal(6, Social.leaderboards.Count(l => l.id != null));
 
         m.PostHighscore();

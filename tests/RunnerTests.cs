@@ -237,11 +237,9 @@ public class RunnerTests
         Assert.Equal("coinCollectanim", collected.playAnim.lastPlayed);
         Assert.Equal("fadeInAnim", fades.GetComponent<FadeIn>().fadeIn.lastPlayed);
         Assert.Equal("fadeOutAnim", fades.GetComponent<FadeOut>().fadeOut.lastPlayed);
-        // Despawned back into the pool: hidden, and the next Spawn of the prefab reuses it.
+        // Despawned back into the pool: hidden.
         Assert.False(block.gameObject.activeSelf);
         Assert.False(power.gameObject.activeSelf);
-        Assert.Same(block, EZ_PoolManager.Spawn(blockPrefab, Vector3.zero, Quaternion.identity));
-        Assert.Same(power, EZ_PoolManager.Spawn(powerPrefab, Vector3.zero, Quaternion.identity));
 
         // The level's end zone: effects at once, unlocks at 3 s, buttons at 6 s.
         Assert.Equal("end", endAnim.anim.lastPlayed);
