@@ -1,5 +1,6 @@
 // The engine's part for the game's start: builds scene 0 (the loading screen), runs frames until
-// scene 1 loads, builds the main menu there and prints what a player would see.
+// scene 1 loads, puts the game's ShowChartboostAd on its camera (which builds the registered menu
+// canvas) and prints what a player would see.
 using System;
 using System.Linq;
 using UnityEngine;
