@@ -1,6 +1,6 @@
-// Stand-in for the Unity engine (UnityEngine core): objects, components, transforms, the
-// MonoBehaviour lifecycle, coroutines, Invoke, time, scenes, PlayerPrefs, Resources, Application,
-// Screen and Input. Not Unity: a plain host loop (Engine) that runs the scripts the way the engine
+// Stand-in for the Unity engine (UnityEngine core): objects, game objects, components, the
+// MonoBehaviour lifecycle, coroutines, Invoke, and the RequireComponent and SerializeField
+// attributes. Not Unity: a plain host loop (Engine) that runs the scripts the way the engine
 // orders their callbacks, and keeps what a host needs to read back. Only what src/ calls.
 using System;
 using System.Collections;
@@ -21,12 +21,6 @@ namespace UnityEngine
     [AttributeUsage(AttributeTargets.Field)]
     public class SerializeField : Attribute { }
 
-    [AttributeUsage(AttributeTargets.Field)]
-    public class HeaderAttribute : Attribute { public HeaderAttribute(string h) { } }
-
-    [AttributeUsage(AttributeTargets.Field)]
-    public class RangeAttribute : Attribute { public RangeAttribute(float a, float b) { } }
-
     public class Object
     {
         public string name = "";
@@ -39,15 +33,10 @@ namespace UnityEngine
             return ReferenceEquals(a, b);
         }
         public static bool operator !=(Object a, Object b) { return !(a == b); }
-        public static implicit operator bool(Object o) { return !Dead(o); }
         public override bool Equals(object o) { return o is Object u ? this == u : base.Equals(o); }
         public override int GetHashCode() { return base.GetHashCode(); }
         public override string ToString() { return name; }
 
-        public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
-        {
-            return Engine.Clone(original, position, rotation, true);
-        }
         public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object
         {
             return (T)Engine.Clone(original, position, rotation, true);
@@ -57,7 +46,6 @@ namespace UnityEngine
             return (T)Engine.Clone(original, Vector3.zero, Quaternion.identity, false);
         }
         public static void Destroy(Object obj) { Engine.Destroy(obj, 0); }
-        public static void Destroy(Object obj, float t) { Engine.Destroy(obj, t); }
         public static void DontDestroyOnLoad(Object obj)
         {
             GameObject go = obj as GameObject ?? (obj as Component)?.gameObject;
@@ -75,7 +63,6 @@ namespace UnityEngine
         internal readonly List<Component> components = new List<Component>();
         public Transform transform { get; }
 
-        public GameObject() : this("New Game Object") { }
         public GameObject(string name)
         {
             this.name = name;
@@ -85,7 +72,6 @@ namespace UnityEngine
             Engine.objects.Add(this);
         }
 
-        public GameObject gameObject { get { return this; } }
         public bool activeSelf { get { return activeSelfValue; } }
         public bool activeInHierarchy
         {
@@ -99,8 +85,6 @@ namespace UnityEngine
             activeSelfValue = value;
             if (was != activeInHierarchy) Engine.ActiveChanged(this, value);
         }
-
-        public bool CompareTag(string t) { return tag == t; }
 
         public T AddComponent<T>() where T : Component { return (T)AddComponent(typeof(T)); }
         public Component AddComponent(Type type)
@@ -120,7 +104,6 @@ namespace UnityEngine
             foreach (Component c in components) if (type.IsInstanceOfType(c) && !c.destroyed) return c;
             return null;
         }
-        public T[] GetComponents<T>() { return components.Where(c => c is T && !c.destroyed).Cast<T>().ToArray(); }
         public T GetComponentInChildren<T>()
         {
             T own = GetComponent<T>();
@@ -141,10 +124,6 @@ namespace UnityEngine
         {
             return Engine.SceneObjects().FirstOrDefault(g => g.activeInHierarchy && g.tag == tag);
         }
-        public static GameObject[] FindGameObjectsWithTag(string tag)
-        {
-            return Engine.SceneObjects().Where(g => g.activeInHierarchy && g.tag == tag).ToArray();
-        }
     }
 
     public class Component : Object
@@ -154,10 +133,7 @@ namespace UnityEngine
         public string tag { get { return gameObject.tag; } set { gameObject.tag = value; } }
         public new string name { get { return gameObject.name; } set { gameObject.name = value; } }
         public T GetComponent<T>() { return gameObject.GetComponent<T>(); }
-        public Component GetComponent(Type type) { return gameObject.GetComponent(type); }
-        public T[] GetComponents<T>() { return gameObject.GetComponents<T>(); }
         public T GetComponentInChildren<T>() { return gameObject.GetComponentInChildren<T>(); }
-        public bool CompareTag(string t) { return gameObject.tag == t; }
         /// <summary>Instantiate's copy of this component's state from the original's.</summary>
         internal virtual void CopyFrom(Component original, Func<object, object> map) { Engine.CopyFields(this, original, map, true); }
     }
@@ -176,7 +152,6 @@ namespace UnityEngine
                     Engine.Call(mb, value ? "OnEnable" : "OnDisable");
             }
         }
-        public bool isActiveAndEnabled { get { return enabled && gameObject.activeInHierarchy; } }
     }
 
     public class Coroutine : YieldInstruction
@@ -210,22 +185,12 @@ namespace UnityEngine
             Engine.Step(co);
             return co;
         }
-        public Coroutine StartCoroutine(string methodName)
-        {
-            MethodInfo m = GetType().GetMethod(methodName, Engine.Flags);
-            return StartCoroutine((IEnumerator)m.Invoke(this, null));
-        }
-        public void StopCoroutine(Coroutine co) { if (co != null) { co.done = true; coroutines.Remove(co); } }
         public void StopAllCoroutines()
         {
             foreach (Coroutine co in coroutines) co.done = true;
             coroutines.Clear();
         }
         public void Invoke(string methodName, float time) { Engine.AddInvoke(this, methodName, time, -1); }
-        public void InvokeRepeating(string methodName, float time, float rate) { Engine.AddInvoke(this, methodName, time, rate); }
-        public void CancelInvoke() { Engine.invokes.RemoveAll(i => i.owner == this); }
-        public void CancelInvoke(string methodName) { Engine.invokes.RemoveAll(i => i.owner == this && i.method == methodName); }
-        public bool IsInvoking(string methodName) { return Engine.invokes.Any(i => i.owner == this && i.method == methodName); }
         public static void print(object message) { Debug.Log(message); }
         internal override void CopyFrom(Component original, Func<object, object> map)
         {

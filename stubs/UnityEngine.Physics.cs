@@ -36,14 +36,12 @@ namespace UnityEngine
         public float distance;
         public Vector2 point;
         public Collider2D collider;
-        public Transform transform { get { return collider?.transform; } }
         public static implicit operator bool(RaycastHit2D h) { return h.collider != null; }
     }
 
     public static class Physics2D
     {
         static readonly HashSet<(Collider2D, Collider2D)> touching = new HashSet<(Collider2D, Collider2D)>();
-        public static Vector2 gravity = new Vector2(0, -9.81f);
 
         internal static void Reset() { touching.Clear(); }
 
@@ -121,7 +119,6 @@ namespace UnityEngine
         public float distance;
         public Vector3 point;
         public Collider collider;
-        public Transform transform { get { return collider?.transform; } }
     }
 
     public static class Physics

@@ -10,19 +10,16 @@ namespace UnityEngine
     /// <summary>Art asset placeholder: a blank sprite with a name.</summary>
     public class Sprite : Object
     {
-        public Sprite() { }
         public Sprite(string name) { this.name = name; }
     }
 
     public class Texture : Object
     {
-        public Texture() { }
         public Texture(string name) { this.name = name; }
     }
 
     public class Shader : Object
     {
-        public static Shader Find(string name) { return new Shader { name = name }; }
     }
 
     public class Material : Object
@@ -50,8 +47,6 @@ namespace UnityEngine
         Material materialValue;
         /// <summary>This renderer's own material, made on first use as the engine does.</summary>
         public Material material { get { return materialValue ?? (materialValue = new Material()); } set { materialValue = value; } }
-        public Material sharedMaterial { get { return material; } set { material = value; } }
-        public int sortingOrder;
         internal override void CopyFrom(Component o, Func<object, object> map)
         {
             Engine.CopyFields(this, o, map, true);
@@ -63,26 +58,20 @@ namespace UnityEngine
     {
         public Sprite sprite;
         public Color color = Color.white;
-        public bool flipX, flipY;
     }
 
     public class TrailRenderer : Renderer
     {
-        public float time = 5;
-        public void Clear() { }
     }
 
     public class Camera : Behaviour
     {
         public Color backgroundColor = new Color(0.19f, 0.3f, 0.47f, 0);
-        public float orthographicSize = 5;
-        public static Camera main { get { return GameObject.FindGameObjectWithTag("MainCamera")?.GetComponent<Camera>(); } }
     }
 
-    /// <summary>An animation clip asset: a name and a length.</summary>
+    /// <summary>An animation clip asset: a name.</summary>
     public class AnimationClip : Object
     {
-        public float length = 1;
     }
 
     public class Animation : Behaviour
@@ -95,8 +84,6 @@ namespace UnityEngine
         public string lastPlayed { get { return played.Count == 0 ? null : played[played.Count - 1]; } }
 
         public void AddClip(AnimationClip c, string newName) { c.name = newName; clips[newName] = c; if (clip == null) clip = c; }
-        public AnimationClip GetClip(string name) { return clips.TryGetValue(name, out AnimationClip c) ? c : null; }
-        public int GetClipCount() { return clips.Count; }
         public bool Play() { return clip != null && Play(clip.name); }
         public bool Play(string animation)
         {
@@ -104,7 +91,6 @@ namespace UnityEngine
             played.Add(animation);
             return true;
         }
-        public void Stop() { }
         internal override void CopyFrom(Component o, Func<object, object> map)
         {
             Animation src = (Animation)o;
@@ -119,7 +105,6 @@ namespace UnityEngine
         public Color startColor = Color.white;
         public float gravityModifier;
         public float startSize = 1;
-        public bool playOnAwake = true;
         bool playing;
         /// <summary>How many times Play was called.</summary>
         public int playCount;
@@ -127,14 +112,11 @@ namespace UnityEngine
         public bool isStopped { get { return !playing; } }
         public void Play() { playing = true; playCount++; }
         public void Stop() { playing = false; }
-        public void Clear() { }
     }
 
     /// <summary>A sound asset placeholder with a name.</summary>
     public class AudioClip : Object
     {
-        public float length = 1;
-        public AudioClip() { }
         public AudioClip(string name) { this.name = name; }
     }
 
@@ -142,8 +124,6 @@ namespace UnityEngine
     {
         public AudioClip clip;
         public float volume = 1;
-        public float pitch = 1;
-        public bool loop, mute, playOnAwake = true;
         bool playing;
         public float time;
         /// <summary>Every clip started (Play or PlayOneShot), last one last.</summary>
@@ -155,12 +135,10 @@ namespace UnityEngine
         public void PlayOneShot(AudioClip c, float volumeScale) { played.Add(c); }
         public void Stop() { playing = false; }
         public void Pause() { playing = false; }
-        public void UnPause() { playing = true; }
     }
 
     public class AudioListener : Behaviour
     {
         public static bool pause;
-        public static float volume = 1;
     }
 }

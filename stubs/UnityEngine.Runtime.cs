@@ -22,11 +22,8 @@ namespace UnityEngine
 
         public Transform parent { get { return parentValue; } set { SetParent(value, true); } }
         public Transform root { get { return parentValue == null ? this : parentValue.root; } }
-        public int childCount { get { return children.Count; } }
-        public Transform GetChild(int i) { return children[i]; }
         public IEnumerator GetEnumerator() { return children.ToList().GetEnumerator(); }
 
-        public void SetParent(Transform p) { SetParent(p, true); }
         public void SetParent(Transform p, bool worldPositionStays)
         {
             Vector3 world = position;
@@ -68,32 +65,17 @@ namespace UnityEngine
         }
 
         public Vector3 eulerAngles { get { return rotation.eulerAngles; } set { rotation = Quaternion.Euler(value); } }
-        public Vector3 localEulerAngles { get { return localRotation.eulerAngles; } set { localRotation = Quaternion.Euler(value); } }
         public Vector3 right { get { return rotation * Vector3.right; } }
         public Vector3 up { get { return rotation * Vector3.up; } }
-        public Vector3 forward { get { return rotation * Vector3.forward; } }
 
         public void Translate(Vector3 t) { Translate(t, Space.Self); }
         public void Translate(Vector3 t, Space space) { position = position + (space == Space.Self ? rotation * t : t); }
-        public void Translate(float x, float y, float z) { Translate(new Vector3(x, y, z)); }
         public void Rotate(Vector3 euler) { Rotate(euler, Space.Self); }
         public void Rotate(Vector3 euler, Space space)
         {
             Quaternion q = Quaternion.Euler(euler);
             if (space == Space.Self) localRotation = localRotation * q;
             else rotation = q * rotation;
-        }
-        public void Rotate(float x, float y, float z) { Rotate(new Vector3(x, y, z)); }
-
-        public Transform Find(string path)
-        {
-            Transform t = this;
-            foreach (string part in path.Split('/'))
-            {
-                t = t.children.FirstOrDefault(c => c.gameObject.name == part);
-                if (t == null) return null;
-            }
-            return t;
         }
 
         internal IEnumerable<Transform> SelfAndDescendants()
@@ -107,25 +89,22 @@ namespace UnityEngine
 
     public static class Time
     {
-        static float timeValue, unscaledValue, deltaValue, unscaledDeltaValue;
+        static float timeValue, unscaledValue, deltaValue;
         internal static bool inFixed;
         public static float timeScale = 1;
         public static float fixedDeltaTime = 0.02f;
         public static float time { get { return timeValue; } }
         public static float unscaledTime { get { return unscaledValue; } }
         public static float deltaTime { get { return inFixed ? fixedDeltaTime : deltaValue; } }
-        public static float unscaledDeltaTime { get { return unscaledDeltaValue; } }
-        public static float timeSinceLevelLoad { get { return timeValue - SceneManager.loadTime; } }
         internal static void Advance(float dt)
         {
-            unscaledDeltaValue = dt;
             unscaledValue += dt;
             deltaValue = dt * timeScale;
             timeValue += deltaValue;
         }
         internal static void Reset()
         {
-            timeValue = unscaledValue = deltaValue = unscaledDeltaValue = 0;
+            timeValue = unscaledValue = deltaValue = 0;
             timeScale = 1;
             fixedDeltaTime = 0.02f;
             inFixed = false;
@@ -138,15 +117,11 @@ namespace UnityEngine
         public static int GetInt(string key) { return GetInt(key, 0); }
         public static int GetInt(string key, int defaultValue) { return values.TryGetValue(key, out object v) && v is int i ? i : defaultValue; }
         public static void SetInt(string key, int value) { values[key] = value; }
-        public static float GetFloat(string key, float defaultValue = 0) { return values.TryGetValue(key, out object v) && v is float f ? f : defaultValue; }
-        public static void SetFloat(string key, float value) { values[key] = value; }
         public static string GetString(string key) { return GetString(key, ""); }
         public static string GetString(string key, string defaultValue) { return values.TryGetValue(key, out object v) && v is string s ? s : defaultValue; }
         public static void SetString(string key, string value) { values[key] = value; }
         public static bool HasKey(string key) { return values.ContainsKey(key); }
-        public static void DeleteKey(string key) { values.Remove(key); }
         public static void DeleteAll() { values.Clear(); }
-        public static void Save() { }
     }
 
     public static class Resources
@@ -158,7 +133,6 @@ namespace UnityEngine
                 go = Engine.Prefab(new GameObject(path.Substring(path.LastIndexOf('/') + 1)), path);
             return go;
         }
-        public static T Load<T>(string path) where T : Object { return Load(path) as T; }
     }
 
     public enum ScreenOrientation { Unknown, Portrait, PortraitUpsideDown, LandscapeLeft, LandscapeRight, AutoRotation, Landscape = LandscapeLeft }
@@ -208,7 +182,6 @@ namespace UnityEngine
     {
         public static readonly List<string> log = new List<string>();
         public static void Log(object message) { log.Add(message?.ToString()); }
-        public static void LogWarning(object message) { log.Add(message?.ToString()); }
         public static void DrawRay(Vector3 start, Vector3 dir, Color color) { }
     }
 
@@ -223,10 +196,9 @@ namespace UnityEngine.SceneManagement
     public struct Scene
     {
         public int buildIndex;
-        public string name { get { return "Scene" + buildIndex; } }
     }
 
-    public enum LoadSceneMode { Single, Additive }
+    public enum LoadSceneMode { Single }
 
     public static class SceneManager
     {
@@ -242,10 +214,8 @@ namespace UnityEngine.SceneManagement
         }
         internal static void RaiseLoaded(int index)
         {
-            loadTime = Time.time;
             sceneLoaded?.Invoke(new Scene { buildIndex = index }, LoadSceneMode.Single);
         }
-        internal static float loadTime;
-        internal static void Reset() { activeIndex = 0; loadCount = 0; sceneLoaded = null; loadTime = 0; }
+        internal static void Reset() { activeIndex = 0; loadCount = 0; sceneLoaded = null; }
     }
 }
