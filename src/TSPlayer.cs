@@ -162,6 +162,7 @@ public class TSPlayer : MonoBehaviour
 			removeMainCanvas.SetActive (false);
 			moveParticle.Stop (); 
 			playerSpeed = 0;
+			currentSpeed = playerSpeed;
 			showLevelComplete.SetActive (true);
 		}
 
@@ -184,6 +185,7 @@ public class TSPlayer : MonoBehaviour
 			removeMainCanvas.SetActive (false);
 			moveParticle.Stop (); 
 			playerSpeed = 0;
+			currentSpeed = playerSpeed;
 		}
     }
 

@@ -129,7 +129,7 @@ public class RunnerTests
         Assert.False(p.showJetpack.activeSelf);
         Assert.Equal(3, p.switchModeParticle.playCount);
 
-        // The two level ends record their completion.
+        // The second level's end records its completion and stops the runner.
         Zone("EndLevel2", t.position);
         World.Run(0.05f);
         Assert.Equal(1, PlayerPrefs.GetInt("Level2Complete"));
@@ -137,11 +137,9 @@ public class RunnerTests
         Assert.True(p.showLevelComplete.activeSelf);
         Assert.True(p.levelCompleteParticles.activeSelf);
         Assert.False(p.removeMainCanvas.activeSelf);
-        Zone("EndLevel", t.position);
-        World.Run(0.05f);
-        Assert.Equal(1, PlayerPrefs.GetInt("Level1Complete"));
-        Assert.Equal(0, PlayerPrefs.GetInt("Level1Practice"));
-        Assert.Equal("celebration", p.AUDIOgameObject.GetComponent<AudioSource>().lastPlayed.name);
+        x = t.position.x;
+        World.Run(0.2f);
+        Assert.Equal(x, t.position.x, 2);
 
         // A hazard plays the death at half speed, then reloads the scene at full speed.
         int loads = SceneManager.loadCount;
@@ -159,6 +157,19 @@ public class RunnerTests
         Assert.Equal(loads + 1, SceneManager.loadCount);
         Assert.Equal(0, SceneManager.GetActiveScene().buildIndex);
         Assert.Empty(World.Named("Player"));
+
+        // The reloaded first level runs to its end, which records it and stops the runner.
+        p = BuildRunner();
+        t = p.transform;
+        World.Run(1f);
+        Zone("EndLevel", t.position);
+        World.Run(0.05f);
+        Assert.Equal(1, PlayerPrefs.GetInt("Level1Complete"));
+        Assert.Equal(0, PlayerPrefs.GetInt("Level1Practice"));
+        Assert.Equal("celebration", p.AUDIOgameObject.GetComponent<AudioSource>().lastPlayed.name);
+        x = t.position.x;
+        World.Run(0.2f);
+        Assert.Equal(x, t.position.x, 2);
     }
     /// <summary>A collider with the tag standing where something else is, so they start to overlap.</summary>
     static GameObject Visit(string tag, GameObject at)
