@@ -48,6 +48,9 @@ public class AssignTrailColorWave : MonoBehaviour {
 		// Practice runs always use color01 and skip the saved choice.
 		if (DashPlayer.inPractice == false) {
 			DisplayNumber ();
+			if (PlayerPrefs.GetInt ("RareCharacter", 0) == 1) {
+				StartCoroutine (RareCharacter ());
+			}
 
 
 		} else {

@@ -217,7 +217,10 @@ public class Level4Script : MonoBehaviour {
         CameraAnim.Play("CameraZoom1");
         BackgroundAnim.Play();
         yield return new WaitForSeconds(1.9f);
-        mainParticles.startColor = whiteColor;
+        if (!DashPlayer.inPractice)
+        {
+            mainParticles.startColor = whiteColor;
+        }
         BackgroundAnim.Play();
         if (!DashPlayer.inPractice)
         {
@@ -440,8 +443,10 @@ public class Level4Script : MonoBehaviour {
         // The Flappy spawn and BoardPower are split into 0.4 s and 1.4 s waits. Together they
         // still make the usual 1.8 s step.
         yield return new WaitForSeconds(0.4f);
-        // Not gated by inPractice.
-        mainParticles.startColor = whiteColor;
+        if (!DashPlayer.inPractice)
+        {
+            mainParticles.startColor = whiteColor;
+        }
         SPAWNgameObject.GetComponent<SpawnLv1>().BoardPower();
         yield return new WaitForSeconds(1.4f);
         // Both colliders leave and the gravity modifier goes back to 0 in the same step. This

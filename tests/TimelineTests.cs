@@ -111,8 +111,8 @@ public class TimelineTests
                 Assert.True(parts.cam.played.Count > 0, what + " played no camera clip");
                 if (practice)
                 {
-                    // Practice keeps the green particles and the plain background (Level4 and Level5
-                    // set a colour or two without the practice check, later in the level).
+                    // Practice keeps the green particles and the plain background (Level5 sets a
+                    // colour without the practice check, later in the level).
                     Assert.True(at10s == parts.green, what + " changed its colours");
                     Assert.True(parts.gradient == null || gradients.SetEquals(new Sprite[] { null }), what + " changed its gradient");
                 }
