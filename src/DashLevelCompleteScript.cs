@@ -423,7 +423,7 @@ public class DashLevelCompleteScript : MonoBehaviour
 		// With worldPositionStays false, this Vector3 becomes the local position under
 		// LEVELCOMPLETEgameObject. The social popups sit at (0, 1.1, -3.9), while the level awards
 		// sit at the local origin.
-		GameObject instance = Instantiate (prefab, new Vector3 (0.0f, 1.1f, -3.9f), transform.rotation) as GameObject;
+		GameObject instance = Instantiate (prefab, new Vector3 (0.0f, 1.1f, -3.9f), transform.rotation);
 		instance.transform.SetParent (LEVELCOMPLETEgameObject.transform, false);
 
 		PlayerPrefs.SetInt ("Unlock74", 1);
@@ -597,7 +597,7 @@ public class DashLevelCompleteScript : MonoBehaviour
 				// for a missing path.
 				GameObject prefab = Resources.Load ("Unlocks/Unlock6") as GameObject;
 
-				GameObject instance = Instantiate (prefab, new Vector3 (0.0f, 0.0f, 0.0f), transform.rotation) as GameObject;
+				GameObject instance = Instantiate (prefab, Vector3.zero, transform.rotation);
 				instance.transform.SetParent (LEVELCOMPLETEgameObject.transform, false);
 
 				PlayerPrefs.SetInt ("Unlock6", 1);
@@ -620,7 +620,7 @@ public class DashLevelCompleteScript : MonoBehaviour
 
 				GameObject prefab = Resources.Load ("Unlocks/Unlock7") as GameObject;
 
-				GameObject instance = Instantiate (prefab, new Vector3 (0.0f, 0.0f, 0.0f), transform.rotation) as GameObject;
+				GameObject instance = Instantiate (prefab, Vector3.zero, transform.rotation);
 				instance.transform.SetParent (LEVELCOMPLETEgameObject.transform, false);
 
 				PlayerPrefs.SetInt ("Unlock7", 1);
@@ -642,7 +642,7 @@ public class DashLevelCompleteScript : MonoBehaviour
 
 				GameObject prefab = Resources.Load ("Unlocks/Unlock5") as GameObject;
 
-				GameObject instance = Instantiate (prefab, new Vector3 (0.0f, 0.0f, 0.0f), transform.rotation) as GameObject;
+				GameObject instance = Instantiate (prefab, Vector3.zero, transform.rotation);
 				instance.transform.SetParent (LEVELCOMPLETEgameObject.transform, false);
 
 				PlayerPrefs.SetInt ("Unlock5", 1);
@@ -665,7 +665,7 @@ public class DashLevelCompleteScript : MonoBehaviour
 
 				GameObject prefab = Resources.Load ("Unlocks/Unlock8") as GameObject;
 
-				GameObject instance = Instantiate (prefab, new Vector3 (0.0f, 0.0f, 0.0f), transform.rotation) as GameObject;
+				GameObject instance = Instantiate (prefab, Vector3.zero, transform.rotation);
 				instance.transform.SetParent (LEVELCOMPLETEgameObject.transform, false);
 
 				PlayerPrefs.SetInt ("Unlock8", 1);
@@ -691,7 +691,7 @@ public class DashLevelCompleteScript : MonoBehaviour
 
 				GameObject prefab = Resources.Load ("Unlocks/Unlock63") as GameObject;
 
-				GameObject instance = Instantiate (prefab, new Vector3 (0.0f, 0.0f, 0.0f), transform.rotation) as GameObject;
+				GameObject instance = Instantiate (prefab, Vector3.zero, transform.rotation);
 				instance.transform.SetParent (LEVELCOMPLETEgameObject.transform, false);
 
 				PlayerPrefs.SetInt ("Unlock63", 1);
@@ -729,7 +729,7 @@ public class DashLevelCompleteScript : MonoBehaviour
 
 				GameObject prefab = Resources.Load ("Unlocks/Unlock10") as GameObject;
 
-				GameObject instance = Instantiate (prefab, new Vector3 (0.0f, 0.0f, 0.0f), transform.rotation) as GameObject;
+				GameObject instance = Instantiate (prefab, Vector3.zero, transform.rotation);
 				instance.transform.SetParent (LEVELCOMPLETEgameObject.transform, false);
 
 				PlayerPrefs.SetInt ("Unlock10", 1);
@@ -751,7 +751,7 @@ public class DashLevelCompleteScript : MonoBehaviour
 
 				GameObject prefab = Resources.Load ("Unlocks/Unlock11") as GameObject;
 
-				GameObject instance = Instantiate (prefab, new Vector3 (0.0f, 0.0f, 0.0f), transform.rotation) as GameObject;
+				GameObject instance = Instantiate (prefab, Vector3.zero, transform.rotation);
 				instance.transform.SetParent (LEVELCOMPLETEgameObject.transform, false);
 
 				PlayerPrefs.SetInt ("Unlock11", 1);
@@ -773,7 +773,7 @@ public class DashLevelCompleteScript : MonoBehaviour
 
 				GameObject prefab = Resources.Load ("Unlocks/Unlock9") as GameObject;
 
-				GameObject instance = Instantiate (prefab, new Vector3 (0.0f, 0.0f, 0.0f), transform.rotation) as GameObject;
+				GameObject instance = Instantiate (prefab, Vector3.zero, transform.rotation);
 				instance.transform.SetParent (LEVELCOMPLETEgameObject.transform, false);
 
 				PlayerPrefs.SetInt ("Unlock9", 1);
@@ -796,7 +796,7 @@ public class DashLevelCompleteScript : MonoBehaviour
 
 				GameObject prefab = Resources.Load ("Unlocks/Unlock12") as GameObject;
 
-				GameObject instance = Instantiate (prefab, new Vector3 (0.0f, 0.0f, 0.0f), transform.rotation) as GameObject;
+				GameObject instance = Instantiate (prefab, Vector3.zero, transform.rotation);
 				instance.transform.SetParent (LEVELCOMPLETEgameObject.transform, false);
 
 				PlayerPrefs.SetInt ("Unlock12", 1);
@@ -819,7 +819,7 @@ public class DashLevelCompleteScript : MonoBehaviour
 
 				GameObject prefab = Resources.Load ("Unlocks/Unlock64") as GameObject;
 
-				GameObject instance = Instantiate (prefab, new Vector3 (0.0f, 0.0f, 0.0f), transform.rotation) as GameObject;
+				GameObject instance = Instantiate (prefab, Vector3.zero, transform.rotation);
 				instance.transform.SetParent (LEVELCOMPLETEgameObject.transform, false);
 
 				PlayerPrefs.SetInt ("Unlock64", 1);
@@ -854,7 +854,7 @@ public class DashLevelCompleteScript : MonoBehaviour
 
 				GameObject prefab = Resources.Load ("Unlocks/Unlock14") as GameObject;
 
-				GameObject instance = Instantiate (prefab, new Vector3 (0.0f, 0.0f, 0.0f), transform.rotation) as GameObject;
+				GameObject instance = Instantiate (prefab, Vector3.zero, transform.rotation);
 				instance.transform.SetParent (LEVELCOMPLETEgameObject.transform, false);
 
 				PlayerPrefs.SetInt ("Unlock14", 1);
@@ -876,7 +876,7 @@ public class DashLevelCompleteScript : MonoBehaviour
 
 				GameObject prefab = Resources.Load ("Unlocks/Unlock15") as GameObject;
 
-				GameObject instance = Instantiate (prefab, new Vector3 (0.0f, 0.0f, 0.0f), transform.rotation) as GameObject;
+				GameObject instance = Instantiate (prefab, Vector3.zero, transform.rotation);
 				instance.transform.SetParent (LEVELCOMPLETEgameObject.transform, false);
 
 				PlayerPrefs.SetInt ("Unlock15", 1);
@@ -898,7 +898,7 @@ public class DashLevelCompleteScript : MonoBehaviour
 
 				GameObject prefab = Resources.Load ("Unlocks/Unlock13") as GameObject;
 
-				GameObject instance = Instantiate (prefab, new Vector3 (0.0f, 0.0f, 0.0f), transform.rotation) as GameObject;
+				GameObject instance = Instantiate (prefab, Vector3.zero, transform.rotation);
 				instance.transform.SetParent (LEVELCOMPLETEgameObject.transform, false);
 
 				PlayerPrefs.SetInt ("Unlock13", 1);
@@ -921,7 +921,7 @@ public class DashLevelCompleteScript : MonoBehaviour
 
 				GameObject prefab = Resources.Load ("Unlocks/Unlock16") as GameObject;
 
-				GameObject instance = Instantiate (prefab, new Vector3 (0.0f, 0.0f, 0.0f), transform.rotation) as GameObject;
+				GameObject instance = Instantiate (prefab, Vector3.zero, transform.rotation);
 				instance.transform.SetParent (LEVELCOMPLETEgameObject.transform, false);
 
 				PlayerPrefs.SetInt ("Unlock16", 1);
@@ -944,7 +944,7 @@ public class DashLevelCompleteScript : MonoBehaviour
 
 				GameObject prefab = Resources.Load ("Unlocks/Unlock65") as GameObject;
 
-				GameObject instance = Instantiate (prefab, new Vector3 (0.0f, 0.0f, 0.0f), transform.rotation) as GameObject;
+				GameObject instance = Instantiate (prefab, Vector3.zero, transform.rotation);
 				instance.transform.SetParent (LEVELCOMPLETEgameObject.transform, false);
 
 				PlayerPrefs.SetInt ("Unlock65", 1);
@@ -979,7 +979,7 @@ public class DashLevelCompleteScript : MonoBehaviour
 
 				GameObject prefab = Resources.Load ("Unlocks/Unlock18") as GameObject;
 
-				GameObject instance = Instantiate (prefab, new Vector3 (0.0f, 0.0f, 0.0f), transform.rotation) as GameObject;
+				GameObject instance = Instantiate (prefab, Vector3.zero, transform.rotation);
 				instance.transform.SetParent (LEVELCOMPLETEgameObject.transform, false);
 
 				PlayerPrefs.SetInt ("Unlock18", 1);
@@ -1001,7 +1001,7 @@ public class DashLevelCompleteScript : MonoBehaviour
 
 				GameObject prefab = Resources.Load ("Unlocks/Unlock19") as GameObject;
 
-				GameObject instance = Instantiate (prefab, new Vector3 (0.0f, 0.0f, 0.0f), transform.rotation) as GameObject;
+				GameObject instance = Instantiate (prefab, Vector3.zero, transform.rotation);
 				instance.transform.SetParent (LEVELCOMPLETEgameObject.transform, false);
 
 				PlayerPrefs.SetInt ("Unlock19", 1);
@@ -1023,7 +1023,7 @@ public class DashLevelCompleteScript : MonoBehaviour
 
 				GameObject prefab = Resources.Load ("Unlocks/Unlock17") as GameObject;
 
-				GameObject instance = Instantiate (prefab, new Vector3 (0.0f, 0.0f, 0.0f), transform.rotation) as GameObject;
+				GameObject instance = Instantiate (prefab, Vector3.zero, transform.rotation);
 				instance.transform.SetParent (LEVELCOMPLETEgameObject.transform, false);
 
 				PlayerPrefs.SetInt ("Unlock17", 1);
@@ -1046,7 +1046,7 @@ public class DashLevelCompleteScript : MonoBehaviour
 
 				GameObject prefab = Resources.Load ("Unlocks/Unlock20") as GameObject;
 
-				GameObject instance = Instantiate (prefab, new Vector3 (0.0f, 0.0f, 0.0f), transform.rotation) as GameObject;
+				GameObject instance = Instantiate (prefab, Vector3.zero, transform.rotation);
 				instance.transform.SetParent (LEVELCOMPLETEgameObject.transform, false);
 
 				PlayerPrefs.SetInt ("Unlock20", 1);
@@ -1069,7 +1069,7 @@ public class DashLevelCompleteScript : MonoBehaviour
 
 				GameObject prefab = Resources.Load ("Unlocks/Unlock66") as GameObject;
 
-				GameObject instance = Instantiate (prefab, new Vector3 (0.0f, 0.0f, 0.0f), transform.rotation) as GameObject;
+				GameObject instance = Instantiate (prefab, Vector3.zero, transform.rotation);
 				instance.transform.SetParent (LEVELCOMPLETEgameObject.transform, false);
 
 				PlayerPrefs.SetInt ("Unlock66", 1);
@@ -1104,7 +1104,7 @@ public class DashLevelCompleteScript : MonoBehaviour
 
 				GameObject prefab = Resources.Load ("Unlocks/Unlock22") as GameObject;
 
-				GameObject instance = Instantiate (prefab, new Vector3 (0.0f, 0.0f, 0.0f), transform.rotation) as GameObject;
+				GameObject instance = Instantiate (prefab, Vector3.zero, transform.rotation);
 				instance.transform.SetParent (LEVELCOMPLETEgameObject.transform, false);
 
 				PlayerPrefs.SetInt ("Unlock22", 1);
@@ -1126,7 +1126,7 @@ public class DashLevelCompleteScript : MonoBehaviour
 
 				GameObject prefab = Resources.Load ("Unlocks/Unlock23") as GameObject;
 
-				GameObject instance = Instantiate (prefab, new Vector3 (0.0f, 0.0f, 0.0f), transform.rotation) as GameObject;
+				GameObject instance = Instantiate (prefab, Vector3.zero, transform.rotation);
 				instance.transform.SetParent (LEVELCOMPLETEgameObject.transform, false);
 
 				PlayerPrefs.SetInt ("Unlock23", 1);
@@ -1148,7 +1148,7 @@ public class DashLevelCompleteScript : MonoBehaviour
 
 				GameObject prefab = Resources.Load ("Unlocks/Unlock21") as GameObject;
 
-				GameObject instance = Instantiate (prefab, new Vector3 (0.0f, 0.0f, 0.0f), transform.rotation) as GameObject;
+				GameObject instance = Instantiate (prefab, Vector3.zero, transform.rotation);
 				instance.transform.SetParent (LEVELCOMPLETEgameObject.transform, false);
 
 				PlayerPrefs.SetInt ("Unlock21", 1);
@@ -1171,7 +1171,7 @@ public class DashLevelCompleteScript : MonoBehaviour
 
 				GameObject prefab = Resources.Load ("Unlocks/Unlock24") as GameObject;
 
-				GameObject instance = Instantiate (prefab, new Vector3 (0.0f, 0.0f, 0.0f), transform.rotation) as GameObject;
+				GameObject instance = Instantiate (prefab, Vector3.zero, transform.rotation);
 				instance.transform.SetParent (LEVELCOMPLETEgameObject.transform, false);
 
 				PlayerPrefs.SetInt ("Unlock24", 1);
@@ -1194,7 +1194,7 @@ public class DashLevelCompleteScript : MonoBehaviour
 
 				GameObject prefab = Resources.Load ("Unlocks/Unlock67") as GameObject;
 
-				GameObject instance = Instantiate (prefab, new Vector3 (0.0f, 0.0f, 0.0f), transform.rotation) as GameObject;
+				GameObject instance = Instantiate (prefab, Vector3.zero, transform.rotation);
 				instance.transform.SetParent (LEVELCOMPLETEgameObject.transform, false);
 
 				PlayerPrefs.SetInt ("Unlock67", 1);
@@ -1229,7 +1229,7 @@ public class DashLevelCompleteScript : MonoBehaviour
 
 				GameObject prefab = Resources.Load ("Unlocks/Unlock30") as GameObject;
 
-				GameObject instance = Instantiate (prefab, new Vector3 (0.0f, 0.0f, 0.0f), transform.rotation) as GameObject;
+				GameObject instance = Instantiate (prefab, Vector3.zero, transform.rotation);
 				instance.transform.SetParent (LEVELCOMPLETEgameObject.transform, false);
 
 				PlayerPrefs.SetInt ("Unlock30", 1);
@@ -1251,7 +1251,7 @@ public class DashLevelCompleteScript : MonoBehaviour
 
 				GameObject prefab = Resources.Load ("Unlocks/Unlock31") as GameObject;
 
-				GameObject instance = Instantiate (prefab, new Vector3 (0.0f, 0.0f, 0.0f), transform.rotation) as GameObject;
+				GameObject instance = Instantiate (prefab, Vector3.zero, transform.rotation);
 				instance.transform.SetParent (LEVELCOMPLETEgameObject.transform, false);
 
 				PlayerPrefs.SetInt ("Unlock31", 1);
@@ -1273,7 +1273,7 @@ public class DashLevelCompleteScript : MonoBehaviour
 
 				GameObject prefab = Resources.Load ("Unlocks/Unlock29") as GameObject;
 
-				GameObject instance = Instantiate (prefab, new Vector3 (0.0f, 0.0f, 0.0f), transform.rotation) as GameObject;
+				GameObject instance = Instantiate (prefab, Vector3.zero, transform.rotation);
 				instance.transform.SetParent (LEVELCOMPLETEgameObject.transform, false);
 
 				PlayerPrefs.SetInt ("Unlock29", 1);
@@ -1296,7 +1296,7 @@ public class DashLevelCompleteScript : MonoBehaviour
 
 				GameObject prefab = Resources.Load ("Unlocks/Unlock32") as GameObject;
 
-				GameObject instance = Instantiate (prefab, new Vector3 (0.0f, 0.0f, 0.0f), transform.rotation) as GameObject;
+				GameObject instance = Instantiate (prefab, Vector3.zero, transform.rotation);
 				instance.transform.SetParent (LEVELCOMPLETEgameObject.transform, false);
 
 				PlayerPrefs.SetInt ("Unlock32", 1);
@@ -1319,7 +1319,7 @@ public class DashLevelCompleteScript : MonoBehaviour
 
 				GameObject prefab = Resources.Load ("Unlocks/Unlock68") as GameObject;
 
-				GameObject instance = Instantiate (prefab, new Vector3 (0.0f, 0.0f, 0.0f), transform.rotation) as GameObject;
+				GameObject instance = Instantiate (prefab, Vector3.zero, transform.rotation);
 				instance.transform.SetParent (LEVELCOMPLETEgameObject.transform, false);
 
 				PlayerPrefs.SetInt ("Unlock68", 1);
@@ -1354,7 +1354,7 @@ public class DashLevelCompleteScript : MonoBehaviour
 
 				GameObject prefab = Resources.Load ("Unlocks/Unlock60") as GameObject;
 
-				GameObject instance = Instantiate (prefab, new Vector3 (0.0f, 0.0f, 0.0f), transform.rotation) as GameObject;
+				GameObject instance = Instantiate (prefab, Vector3.zero, transform.rotation);
 				instance.transform.SetParent (LEVELCOMPLETEgameObject.transform, false);
 
 				PlayerPrefs.SetInt ("Unlock60", 1);
@@ -1376,7 +1376,7 @@ public class DashLevelCompleteScript : MonoBehaviour
 
 				GameObject prefab = Resources.Load ("Unlocks/Unlock61") as GameObject;
 
-				GameObject instance = Instantiate (prefab, new Vector3 (0.0f, 0.0f, 0.0f), transform.rotation) as GameObject;
+				GameObject instance = Instantiate (prefab, Vector3.zero, transform.rotation);
 				instance.transform.SetParent (LEVELCOMPLETEgameObject.transform, false);
 
 				PlayerPrefs.SetInt ("Unlock61", 1);
@@ -1398,7 +1398,7 @@ public class DashLevelCompleteScript : MonoBehaviour
 
 				GameObject prefab = Resources.Load ("Unlocks/Unlock59") as GameObject;
 
-				GameObject instance = Instantiate (prefab, new Vector3 (0.0f, 0.0f, 0.0f), transform.rotation) as GameObject;
+				GameObject instance = Instantiate (prefab, Vector3.zero, transform.rotation);
 				instance.transform.SetParent (LEVELCOMPLETEgameObject.transform, false);
 
 				PlayerPrefs.SetInt ("Unlock59", 1);
@@ -1421,7 +1421,7 @@ public class DashLevelCompleteScript : MonoBehaviour
 
 				GameObject prefab = Resources.Load ("Unlocks/Unlock62") as GameObject;
 
-				GameObject instance = Instantiate (prefab, new Vector3 (0.0f, 0.0f, 0.0f), transform.rotation) as GameObject;
+				GameObject instance = Instantiate (prefab, Vector3.zero, transform.rotation);
 				instance.transform.SetParent (LEVELCOMPLETEgameObject.transform, false);
 
 				PlayerPrefs.SetInt ("Unlock62", 1);
@@ -1444,7 +1444,7 @@ public class DashLevelCompleteScript : MonoBehaviour
 
 				GameObject prefab = Resources.Load ("Unlocks/Unlock73") as GameObject;
 
-				GameObject instance = Instantiate (prefab, new Vector3 (0.0f, 0.0f, 0.0f), transform.rotation) as GameObject;
+				GameObject instance = Instantiate (prefab, Vector3.zero, transform.rotation);
 				instance.transform.SetParent (LEVELCOMPLETEgameObject.transform, false);
 
 				PlayerPrefs.SetInt ("Unlock73", 1);
@@ -1479,7 +1479,7 @@ public class DashLevelCompleteScript : MonoBehaviour
 
 				GameObject prefab = Resources.Load ("Unlocks/Unlock80") as GameObject;
 
-				GameObject instance = Instantiate (prefab, new Vector3 (0.0f, 0.0f, 0.0f), transform.rotation) as GameObject;
+				GameObject instance = Instantiate (prefab, Vector3.zero, transform.rotation);
 				instance.transform.SetParent (LEVELCOMPLETEgameObject.transform, false);
 
 				PlayerPrefs.SetInt ("Unlock80", 1);
@@ -1501,7 +1501,7 @@ public class DashLevelCompleteScript : MonoBehaviour
 
 				GameObject prefab = Resources.Load ("Unlocks/Unlock81") as GameObject;
 
-				GameObject instance = Instantiate (prefab, new Vector3 (0.0f, 0.0f, 0.0f), transform.rotation) as GameObject;
+				GameObject instance = Instantiate (prefab, Vector3.zero, transform.rotation);
 				instance.transform.SetParent (LEVELCOMPLETEgameObject.transform, false);
 
 				PlayerPrefs.SetInt ("Unlock81", 1);
@@ -1523,7 +1523,7 @@ public class DashLevelCompleteScript : MonoBehaviour
 
 				GameObject prefab = Resources.Load ("Unlocks/Unlock79") as GameObject;
 
-				GameObject instance = Instantiate (prefab, new Vector3 (0.0f, 0.0f, 0.0f), transform.rotation) as GameObject;
+				GameObject instance = Instantiate (prefab, Vector3.zero, transform.rotation);
 				instance.transform.SetParent (LEVELCOMPLETEgameObject.transform, false);
 
 				PlayerPrefs.SetInt ("Unlock79", 1);
@@ -1546,7 +1546,7 @@ public class DashLevelCompleteScript : MonoBehaviour
 
 				GameObject prefab = Resources.Load ("Unlocks/Unlock82") as GameObject;
 
-				GameObject instance = Instantiate (prefab, new Vector3 (0.0f, 0.0f, 0.0f), transform.rotation) as GameObject;
+				GameObject instance = Instantiate (prefab, Vector3.zero, transform.rotation);
 				instance.transform.SetParent (LEVELCOMPLETEgameObject.transform, false);
 
 				PlayerPrefs.SetInt ("Unlock82", 1);
@@ -1569,7 +1569,7 @@ public class DashLevelCompleteScript : MonoBehaviour
 
 				GameObject prefab = Resources.Load ("Unlocks/Unlock83") as GameObject;
 
-				GameObject instance = Instantiate (prefab, new Vector3 (0.0f, 0.0f, 0.0f), transform.rotation) as GameObject;
+				GameObject instance = Instantiate (prefab, Vector3.zero, transform.rotation);
 				instance.transform.SetParent (LEVELCOMPLETEgameObject.transform, false);
 
 				PlayerPrefs.SetInt ("Unlock83", 1);
@@ -1604,7 +1604,7 @@ public class DashLevelCompleteScript : MonoBehaviour
 
 				GameObject prefab = Resources.Load ("Unlocks/Unlock85") as GameObject;
 
-				GameObject instance = Instantiate (prefab, new Vector3 (0.0f, 0.0f, 0.0f), transform.rotation) as GameObject;
+				GameObject instance = Instantiate (prefab, Vector3.zero, transform.rotation);
 				instance.transform.SetParent (LEVELCOMPLETEgameObject.transform, false);
 
 				PlayerPrefs.SetInt ("Unlock85", 1);
@@ -1626,7 +1626,7 @@ public class DashLevelCompleteScript : MonoBehaviour
 
 				GameObject prefab = Resources.Load ("Unlocks/Unlock86") as GameObject;
 
-				GameObject instance = Instantiate (prefab, new Vector3 (0.0f, 0.0f, 0.0f), transform.rotation) as GameObject;
+				GameObject instance = Instantiate (prefab, Vector3.zero, transform.rotation);
 				instance.transform.SetParent (LEVELCOMPLETEgameObject.transform, false);
 
 				PlayerPrefs.SetInt ("Unlock86", 1);
@@ -1648,7 +1648,7 @@ public class DashLevelCompleteScript : MonoBehaviour
 
 				GameObject prefab = Resources.Load ("Unlocks/Unlock84") as GameObject;
 
-				GameObject instance = Instantiate (prefab, new Vector3 (0.0f, 0.0f, 0.0f), transform.rotation) as GameObject;
+				GameObject instance = Instantiate (prefab, Vector3.zero, transform.rotation);
 				instance.transform.SetParent (LEVELCOMPLETEgameObject.transform, false);
 
 				PlayerPrefs.SetInt ("Unlock84", 1);
@@ -1671,7 +1671,7 @@ public class DashLevelCompleteScript : MonoBehaviour
 
 				GameObject prefab = Resources.Load ("Unlocks/Unlock87") as GameObject;
 
-				GameObject instance = Instantiate (prefab, new Vector3 (0.0f, 0.0f, 0.0f), transform.rotation) as GameObject;
+				GameObject instance = Instantiate (prefab, Vector3.zero, transform.rotation);
 				instance.transform.SetParent (LEVELCOMPLETEgameObject.transform, false);
 
 				PlayerPrefs.SetInt ("Unlock87", 1);
@@ -1694,7 +1694,7 @@ public class DashLevelCompleteScript : MonoBehaviour
 
 				GameObject prefab = Resources.Load ("Unlocks/Unlock88") as GameObject;
 
-				GameObject instance = Instantiate (prefab, new Vector3 (0.0f, 0.0f, 0.0f), transform.rotation) as GameObject;
+				GameObject instance = Instantiate (prefab, Vector3.zero, transform.rotation);
 				instance.transform.SetParent (LEVELCOMPLETEgameObject.transform, false);
 
 				PlayerPrefs.SetInt ("Unlock88", 1);
@@ -1729,7 +1729,7 @@ public class DashLevelCompleteScript : MonoBehaviour
 
 				GameObject prefab = Resources.Load ("Unlocks/Unlock90") as GameObject;
 
-				GameObject instance = Instantiate (prefab, new Vector3 (0.0f, 0.0f, 0.0f), transform.rotation) as GameObject;
+				GameObject instance = Instantiate (prefab, Vector3.zero, transform.rotation);
 				instance.transform.SetParent (LEVELCOMPLETEgameObject.transform, false);
 
 				PlayerPrefs.SetInt ("Unlock90", 1);
@@ -1751,7 +1751,7 @@ public class DashLevelCompleteScript : MonoBehaviour
 
 				GameObject prefab = Resources.Load ("Unlocks/Unlock91") as GameObject;
 
-				GameObject instance = Instantiate (prefab, new Vector3 (0.0f, 0.0f, 0.0f), transform.rotation) as GameObject;
+				GameObject instance = Instantiate (prefab, Vector3.zero, transform.rotation);
 				instance.transform.SetParent (LEVELCOMPLETEgameObject.transform, false);
 
 				PlayerPrefs.SetInt ("Unlock91", 1);
@@ -1773,7 +1773,7 @@ public class DashLevelCompleteScript : MonoBehaviour
 
 				GameObject prefab = Resources.Load ("Unlocks/Unlock89") as GameObject;
 
-				GameObject instance = Instantiate (prefab, new Vector3 (0.0f, 0.0f, 0.0f), transform.rotation) as GameObject;
+				GameObject instance = Instantiate (prefab, Vector3.zero, transform.rotation);
 				instance.transform.SetParent (LEVELCOMPLETEgameObject.transform, false);
 
 				PlayerPrefs.SetInt ("Unlock89", 1);
@@ -1796,7 +1796,7 @@ public class DashLevelCompleteScript : MonoBehaviour
 
 				GameObject prefab = Resources.Load ("Unlocks/Unlock92") as GameObject;
 
-				GameObject instance = Instantiate (prefab, new Vector3 (0.0f, 0.0f, 0.0f), transform.rotation) as GameObject;
+				GameObject instance = Instantiate (prefab, Vector3.zero, transform.rotation);
 				instance.transform.SetParent (LEVELCOMPLETEgameObject.transform, false);
 
 				PlayerPrefs.SetInt ("Unlock92", 1);
@@ -1819,7 +1819,7 @@ public class DashLevelCompleteScript : MonoBehaviour
 
 				GameObject prefab = Resources.Load ("Unlocks/Unlock93") as GameObject;
 
-				GameObject instance = Instantiate (prefab, new Vector3 (0.0f, 0.0f, 0.0f), transform.rotation) as GameObject;
+				GameObject instance = Instantiate (prefab, Vector3.zero, transform.rotation);
 				instance.transform.SetParent (LEVELCOMPLETEgameObject.transform, false);
 
 				PlayerPrefs.SetInt ("Unlock93", 1);
@@ -1854,7 +1854,7 @@ public class DashLevelCompleteScript : MonoBehaviour
 
 				GameObject prefab = Resources.Load ("Unlocks/Unlock102") as GameObject;
 
-				GameObject instance = Instantiate (prefab, new Vector3 (0.0f, 0.0f, 0.0f), transform.rotation) as GameObject;
+				GameObject instance = Instantiate (prefab, Vector3.zero, transform.rotation);
 				instance.transform.SetParent (LEVELCOMPLETEgameObject.transform, false);
 
 				PlayerPrefs.SetInt ("Unlock102", 1);
@@ -1876,7 +1876,7 @@ public class DashLevelCompleteScript : MonoBehaviour
 
 				GameObject prefab = Resources.Load ("Unlocks/Unlock103") as GameObject;
 
-				GameObject instance = Instantiate (prefab, new Vector3 (0.0f, 0.0f, 0.0f), transform.rotation) as GameObject;
+				GameObject instance = Instantiate (prefab, Vector3.zero, transform.rotation);
 				instance.transform.SetParent (LEVELCOMPLETEgameObject.transform, false);
 
 				PlayerPrefs.SetInt ("Unlock103", 1);
@@ -1898,7 +1898,7 @@ public class DashLevelCompleteScript : MonoBehaviour
 
 				GameObject prefab = Resources.Load ("Unlocks/Unlock101") as GameObject;
 
-				GameObject instance = Instantiate (prefab, new Vector3 (0.0f, 0.0f, 0.0f), transform.rotation) as GameObject;
+				GameObject instance = Instantiate (prefab, Vector3.zero, transform.rotation);
 				instance.transform.SetParent (LEVELCOMPLETEgameObject.transform, false);
 
 				PlayerPrefs.SetInt ("Unlock101", 1);
@@ -1921,7 +1921,7 @@ public class DashLevelCompleteScript : MonoBehaviour
 
 				GameObject prefab = Resources.Load ("Unlocks/Unlock104") as GameObject;
 
-				GameObject instance = Instantiate (prefab, new Vector3 (0.0f, 0.0f, 0.0f), transform.rotation) as GameObject;
+				GameObject instance = Instantiate (prefab, Vector3.zero, transform.rotation);
 				instance.transform.SetParent (LEVELCOMPLETEgameObject.transform, false);
 
 				PlayerPrefs.SetInt ("Unlock104", 1);
@@ -1944,7 +1944,7 @@ public class DashLevelCompleteScript : MonoBehaviour
 
 				GameObject prefab = Resources.Load ("Unlocks/Unlock105") as GameObject;
 
-				GameObject instance = Instantiate (prefab, new Vector3 (0.0f, 0.0f, 0.0f), transform.rotation) as GameObject;
+				GameObject instance = Instantiate (prefab, Vector3.zero, transform.rotation);
 				instance.transform.SetParent (LEVELCOMPLETEgameObject.transform, false);
 
 				PlayerPrefs.SetInt ("Unlock105", 1);
@@ -2076,7 +2076,7 @@ public class DashLevelCompleteScript : MonoBehaviour
 
 		GameObject prefab = Resources.Load ("Unlocks/Unlock28") as GameObject;
 
-		GameObject instance = Instantiate (prefab, new Vector3 (0.0f, 1.1f, -3.9f), transform.rotation) as GameObject;
+		GameObject instance = Instantiate (prefab, new Vector3 (0.0f, 1.1f, -3.9f), transform.rotation);
 		instance.transform.SetParent (LEVELCOMPLETEgameObject.transform, false);
 
 		// The key is written after the popup, in the same frame, so a missing prefab that throws

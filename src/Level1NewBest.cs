@@ -8,7 +8,7 @@ public class Level1NewBest : MonoBehaviour {
     public void NewBestFunc()
     {
         GameObject button = Resources.Load("NEWBEST") as GameObject;
-        GameObject newButton = (GameObject)Instantiate(button, new Vector3(0, 0, 0), transform.rotation);
+        GameObject newButton = Instantiate(button, Vector3.zero, transform.rotation);
         // worldPositionStays false places it at the canvas origin.
         newButton.transform.SetParent(MainCanvas.transform, false);
     }

@@ -144,7 +144,7 @@ public class Level7CompleteCanvas : MonoBehaviour
 		GameObject prefab = Resources.Load("Unlocks/Unlock74") as GameObject;
 		// This position differs from the level award unlocks, which spawn at the origin. The share
 		// rewards sit in their own spot on the results panel.
-		GameObject instance = Instantiate(prefab, new Vector3(0, 1.1f, -3.9f), transform.rotation) as GameObject;
+		GameObject instance = Instantiate(prefab, new Vector3(0, 1.1f, -3.9f), transform.rotation);
 		instance.transform.SetParent(LEVELCOMPLETEgameObject.transform, false);
 
 		PlayerPrefs.SetInt("Unlock74", 1);
@@ -268,7 +268,7 @@ public class Level7CompleteCanvas : MonoBehaviour
 			{
 				PlayerPrefs.SetInt("CharactersUnlocked", PlayerPrefs.GetInt("CharactersUnlocked") + 1);
                 GameObject prefab = Resources.Load("Unlocks/Unlock33") as GameObject;
-                GameObject instance = Instantiate(prefab, new Vector3(0, 0, 0), transform.rotation) as GameObject;
+                GameObject instance = Instantiate(prefab, Vector3.zero, transform.rotation);
 				// Passing false keeps the prefab's own local position, scale and rotation under
 				// the results object instead of keeping its world placement.
 				instance.transform.SetParent(LEVELCOMPLETEgameObject.transform, false);
@@ -287,7 +287,7 @@ public class Level7CompleteCanvas : MonoBehaviour
 			{
 				PlayerPrefs.SetInt("CharactersUnlocked", PlayerPrefs.GetInt("CharactersUnlocked") + 1);
                 GameObject prefab = Resources.Load("Unlocks/Unlock34") as GameObject;
-                GameObject instance = Instantiate(prefab, new Vector3(0, 0, 0), transform.rotation) as GameObject;
+                GameObject instance = Instantiate(prefab, Vector3.zero, transform.rotation);
 				instance.transform.SetParent(LEVELCOMPLETEgameObject.transform, false);
 				PlayerPrefs.SetInt("Unlock34", 1);
 			}
@@ -304,7 +304,7 @@ public class Level7CompleteCanvas : MonoBehaviour
 			{
 				PlayerPrefs.SetInt("CharactersUnlocked", PlayerPrefs.GetInt("CharactersUnlocked") + 1);
                 GameObject prefab = Resources.Load("Unlocks/Unlock35") as GameObject;
-                GameObject instance = Instantiate(prefab, new Vector3(0, 0, 0), transform.rotation) as GameObject;
+                GameObject instance = Instantiate(prefab, Vector3.zero, transform.rotation);
 				instance.transform.SetParent(LEVELCOMPLETEgameObject.transform, false);
 
 				PlayerPrefs.SetInt("Unlock35", 1);
@@ -332,7 +332,7 @@ public class Level7CompleteCanvas : MonoBehaviour
 			{
 				PlayerPrefs.SetInt("CharactersUnlocked", PlayerPrefs.GetInt("CharactersUnlocked") + 1);
                 GameObject prefab = Resources.Load("Unlocks/Unlock36") as GameObject;
-                GameObject instance = Instantiate(prefab, new Vector3(0, 0, 0), transform.rotation) as GameObject;
+                GameObject instance = Instantiate(prefab, Vector3.zero, transform.rotation);
 				instance.transform.SetParent(LEVELCOMPLETEgameObject.transform, false);
 				PlayerPrefs.SetInt("Unlock36", 1);
 			}
@@ -349,7 +349,7 @@ public class Level7CompleteCanvas : MonoBehaviour
 			{
 				PlayerPrefs.SetInt("CharactersUnlocked", PlayerPrefs.GetInt("CharactersUnlocked") + 1);
                 GameObject prefab = Resources.Load("Unlocks/Unlock69") as GameObject;
-                GameObject instance = Instantiate(prefab, new Vector3(0, 0, 0), transform.rotation) as GameObject;
+                GameObject instance = Instantiate(prefab, Vector3.zero, transform.rotation);
 				instance.transform.SetParent(LEVELCOMPLETEgameObject.transform, false);
 				PlayerPrefs.SetInt("Unlock69", 1);
 			}
@@ -372,7 +372,7 @@ public class Level7CompleteCanvas : MonoBehaviour
 			{
 				PlayerPrefs.SetInt("CharactersUnlocked", PlayerPrefs.GetInt("CharactersUnlocked") + 1);
                 GameObject prefab = Resources.Load("Unlocks/Unlock37") as GameObject;
-                GameObject instance = Instantiate(prefab, new Vector3(0, 0, 0), transform.rotation) as GameObject;
+                GameObject instance = Instantiate(prefab, Vector3.zero, transform.rotation);
 				instance.transform.SetParent(LEVELCOMPLETEgameObject.transform, false);
 
 				PlayerPrefs.SetInt("Unlock37", 1);
@@ -390,7 +390,7 @@ public class Level7CompleteCanvas : MonoBehaviour
 			{
 				PlayerPrefs.SetInt("CharactersUnlocked", PlayerPrefs.GetInt("CharactersUnlocked") + 1);
                 GameObject prefab = Resources.Load("Unlocks/Unlock38") as GameObject;
-                GameObject instance = Instantiate(prefab, new Vector3(0, 0, 0), transform.rotation) as GameObject;
+                GameObject instance = Instantiate(prefab, Vector3.zero, transform.rotation);
 				instance.transform.SetParent(LEVELCOMPLETEgameObject.transform, false);
 
 				PlayerPrefs.SetInt("Unlock38", 1);
@@ -408,7 +408,7 @@ public class Level7CompleteCanvas : MonoBehaviour
 			{
 				PlayerPrefs.SetInt("CharactersUnlocked", PlayerPrefs.GetInt("CharactersUnlocked") + 1);
                 GameObject prefab = Resources.Load("Unlocks/Unlock39") as GameObject;
-                GameObject instance = Instantiate(prefab, new Vector3(0, 0, 0), transform.rotation) as GameObject;
+                GameObject instance = Instantiate(prefab, Vector3.zero, transform.rotation);
 				instance.transform.SetParent(LEVELCOMPLETEgameObject.transform, false);
 
 				// In this level the Level bonus is applied before Unlock39 is stored, and the
@@ -434,7 +434,7 @@ public class Level7CompleteCanvas : MonoBehaviour
 			{
 				PlayerPrefs.SetInt("CharactersUnlocked", PlayerPrefs.GetInt("CharactersUnlocked") + 1);
                 GameObject prefab = Resources.Load("Unlocks/Unlock40") as GameObject;
-                GameObject instance = Instantiate(prefab, new Vector3(0, 0, 0), transform.rotation) as GameObject;
+                GameObject instance = Instantiate(prefab, Vector3.zero, transform.rotation);
 				instance.transform.SetParent(LEVELCOMPLETEgameObject.transform, false);
 
 				PlayerPrefs.SetInt("Unlock40", 1);
@@ -452,7 +452,7 @@ public class Level7CompleteCanvas : MonoBehaviour
 			{
 				PlayerPrefs.SetInt("CharactersUnlocked", PlayerPrefs.GetInt("CharactersUnlocked") + 1);
                 GameObject prefab = Resources.Load("Unlocks/Unlock70") as GameObject;
-                GameObject instance = Instantiate(prefab, new Vector3(0, 0, 0), transform.rotation) as GameObject;
+                GameObject instance = Instantiate(prefab, Vector3.zero, transform.rotation);
 				instance.transform.SetParent(LEVELCOMPLETEgameObject.transform, false);
 				PlayerPrefs.SetInt("Unlock70", 1);
 			}
@@ -475,7 +475,7 @@ public class Level7CompleteCanvas : MonoBehaviour
 			{
 				PlayerPrefs.SetInt("CharactersUnlocked", PlayerPrefs.GetInt("CharactersUnlocked") + 1);
                 GameObject prefab = Resources.Load("Unlocks/Unlock41") as GameObject;
-                GameObject instance = Instantiate(prefab, new Vector3(0, 0, 0), transform.rotation) as GameObject;
+                GameObject instance = Instantiate(prefab, Vector3.zero, transform.rotation);
 				instance.transform.SetParent(LEVELCOMPLETEgameObject.transform, false);
 
 				PlayerPrefs.SetInt("Unlock41", 1);
@@ -493,7 +493,7 @@ public class Level7CompleteCanvas : MonoBehaviour
 			{
 				PlayerPrefs.SetInt("CharactersUnlocked", PlayerPrefs.GetInt("CharactersUnlocked") + 1);
                 GameObject prefab = Resources.Load("Unlocks/Unlock42") as GameObject;
-                GameObject instance = Instantiate(prefab, new Vector3(0, 0, 0), transform.rotation) as GameObject;
+                GameObject instance = Instantiate(prefab, Vector3.zero, transform.rotation);
 				instance.transform.SetParent(LEVELCOMPLETEgameObject.transform, false);
 
 				PlayerPrefs.SetInt("Unlock42", 1);
@@ -511,7 +511,7 @@ public class Level7CompleteCanvas : MonoBehaviour
 			{
 				PlayerPrefs.SetInt("CharactersUnlocked", PlayerPrefs.GetInt("CharactersUnlocked") + 1);
                 GameObject prefab = Resources.Load("Unlocks/Unlock43") as GameObject;
-                GameObject instance = Instantiate(prefab, new Vector3(0, 0, 0), transform.rotation) as GameObject;
+                GameObject instance = Instantiate(prefab, Vector3.zero, transform.rotation);
 				instance.transform.SetParent(LEVELCOMPLETEgameObject.transform, false);
 
 				PlayerPrefs.SetInt("Unlock43", 1);
@@ -534,7 +534,7 @@ public class Level7CompleteCanvas : MonoBehaviour
 			{
 				PlayerPrefs.SetInt("CharactersUnlocked", PlayerPrefs.GetInt("CharactersUnlocked") + 1);
                 GameObject prefab = Resources.Load("Unlocks/Unlock44") as GameObject;
-                GameObject instance = Instantiate(prefab, new Vector3(0, 0, 0), transform.rotation) as GameObject;
+                GameObject instance = Instantiate(prefab, Vector3.zero, transform.rotation);
 				instance.transform.SetParent(LEVELCOMPLETEgameObject.transform, false);
 
 				PlayerPrefs.SetInt("Unlock44", 1);
@@ -553,7 +553,7 @@ public class Level7CompleteCanvas : MonoBehaviour
 			{
 				PlayerPrefs.SetInt("CharactersUnlocked", PlayerPrefs.GetInt("CharactersUnlocked") + 1);
                 GameObject prefab = Resources.Load("Unlocks/Unlock71") as GameObject;
-                GameObject instance = Instantiate(prefab, new Vector3(0, 0, 0), transform.rotation) as GameObject;
+                GameObject instance = Instantiate(prefab, Vector3.zero, transform.rotation);
 				instance.transform.SetParent(LEVELCOMPLETEgameObject.transform, false);
 				PlayerPrefs.SetInt("Unlock71", 1);
 			}
@@ -576,7 +576,7 @@ public class Level7CompleteCanvas : MonoBehaviour
 			{
 				PlayerPrefs.SetInt("CharactersUnlocked", PlayerPrefs.GetInt("CharactersUnlocked") + 1);
                 GameObject prefab = Resources.Load("Unlocks/Unlock55") as GameObject;
-                GameObject instance = Instantiate(prefab, new Vector3(0, 0, 0), transform.rotation) as GameObject;
+                GameObject instance = Instantiate(prefab, Vector3.zero, transform.rotation);
 				instance.transform.SetParent(LEVELCOMPLETEgameObject.transform, false);
 
 				PlayerPrefs.SetInt("Unlock55", 1);
@@ -594,7 +594,7 @@ public class Level7CompleteCanvas : MonoBehaviour
 			{
 				PlayerPrefs.SetInt("CharactersUnlocked", PlayerPrefs.GetInt("CharactersUnlocked") + 1);
                 GameObject prefab = Resources.Load("Unlocks/Unlock56") as GameObject;
-                GameObject instance = Instantiate(prefab, new Vector3(0, 0, 0), transform.rotation) as GameObject;
+                GameObject instance = Instantiate(prefab, Vector3.zero, transform.rotation);
 				instance.transform.SetParent(LEVELCOMPLETEgameObject.transform, false);
 
 				PlayerPrefs.SetInt("Unlock56", 1);
@@ -612,7 +612,7 @@ public class Level7CompleteCanvas : MonoBehaviour
 			{
 				PlayerPrefs.SetInt("CharactersUnlocked", PlayerPrefs.GetInt("CharactersUnlocked") + 1);
                 GameObject prefab = Resources.Load("Unlocks/Unlock57") as GameObject;
-                GameObject instance = Instantiate(prefab, new Vector3(0, 0, 0), transform.rotation) as GameObject;
+                GameObject instance = Instantiate(prefab, Vector3.zero, transform.rotation);
 				instance.transform.SetParent(LEVELCOMPLETEgameObject.transform, false);
 
 				PlayerPrefs.SetInt("Unlock57", 1);
@@ -635,7 +635,7 @@ public class Level7CompleteCanvas : MonoBehaviour
 			{
 				PlayerPrefs.SetInt("CharactersUnlocked", PlayerPrefs.GetInt("CharactersUnlocked") + 1);
                 GameObject prefab = Resources.Load("Unlocks/Unlock58") as GameObject;
-                GameObject instance = Instantiate(prefab, new Vector3(0, 0, 0), transform.rotation) as GameObject;
+                GameObject instance = Instantiate(prefab, Vector3.zero, transform.rotation);
 				instance.transform.SetParent(LEVELCOMPLETEgameObject.transform, false);
 
 				PlayerPrefs.SetInt("Unlock58", 1);
@@ -653,7 +653,7 @@ public class Level7CompleteCanvas : MonoBehaviour
 			{
 				PlayerPrefs.SetInt("CharactersUnlocked", PlayerPrefs.GetInt("CharactersUnlocked") + 1);
                 GameObject prefab = Resources.Load("Unlocks/Unlock72") as GameObject;
-                GameObject instance = Instantiate(prefab, new Vector3(0, 0, 0), transform.rotation) as GameObject;
+                GameObject instance = Instantiate(prefab, Vector3.zero, transform.rotation);
 				instance.transform.SetParent(LEVELCOMPLETEgameObject.transform, false);
 
 				PlayerPrefs.SetInt("Unlock72", 1);
@@ -678,7 +678,7 @@ public class Level7CompleteCanvas : MonoBehaviour
 			{
 				PlayerPrefs.SetInt("CharactersUnlocked", PlayerPrefs.GetInt("CharactersUnlocked") + 1);
                 GameObject prefab = Resources.Load("Unlocks/Unlock94") as GameObject;
-                GameObject instance = Instantiate(prefab, new Vector3(0, 0, 0), transform.rotation) as GameObject;
+                GameObject instance = Instantiate(prefab, Vector3.zero, transform.rotation);
 				instance.transform.SetParent(LEVELCOMPLETEgameObject.transform, false);
 
 				PlayerPrefs.SetInt("Unlock94", 1);
@@ -696,7 +696,7 @@ public class Level7CompleteCanvas : MonoBehaviour
 			{
 				PlayerPrefs.SetInt("CharactersUnlocked", PlayerPrefs.GetInt("CharactersUnlocked") + 1);
                 GameObject prefab = Resources.Load("Unlocks/Unlock95") as GameObject;
-                GameObject instance = Instantiate(prefab, new Vector3(0, 0, 0), transform.rotation) as GameObject;
+                GameObject instance = Instantiate(prefab, Vector3.zero, transform.rotation);
 				instance.transform.SetParent(LEVELCOMPLETEgameObject.transform, false);
 
 				PlayerPrefs.SetInt("Unlock95", 1);
@@ -714,7 +714,7 @@ public class Level7CompleteCanvas : MonoBehaviour
 			{
 				PlayerPrefs.SetInt("CharactersUnlocked", PlayerPrefs.GetInt("CharactersUnlocked") + 1);
                 GameObject prefab = Resources.Load("Unlocks/Unlock96") as GameObject;
-                GameObject instance = Instantiate(prefab, new Vector3(0, 0, 0), transform.rotation) as GameObject;
+                GameObject instance = Instantiate(prefab, Vector3.zero, transform.rotation);
 				instance.transform.SetParent(LEVELCOMPLETEgameObject.transform, false);
 
 				PlayerPrefs.SetInt("Unlock96", 1);
@@ -737,7 +737,7 @@ public class Level7CompleteCanvas : MonoBehaviour
 			{
 				PlayerPrefs.SetInt("CharactersUnlocked", PlayerPrefs.GetInt("CharactersUnlocked") + 1);
                 GameObject prefab = Resources.Load("Unlocks/Unlock97") as GameObject;
-                GameObject instance = Instantiate(prefab, new Vector3(0, 0, 0), transform.rotation) as GameObject;
+                GameObject instance = Instantiate(prefab, Vector3.zero, transform.rotation);
 				instance.transform.SetParent(LEVELCOMPLETEgameObject.transform, false);
 
 				PlayerPrefs.SetInt("Unlock97", 1);
@@ -755,7 +755,7 @@ public class Level7CompleteCanvas : MonoBehaviour
 			{
 				PlayerPrefs.SetInt("CharactersUnlocked", PlayerPrefs.GetInt("CharactersUnlocked") + 1);
                 GameObject prefab = Resources.Load("Unlocks/Unlock98") as GameObject;
-                GameObject instance = Instantiate(prefab, new Vector3(0, 0, 0), transform.rotation) as GameObject;
+                GameObject instance = Instantiate(prefab, Vector3.zero, transform.rotation);
 				instance.transform.SetParent(LEVELCOMPLETEgameObject.transform, false);
 
 				PlayerPrefs.SetInt("Unlock98", 1);
@@ -814,7 +814,7 @@ public class Level7CompleteCanvas : MonoBehaviour
 
         AUDIOgameObject.GetComponent<PlayAudioDash>().PlayPowerUp();
         GameObject prefab = Resources.Load("Unlocks/Unlock28") as GameObject;
-        GameObject instance = Instantiate(prefab, new Vector3(0, 1.1f, -3.9f), transform.rotation) as GameObject;
+        GameObject instance = Instantiate(prefab, new Vector3(0, 1.1f, -3.9f), transform.rotation);
         instance.transform.SetParent(LEVELCOMPLETEgameObject.transform, false);
 
         PlayerPrefs.SetInt("Unlock28", 1);
