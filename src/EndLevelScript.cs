@@ -37,8 +37,8 @@ public class EndLevelScript : MonoBehaviour
                 AudioListener.pause = true;
             }
             // Needs a prefab named DashPause under a Resources folder.
-            GameObject resourcedSwing = Resources.Load("DashPause") as GameObject;
-            Instantiate(resourcedSwing, new Vector3(0, 0, 0), transform.rotation);
+            GameObject pausePrefab = Resources.Load("DashPause") as GameObject;
+            Instantiate(pausePrefab, Vector3.zero, transform.rotation);
         }
         else
         {
@@ -53,8 +53,8 @@ public class EndLevelScript : MonoBehaviour
                     {
                         AudioListener.pause = true;
                     }
-                    GameObject resourcedSwing = Resources.Load("WavePause") as GameObject;
-                    Instantiate(resourcedSwing, new Vector3(0, 0, 0), transform.rotation);
+                    GameObject pausePrefab = Resources.Load("WavePause") as GameObject;
+                    Instantiate(pausePrefab, Vector3.zero, transform.rotation);
                 }
             }
             

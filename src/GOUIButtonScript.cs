@@ -25,8 +25,8 @@ public class GOUIButtonScript : MonoBehaviour {
 			if(PlayerPrefs.GetInt("mute") == 0) {
 				AudioListener.pause = true;
 			}
-			GameObject confirmedPrefab = Resources.Load("JumpPause") as GameObject;
-			Instantiate(confirmedPrefab, new Vector3(0,0,0), transform.rotation);
+			GameObject pausePrefab = Resources.Load("JumpPause") as GameObject;
+			Instantiate(pausePrefab, Vector3.zero, transform.rotation);
 		}
 	}
 
