@@ -15,27 +15,27 @@ public class WaveEnd : MonoBehaviour
     {
         if (Level7Script.Level7Bool)
         {
-            txt.text = "Wave: " + WaveCounter.waveFloat + string.Empty;
+            txt.text = "Wave: " + WaveCounter.waveFloat;
         }
 
         if (Level8Script.Level8Bool)
         {
-            txt.text = "Wave: " + WaveCounterLv8.waveFloat + string.Empty;
+            txt.text = "Wave: " + WaveCounterLv8.waveFloat;
         }
 
         if (Level9Script.Level9Bool)
         {
-            txt.text = "Wave: " + WaveCounterLv9.waveFloat + string.Empty;
+            txt.text = "Wave: " + WaveCounterLv9.waveFloat;
         }
 
         if (Level10Script.Level10Bool)
         {
-            txt.text = "Wave: " + WaveCounterLv10.waveFloat + string.Empty;
+            txt.text = "Wave: " + WaveCounterLv10.waveFloat;
         }
 
         if (Level15Script.Level15Bool)
         {
-            txt.text = "Wave: " + WaveCounterLv15.waveFloat + string.Empty;
+            txt.text = "Wave: " + WaveCounterLv15.waveFloat;
         }
 
         // Example: a timer of 125.7 s gives minutes 2 and seconds 5, shown as "02:05".
@@ -48,20 +48,20 @@ public class WaveEnd : MonoBehaviour
         {
             txt2.text = "Time: " + niceTime;
         }
-        else if ((PlayerPrefs.GetInt("English") == 1))
+        else if (PlayerPrefs.GetInt("English") == 1)
         {
             txt2.text = "Tiempo: " + niceTime;
         }
-        else if ((PlayerPrefs.GetInt("English") == 2))
+        else if (PlayerPrefs.GetInt("English") == 2)
         {
             txt2.text = "Temps: " + niceTime;
         }
-        else if ((PlayerPrefs.GetInt("English") == 3))
+        else if (PlayerPrefs.GetInt("English") == 3)
         {
             // Indices 3 and 4 share the same label.
             txt2.text = "Tempo: " + niceTime;
         }
-        else if ((PlayerPrefs.GetInt("English") == 4))
+        else if (PlayerPrefs.GetInt("English") == 4)
         {
             txt2.text = "Tempo: " + niceTime;
         }
