@@ -42,7 +42,7 @@ public class Level10Script : MonoBehaviour
     }
 
     /// <summary>
-    /// Loops forever. One pass of waits adds up to 102.5 seconds, so the waves repeat on that
+    /// Loops forever. One pass of waits adds up to 74.5 seconds, so the waves repeat on that
     /// period.
     /// </summary>
     IEnumerator SpawnStart()
@@ -142,7 +142,7 @@ public class Level10Script : MonoBehaviour
     }
 
     /// <summary>
-    /// Switches game modes in step with the waves. One pass totals 102.5 seconds, the same as
+    /// Switches game modes in step with the waves. One pass totals 74.5 seconds, the same as
     /// SpawnStart, so the two stay aligned on every loop.
     /// </summary>
     IEnumerator GradientStart()
