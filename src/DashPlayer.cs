@@ -1362,7 +1362,7 @@ IEnumerator OffscreenEnum()
             // speed.
             Time.timeScale = 1f;
             GameObject prefab = Resources.Load("LevelCompleteEndless") as GameObject;
-            GameObject Canvasprefab = Instantiate (prefab, new Vector3 (0.26f, 1.79f, 0), transform.rotation);
+            Instantiate (prefab, new Vector3 (0.26f, 1.79f, 0), transform.rotation);
     }
 
     IEnumerator GameOver() {
@@ -1442,7 +1442,6 @@ IEnumerator OffscreenEnum()
         Time.timeScale = 1f;
         isDead = false;
         // Reloading the active scene restarts the level, and Awake then clears the static flags.
-        Scene scene = SceneManager.GetActiveScene(); 
-        SceneManager.LoadScene(scene.buildIndex);
+        SceneManager.LoadScene(SceneManager.GetActiveScene().buildIndex);
     }
 }

@@ -17,10 +17,8 @@ public class Difficulty01 : MonoBehaviour
        
     private void Start()
     {
-        bool dynamicR = true;
-
         // Level 1 and level 2 both get the first sprite here; level 2 is then overridden below.
-        if(Level1Script.Level1Bool == dynamicR || Level2Script.Level2Bool == dynamicR)
+        if(Level1Script.Level1Bool || Level2Script.Level2Bool)
         {
             imageRenderer.sprite = sprite01;
         }
