@@ -674,77 +674,77 @@ public class DashPlayer : MonoBehaviour {
             if (Level1Script.Level1Bool && ProgressBarScript.percentComplete > PlayerPrefs.GetInt("Level1Percentage")) {
                 PlayerPrefs.SetInt("Level1Percentage", ProgressBarScript.percentComplete);
                 GameObject prefab = Resources.Load("NEWBEST") as GameObject;
-                GameObject Canvasprefab = Instantiate(prefab, new Vector3(0, 0, 0), transform.rotation);
+                GameObject Canvasprefab = Instantiate(prefab, Vector3.zero, transform.rotation);
                 Canvasprefab.transform.SetParent(MAINCANVASgameObject.transform, false);
             }
 
             if (Level2Script.Level2Bool && ProgressBarScript.percentComplete > PlayerPrefs.GetInt("Level2Percentage")) {
                 PlayerPrefs.SetInt("Level2Percentage", ProgressBarScript.percentComplete);
                 GameObject prefab = Resources.Load("NEWBEST") as GameObject;
-                GameObject Canvasprefab = Instantiate(prefab, new Vector3(0, 0, 0), transform.rotation);
+                GameObject Canvasprefab = Instantiate(prefab, Vector3.zero, transform.rotation);
                 Canvasprefab.transform.SetParent(MAINCANVASgameObject.transform, false);
             }
 
             if (Level3Script.Level3Bool && ProgressBarScript.percentComplete > PlayerPrefs.GetInt("Level3Percentage")) {
                 PlayerPrefs.SetInt("Level3Percentage", ProgressBarScript.percentComplete);
                 GameObject prefab = Resources.Load("NEWBEST") as GameObject;
-                GameObject Canvasprefab = Instantiate(prefab, new Vector3(0, 0, 0), transform.rotation);
+                GameObject Canvasprefab = Instantiate(prefab, Vector3.zero, transform.rotation);
                 Canvasprefab.transform.SetParent(MAINCANVASgameObject.transform, false);
             }
 
             if (Level4Script.Level4Bool && ProgressBarScript.percentComplete > PlayerPrefs.GetInt("Level4Percentage")) {
                 PlayerPrefs.SetInt("Level4Percentage", ProgressBarScript.percentComplete);
                 GameObject prefab = Resources.Load("NEWBEST") as GameObject;
-                GameObject Canvasprefab = Instantiate(prefab, new Vector3(0, 0, 0), transform.rotation);
+                GameObject Canvasprefab = Instantiate(prefab, Vector3.zero, transform.rotation);
                 Canvasprefab.transform.SetParent(MAINCANVASgameObject.transform, false);
             }
 
             if (Level5Script.Level5Bool && ProgressBarScript.percentComplete > PlayerPrefs.GetInt("Level5Percentage")) {
                 PlayerPrefs.SetInt("Level5Percentage", ProgressBarScript.percentComplete);
                 GameObject prefab = Resources.Load("NEWBEST") as GameObject;
-                GameObject Canvasprefab = Instantiate(prefab, new Vector3(0, 0, 0), transform.rotation);
+                GameObject Canvasprefab = Instantiate(prefab, Vector3.zero, transform.rotation);
                 Canvasprefab.transform.SetParent(MAINCANVASgameObject.transform, false);
             }
 
             if (Level6Script.Level6Bool && ProgressBarScript.percentComplete > PlayerPrefs.GetInt("Level6Percentage")) {
                 PlayerPrefs.SetInt("Level6Percentage", ProgressBarScript.percentComplete);
                 GameObject prefab = Resources.Load("NEWBEST") as GameObject;
-                GameObject Canvasprefab = Instantiate(prefab, new Vector3(0, 0, 0), transform.rotation);
+                GameObject Canvasprefab = Instantiate(prefab, Vector3.zero, transform.rotation);
                 Canvasprefab.transform.SetParent(MAINCANVASgameObject.transform, false);
             }
 
             if (Level11Script.Level11Bool && ProgressBarScript.percentComplete > PlayerPrefs.GetInt("Level11Percentage")) {
                 PlayerPrefs.SetInt("Level11Percentage", ProgressBarScript.percentComplete);
                 GameObject prefab = Resources.Load("NEWBEST") as GameObject;
-                GameObject Canvasprefab = Instantiate(prefab, new Vector3(0, 0, 0), transform.rotation);
+                GameObject Canvasprefab = Instantiate(prefab, Vector3.zero, transform.rotation);
                 Canvasprefab.transform.SetParent(MAINCANVASgameObject.transform, false);
             }
 
             if (Level12Script.Level12Bool && ProgressBarScript.percentComplete > PlayerPrefs.GetInt("Level12Percentage")) {
                 PlayerPrefs.SetInt("Level12Percentage", ProgressBarScript.percentComplete);
                 GameObject prefab = Resources.Load("NEWBEST") as GameObject;
-                GameObject Canvasprefab = Instantiate(prefab, new Vector3(0, 0, 0), transform.rotation);
+                GameObject Canvasprefab = Instantiate(prefab, Vector3.zero, transform.rotation);
                 Canvasprefab.transform.SetParent(MAINCANVASgameObject.transform, false);
             }
 
             if (Level13Script.Level13Bool && ProgressBarScript.percentComplete > PlayerPrefs.GetInt("Level13Percentage")) {
                 PlayerPrefs.SetInt("Level13Percentage", ProgressBarScript.percentComplete);
                 GameObject prefab = Resources.Load("NEWBEST") as GameObject;
-                GameObject Canvasprefab = Instantiate(prefab, new Vector3(0, 0, 0), transform.rotation);
+                GameObject Canvasprefab = Instantiate(prefab, Vector3.zero, transform.rotation);
                 Canvasprefab.transform.SetParent(MAINCANVASgameObject.transform, false);
             }
 
             if (Level14Script.Level14Bool && ProgressBarScript.percentComplete > PlayerPrefs.GetInt("Level14Percentage")) {
                 PlayerPrefs.SetInt("Level14Percentage", ProgressBarScript.percentComplete);
                 GameObject prefab = Resources.Load("NEWBEST") as GameObject;
-                GameObject Canvasprefab = Instantiate(prefab, new Vector3(0, 0, 0), transform.rotation);
+                GameObject Canvasprefab = Instantiate(prefab, Vector3.zero, transform.rotation);
                 Canvasprefab.transform.SetParent(MAINCANVASgameObject.transform, false);
             }
 
             if (Level16Script.Level16Bool && ProgressBarScript.percentComplete > PlayerPrefs.GetInt("Level16Percentage")) {
                 PlayerPrefs.SetInt("Level16Percentage", ProgressBarScript.percentComplete);
                 GameObject prefab = Resources.Load("NEWBEST") as GameObject;
-                GameObject Canvasprefab = Instantiate(prefab, new Vector3(0, 0, 0), transform.rotation);
+                GameObject Canvasprefab = Instantiate(prefab, Vector3.zero, transform.rotation);
                 Canvasprefab.transform.SetParent(MAINCANVASgameObject.transform, false);
             }
         }
@@ -1148,62 +1148,62 @@ IEnumerator OffscreenEnum()
         // The death effect is chosen by the stored index 0 to 11. Indexes 1, 8 and 10 are parented
         // to the main canvas, and the others to the player.
         if (PlayerPrefs.GetInt("CurrentDeathSound") == 0){
-            GameObject deathParticlePrefab = Instantiate (deathParticle, new Vector3 (0, 0, 0), transform.rotation);
+            GameObject deathParticlePrefab = Instantiate (deathParticle, Vector3.zero, transform.rotation);
             deathParticlePrefab.transform.SetParent(player.transform, false);
         }
 
         if (PlayerPrefs.GetInt("CurrentDeathSound") == 1){
-            GameObject deathParticlePrefab = Instantiate (deathParticle2, new Vector3 (0, 0, 0), transform.rotation);
+            GameObject deathParticlePrefab = Instantiate (deathParticle2, Vector3.zero, transform.rotation);
             deathParticlePrefab.transform.SetParent(MAINCANVASgameObject.transform, false);    
         }
 
         if (PlayerPrefs.GetInt("CurrentDeathSound") == 2){
-            GameObject deathParticlePrefab = Instantiate (deathParticle3, new Vector3 (0, 0, 0), transform.rotation);
+            GameObject deathParticlePrefab = Instantiate (deathParticle3, Vector3.zero, transform.rotation);
             deathParticlePrefab.transform.SetParent(player.transform, false);  
         }
 
         if (PlayerPrefs.GetInt("CurrentDeathSound") == 3){
-            GameObject deathParticlePrefab = Instantiate (deathParticle4, new Vector3 (0, 0, 0), transform.rotation);
+            GameObject deathParticlePrefab = Instantiate (deathParticle4, Vector3.zero, transform.rotation);
             deathParticlePrefab.transform.SetParent(player.transform, false);
         }
 
         if (PlayerPrefs.GetInt("CurrentDeathSound") == 4){
-            GameObject deathParticlePrefab = Instantiate (deathParticle5, new Vector3 (0, 0, 0), transform.rotation);
+            GameObject deathParticlePrefab = Instantiate (deathParticle5, Vector3.zero, transform.rotation);
             deathParticlePrefab.transform.SetParent(player.transform, false);
         }
 
         if (PlayerPrefs.GetInt("CurrentDeathSound") == 5){
-            GameObject deathParticlePrefab = Instantiate (deathParticle6, new Vector3 (0, 0, 0), transform.rotation);
+            GameObject deathParticlePrefab = Instantiate (deathParticle6, Vector3.zero, transform.rotation);
             deathParticlePrefab.transform.SetParent(player.transform, false);
         }
 
         if (PlayerPrefs.GetInt("CurrentDeathSound") == 6){
-            GameObject deathParticlePrefab = Instantiate (deathParticle7, new Vector3 (0, 0, 0), transform.rotation);
+            GameObject deathParticlePrefab = Instantiate (deathParticle7, Vector3.zero, transform.rotation);
             deathParticlePrefab.transform.SetParent(player.transform, false);
         }
 
         if (PlayerPrefs.GetInt("CurrentDeathSound") == 7){
-            GameObject deathParticlePrefab = Instantiate (deathParticle8, new Vector3 (0, 0, 0), transform.rotation);
+            GameObject deathParticlePrefab = Instantiate (deathParticle8, Vector3.zero, transform.rotation);
             deathParticlePrefab.transform.SetParent(player.transform, false);
         }
 
         if (PlayerPrefs.GetInt("CurrentDeathSound") == 8){
-            GameObject deathParticlePrefab = Instantiate (deathParticle9, new Vector3 (0, 0, 0), transform.rotation);
+            GameObject deathParticlePrefab = Instantiate (deathParticle9, Vector3.zero, transform.rotation);
             deathParticlePrefab.transform.SetParent(MAINCANVASgameObject.transform, false);
         }
 
         if (PlayerPrefs.GetInt("CurrentDeathSound") == 9){
-            GameObject deathParticlePrefab = Instantiate (deathParticle10, new Vector3 (0, 0, 0), transform.rotation);
+            GameObject deathParticlePrefab = Instantiate (deathParticle10, Vector3.zero, transform.rotation);
             deathParticlePrefab.transform.SetParent(player.transform, false);
         }
 
         if (PlayerPrefs.GetInt("CurrentDeathSound") == 10){
-            GameObject deathParticlePrefab = Instantiate (deathParticle11, new Vector3 (0, 0, 0), transform.rotation);
+            GameObject deathParticlePrefab = Instantiate (deathParticle11, Vector3.zero, transform.rotation);
             deathParticlePrefab.transform.SetParent(MAINCANVASgameObject.transform, false);
         }
 
         if (PlayerPrefs.GetInt("CurrentDeathSound") == 11){
-            GameObject deathParticlePrefab = Instantiate (deathParticle12, new Vector3 (0, 0, 0), transform.rotation);
+            GameObject deathParticlePrefab = Instantiate (deathParticle12, Vector3.zero, transform.rotation);
             deathParticlePrefab.transform.SetParent(player.transform, false);
         }
 
@@ -1373,62 +1373,62 @@ IEnumerator OffscreenEnum()
         }
 
         if (PlayerPrefs.GetInt("CurrentDeathSound") == 0) {
-            GameObject deathParticlePrefab = Instantiate(deathParticle, new Vector3(0, 0, 0), transform.rotation);
+            GameObject deathParticlePrefab = Instantiate(deathParticle, Vector3.zero, transform.rotation);
             deathParticlePrefab.transform.SetParent(player.transform, false);
         }
 
         if (PlayerPrefs.GetInt("CurrentDeathSound") == 1) {
-            GameObject deathParticlePrefab = Instantiate(deathParticle2, new Vector3(0, 0, 0), transform.rotation);
+            GameObject deathParticlePrefab = Instantiate(deathParticle2, Vector3.zero, transform.rotation);
             deathParticlePrefab.transform.SetParent(MAINCANVASgameObject.transform, false);
         }
 
         if (PlayerPrefs.GetInt("CurrentDeathSound") == 2) {
-            GameObject deathParticlePrefab = Instantiate(deathParticle3, new Vector3(0, 0, 0), transform.rotation);
+            GameObject deathParticlePrefab = Instantiate(deathParticle3, Vector3.zero, transform.rotation);
             deathParticlePrefab.transform.SetParent(player.transform, false);
         }
 
         if (PlayerPrefs.GetInt("CurrentDeathSound") == 3) {
-            GameObject deathParticlePrefab = Instantiate(deathParticle4, new Vector3(0, 0, 0), transform.rotation);
+            GameObject deathParticlePrefab = Instantiate(deathParticle4, Vector3.zero, transform.rotation);
             deathParticlePrefab.transform.SetParent(player.transform, false);
         }
 
         if (PlayerPrefs.GetInt("CurrentDeathSound") == 4) {
-            GameObject deathParticlePrefab = Instantiate(deathParticle5, new Vector3(0, 0, 0), transform.rotation);
+            GameObject deathParticlePrefab = Instantiate(deathParticle5, Vector3.zero, transform.rotation);
             deathParticlePrefab.transform.SetParent(player.transform, false);
         }
 
         if (PlayerPrefs.GetInt("CurrentDeathSound") == 5) {
-            GameObject deathParticlePrefab = Instantiate(deathParticle6, new Vector3(0, 0, 0), transform.rotation);
+            GameObject deathParticlePrefab = Instantiate(deathParticle6, Vector3.zero, transform.rotation);
             deathParticlePrefab.transform.SetParent(player.transform, false);
         }
 
         if (PlayerPrefs.GetInt("CurrentDeathSound") == 6) {
-            GameObject deathParticlePrefab = Instantiate(deathParticle7, new Vector3(0, 0, 0), transform.rotation);
+            GameObject deathParticlePrefab = Instantiate(deathParticle7, Vector3.zero, transform.rotation);
             deathParticlePrefab.transform.SetParent(player.transform, false);
         }
 
         if (PlayerPrefs.GetInt("CurrentDeathSound") == 7) {
-            GameObject deathParticlePrefab = Instantiate(deathParticle8, new Vector3(0, 0, 0), transform.rotation);
+            GameObject deathParticlePrefab = Instantiate(deathParticle8, Vector3.zero, transform.rotation);
             deathParticlePrefab.transform.SetParent(player.transform, false);
         }
 
         if (PlayerPrefs.GetInt("CurrentDeathSound") == 8) {
-            GameObject deathParticlePrefab = Instantiate(deathParticle9, new Vector3(0, 0, 0), transform.rotation);
+            GameObject deathParticlePrefab = Instantiate(deathParticle9, Vector3.zero, transform.rotation);
             deathParticlePrefab.transform.SetParent(MAINCANVASgameObject.transform, false);
         }
 
         if (PlayerPrefs.GetInt("CurrentDeathSound") == 9) {
-            GameObject deathParticlePrefab = Instantiate(deathParticle10, new Vector3(0, 0, 0), transform.rotation);
+            GameObject deathParticlePrefab = Instantiate(deathParticle10, Vector3.zero, transform.rotation);
             deathParticlePrefab.transform.SetParent(player.transform, false);
         }
 
         if (PlayerPrefs.GetInt("CurrentDeathSound") == 10) {
-            GameObject deathParticlePrefab = Instantiate(deathParticle11, new Vector3(0, 0, 0), transform.rotation);
+            GameObject deathParticlePrefab = Instantiate(deathParticle11, Vector3.zero, transform.rotation);
             deathParticlePrefab.transform.SetParent(MAINCANVASgameObject.transform, false);
         }
 
         if (PlayerPrefs.GetInt("CurrentDeathSound") == 11) {
-            GameObject deathParticlePrefab = Instantiate(deathParticle12, new Vector3(0, 0, 0), transform.rotation);
+            GameObject deathParticlePrefab = Instantiate(deathParticle12, Vector3.zero, transform.rotation);
             deathParticlePrefab.transform.SetParent(player.transform, false);
         }
 
