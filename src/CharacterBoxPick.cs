@@ -84,7 +84,7 @@ public class CharacterBoxPick : MonoBehaviour {
                 MAINCANVASgameObject.GetComponent<PlaySounds>().NewHighscoreSound();
                 GameObject butt = Resources.Load ("Unlocks/Unlock45") as GameObject;
 			    	// Created at the origin, then given a parent in the next line.
-			    	GameObject enBut = (GameObject)Instantiate(butt, new Vector3(0, 0, 0) , transform.rotation);
+			    	GameObject enBut = Instantiate(butt, Vector3.zero , transform.rotation);
                 // worldPositionStays false keeps the prefab's local position and scale relative to
                 // the canvas.
                 enBut.transform.SetParent(MAINCANVASgameObject.transform, false);
@@ -92,7 +92,7 @@ public class CharacterBoxPick : MonoBehaviour {
                 // Already owned: only the sound differs, and the same prefab is shown.
                 MAINCANVASgameObject.GetComponent<PlaySounds>().NotUnlockedSound();
                 GameObject butt = Resources.Load ("Unlocks/Unlock45") as GameObject;
-				GameObject enBut = (GameObject)Instantiate(butt, new Vector3(0, 0, 0) , transform.rotation);
+				GameObject enBut = Instantiate(butt, Vector3.zero , transform.rotation);
                 enBut.transform.SetParent(MAINCANVASgameObject.transform, false);
             }
 		}
@@ -100,12 +100,12 @@ public class CharacterBoxPick : MonoBehaviour {
 			if (PlayerPrefs.GetInt ("Unlock46") == 0) {
                 MAINCANVASgameObject.GetComponent<PlaySounds>().NewHighscoreSound();
                 GameObject butt = Resources.Load ("Unlocks/Unlock46") as GameObject;
-			    	GameObject enBut = (GameObject)Instantiate(butt, new Vector3(0, 0, 0) , transform.rotation);
+			    	GameObject enBut = Instantiate(butt, Vector3.zero , transform.rotation);
                 enBut.transform.SetParent(MAINCANVASgameObject.transform, false);
             } else {
                 MAINCANVASgameObject.GetComponent<PlaySounds>().NotUnlockedSound();
                 GameObject butt = Resources.Load ("Unlocks/Unlock46") as GameObject;
-				GameObject enBut = (GameObject)Instantiate(butt, new Vector3(0, 0, 0) , transform.rotation);
+				GameObject enBut = Instantiate(butt, Vector3.zero , transform.rotation);
                 enBut.transform.SetParent(MAINCANVASgameObject.transform, false);
             }
 		}
@@ -113,12 +113,12 @@ public class CharacterBoxPick : MonoBehaviour {
 			if (PlayerPrefs.GetInt ("Unlock47") == 0) {
                 MAINCANVASgameObject.GetComponent<PlaySounds>().NewHighscoreSound();
                 GameObject butt = Resources.Load ("Unlocks/Unlock47") as GameObject;
-			    	GameObject enBut = (GameObject)Instantiate(butt, new Vector3(0, 0, 0) , transform.rotation);
+			    	GameObject enBut = Instantiate(butt, Vector3.zero , transform.rotation);
                 enBut.transform.SetParent(MAINCANVASgameObject.transform, false);
             } else {
                 MAINCANVASgameObject.GetComponent<PlaySounds>().NotUnlockedSound();
                 GameObject butt = Resources.Load ("Unlocks/Unlock47") as GameObject;
-				GameObject enBut = (GameObject)Instantiate(butt, new Vector3(0, 0, 0) , transform.rotation);
+				GameObject enBut = Instantiate(butt, Vector3.zero , transform.rotation);
                 enBut.transform.SetParent(MAINCANVASgameObject.transform, false);
             }
 		}
@@ -126,12 +126,12 @@ public class CharacterBoxPick : MonoBehaviour {
 			if (PlayerPrefs.GetInt ("Unlock48") == 0) {
                 MAINCANVASgameObject.GetComponent<PlaySounds>().NewHighscoreSound();
                 GameObject butt = Resources.Load ("Unlocks/Unlock48") as GameObject;
-			    	GameObject enBut = (GameObject)Instantiate(butt, new Vector3(0, 0, 0) , transform.rotation);
+			    	GameObject enBut = Instantiate(butt, Vector3.zero , transform.rotation);
                 enBut.transform.SetParent(MAINCANVASgameObject.transform, false);
             } else {
                 MAINCANVASgameObject.GetComponent<PlaySounds>().NotUnlockedSound();
                 GameObject butt = Resources.Load ("Unlocks/Unlock48") as GameObject;
-				GameObject enBut = (GameObject)Instantiate(butt, new Vector3(0, 0, 0) , transform.rotation);
+				GameObject enBut = Instantiate(butt, Vector3.zero , transform.rotation);
                 enBut.transform.SetParent(MAINCANVASgameObject.transform, false);
             }
 		}
@@ -139,12 +139,12 @@ public class CharacterBoxPick : MonoBehaviour {
 			if (PlayerPrefs.GetInt ("Unlock49") == 0) {
                 MAINCANVASgameObject.GetComponent<PlaySounds>().NewHighscoreSound();
                 GameObject butt = Resources.Load ("Unlocks/Unlock49") as GameObject;
-			    	GameObject enBut = (GameObject)Instantiate(butt, new Vector3(0, 0, 0) , transform.rotation);
+			    	GameObject enBut = Instantiate(butt, Vector3.zero , transform.rotation);
                 enBut.transform.SetParent(MAINCANVASgameObject.transform, false);
             } else {
                 MAINCANVASgameObject.GetComponent<PlaySounds>().NotUnlockedSound();
                 GameObject butt = Resources.Load ("Unlocks/Unlock49") as GameObject;
-				GameObject enBut = (GameObject)Instantiate(butt, new Vector3(0, 0, 0) , transform.rotation);
+				GameObject enBut = Instantiate(butt, Vector3.zero , transform.rotation);
                 enBut.transform.SetParent(MAINCANVASgameObject.transform, false);
             }
 		}
@@ -152,12 +152,12 @@ public class CharacterBoxPick : MonoBehaviour {
 			if (PlayerPrefs.GetInt ("Unlock50") == 0) {
                 MAINCANVASgameObject.GetComponent<PlaySounds>().NewHighscoreSound();
                 GameObject butt = Resources.Load ("Unlocks/Unlock50") as GameObject;
-			    	GameObject enBut = (GameObject)Instantiate(butt, new Vector3(0, 0, 0) , transform.rotation);
+			    	GameObject enBut = Instantiate(butt, Vector3.zero , transform.rotation);
                 enBut.transform.SetParent(MAINCANVASgameObject.transform, false);
             } else {
                 MAINCANVASgameObject.GetComponent<PlaySounds>().NotUnlockedSound();
                 GameObject butt = Resources.Load ("Unlocks/Unlock50") as GameObject;
-				GameObject enBut = (GameObject)Instantiate(butt, new Vector3(0, 0, 0) , transform.rotation);
+				GameObject enBut = Instantiate(butt, Vector3.zero , transform.rotation);
                 enBut.transform.SetParent(MAINCANVASgameObject.transform, false);
             }
 		}
@@ -165,12 +165,12 @@ public class CharacterBoxPick : MonoBehaviour {
 			if (PlayerPrefs.GetInt ("Unlock51") == 0) {
                 MAINCANVASgameObject.GetComponent<PlaySounds>().NewHighscoreSound();
                 GameObject butt = Resources.Load ("Unlocks/Unlock51") as GameObject;
-			    	GameObject enBut = (GameObject)Instantiate(butt, new Vector3(0, 0, 0) , transform.rotation);
+			    	GameObject enBut = Instantiate(butt, Vector3.zero , transform.rotation);
                 enBut.transform.SetParent(MAINCANVASgameObject.transform, false);
             } else {
                 MAINCANVASgameObject.GetComponent<PlaySounds>().NotUnlockedSound();
                 GameObject butt = Resources.Load ("Unlocks/Unlock51") as GameObject;
-				GameObject enBut = (GameObject)Instantiate(butt, new Vector3(0, 0, 0) , transform.rotation);
+				GameObject enBut = Instantiate(butt, Vector3.zero , transform.rotation);
                 enBut.transform.SetParent(MAINCANVASgameObject.transform, false);
             }
 		}
@@ -178,12 +178,12 @@ public class CharacterBoxPick : MonoBehaviour {
 			if (PlayerPrefs.GetInt ("Unlock52") == 0) {
                 MAINCANVASgameObject.GetComponent<PlaySounds>().NewHighscoreSound();
                 GameObject butt = Resources.Load ("Unlocks/Unlock52") as GameObject;
-			    	GameObject enBut = (GameObject)Instantiate(butt, new Vector3(0, 0, 0) , transform.rotation);
+			    	GameObject enBut = Instantiate(butt, Vector3.zero , transform.rotation);
                 enBut.transform.SetParent(MAINCANVASgameObject.transform, false);
             } else {
                 MAINCANVASgameObject.GetComponent<PlaySounds>().NotUnlockedSound();
                 GameObject butt = Resources.Load ("Unlocks/Unlock52") as GameObject;
-				GameObject enBut = (GameObject)Instantiate(butt, new Vector3(0, 0, 0) , transform.rotation);
+				GameObject enBut = Instantiate(butt, Vector3.zero , transform.rotation);
                 enBut.transform.SetParent(MAINCANVASgameObject.transform, false);
             }
 		}
@@ -191,12 +191,12 @@ public class CharacterBoxPick : MonoBehaviour {
 			if (PlayerPrefs.GetInt ("Unlock53") == 0) {
                 MAINCANVASgameObject.GetComponent<PlaySounds>().NewHighscoreSound();
                 GameObject butt = Resources.Load ("Unlocks/Unlock53") as GameObject;
-			    	GameObject enBut = (GameObject)Instantiate(butt, new Vector3(0, 0, 0) , transform.rotation);
+			    	GameObject enBut = Instantiate(butt, Vector3.zero , transform.rotation);
                 enBut.transform.SetParent(MAINCANVASgameObject.transform, false);
             } else {
                 MAINCANVASgameObject.GetComponent<PlaySounds>().NotUnlockedSound();
                 GameObject butt = Resources.Load ("Unlocks/Unlock53") as GameObject;
-				GameObject enBut = (GameObject)Instantiate(butt, new Vector3(0, 0, 0) , transform.rotation);
+				GameObject enBut = Instantiate(butt, Vector3.zero , transform.rotation);
                 enBut.transform.SetParent(MAINCANVASgameObject.transform, false);
             }
 		}
@@ -204,12 +204,12 @@ public class CharacterBoxPick : MonoBehaviour {
 			if (PlayerPrefs.GetInt ("Unlock54") == 0) {
                 MAINCANVASgameObject.GetComponent<PlaySounds>().NewHighscoreSound();
                 GameObject butt = Resources.Load ("Unlocks/Unlock54") as GameObject;
-			    	GameObject enBut = (GameObject)Instantiate(butt, new Vector3(0, 0, 0) , transform.rotation);
+			    	GameObject enBut = Instantiate(butt, Vector3.zero , transform.rotation);
                 enBut.transform.SetParent(MAINCANVASgameObject.transform, false);
             } else {
                 MAINCANVASgameObject.GetComponent<PlaySounds>().NotUnlockedSound();
                 GameObject butt = Resources.Load ("Unlocks/Unlock54") as GameObject;
-				GameObject enBut = (GameObject)Instantiate(butt, new Vector3(0, 0, 0) , transform.rotation);
+				GameObject enBut = Instantiate(butt, Vector3.zero , transform.rotation);
                 enBut.transform.SetParent(MAINCANVASgameObject.transform, false);
             }}
         if (randomInt == 11)
@@ -218,14 +218,14 @@ public class CharacterBoxPick : MonoBehaviour {
             {
                 MAINCANVASgameObject.GetComponent<PlaySounds>().NewHighscoreSound();
                 GameObject butt = Resources.Load("Unlocks/Unlock55") as GameObject;
-                GameObject enBut = (GameObject)Instantiate(butt, new Vector3(0, 0, 0), transform.rotation);
+                GameObject enBut = Instantiate(butt, Vector3.zero, transform.rotation);
                 enBut.transform.SetParent(MAINCANVASgameObject.transform, false);
             }
             else
             {
                 MAINCANVASgameObject.GetComponent<PlaySounds>().NotUnlockedSound();
                 GameObject butt = Resources.Load("Unlocks/Unlock55") as GameObject;
-                GameObject enBut = (GameObject)Instantiate(butt, new Vector3(0, 0, 0), transform.rotation);
+                GameObject enBut = Instantiate(butt, Vector3.zero, transform.rotation);
                 enBut.transform.SetParent(MAINCANVASgameObject.transform, false);
             }
         }
