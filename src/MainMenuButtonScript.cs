@@ -83,7 +83,7 @@ public class MainMenuButtonScript : MonoBehaviour
         {
 
             GameObject unlockPrefab = (GameObject)Resources.Load("Unlocks/Unlock0");
-            GameObject unlockInstance = (GameObject)Instantiate(unlockPrefab, new Vector3(0, 1.1f, -3.9f), transform.rotation);
+            GameObject unlockInstance = Instantiate(unlockPrefab, new Vector3(0, 1.1f, -3.9f), transform.rotation);
             unlockInstance.transform.SetParent(MAINCANVASgameObject.transform, false);
 
         }
@@ -181,7 +181,7 @@ public class MainMenuButtonScript : MonoBehaviour
         {
             AUDIOgameObject.GetComponent<PlaySoundsSlow>().NewUnlockSound();
             GameObject unlockPrefab = (GameObject)Resources.Load("Unlocks/Unlock4");
-            GameObject unlockInstance = (GameObject)Instantiate(unlockPrefab, new Vector3(0, 1.1f, -3.9f), transform.rotation);
+            GameObject unlockInstance = Instantiate(unlockPrefab, new Vector3(0, 1.1f, -3.9f), transform.rotation);
             unlockInstance.transform.SetParent(MAINCANVASgameObject.transform, false);
 
             PlayerPrefs.SetInt("Unlock4", 1);
@@ -207,7 +207,7 @@ public class MainMenuButtonScript : MonoBehaviour
 
         AUDIOgameObject.GetComponent<PlaySoundsSlow>().NewUnlockSound();
         GameObject unlockPrefab = (GameObject)Resources.Load("Unlocks/Unlock1");
-        GameObject unlockInstance = (GameObject)Instantiate(unlockPrefab, new Vector3(0, 1.1f, -3.9f), transform.rotation);
+        GameObject unlockInstance = Instantiate(unlockPrefab, new Vector3(0, 1.1f, -3.9f), transform.rotation);
         unlockInstance.transform.SetParent(MAINCANVASgameObject.transform, false);
 
         PlayerPrefs.SetInt("Unlock1", 1);
@@ -231,7 +231,7 @@ public class MainMenuButtonScript : MonoBehaviour
 
         AUDIOgameObject.GetComponent<PlaySoundsSlow>().NewUnlockSound();
         GameObject unlockPrefab = (GameObject)Resources.Load("Unlocks/Unlock100");
-        GameObject unlockInstance = (GameObject)Instantiate(unlockPrefab, new Vector3(0, 1.1f, -3.9f), transform.rotation);
+        GameObject unlockInstance = Instantiate(unlockPrefab, new Vector3(0, 1.1f, -3.9f), transform.rotation);
         unlockInstance.transform.SetParent(MAINCANVASgameObject.transform, false);
 
         PlayerPrefs.SetInt("Unlock100", 1);
@@ -252,7 +252,7 @@ public class MainMenuButtonScript : MonoBehaviour
         yield return new WaitForSeconds(0.2f);
         AUDIOgameObject.GetComponent<PlaySoundsSlow>().NewUnlockSound();
         GameObject unlockPrefab = (GameObject)Resources.Load("Unlocks/Unlock3");
-        GameObject unlockInstance = (GameObject)Instantiate(unlockPrefab, new Vector3(0, 1.1f, -3.9f), transform.rotation);
+        GameObject unlockInstance = Instantiate(unlockPrefab, new Vector3(0, 1.1f, -3.9f), transform.rotation);
         unlockInstance.transform.SetParent(MAINCANVASgameObject.transform, false);
 
         PlayerPrefs.SetInt("Unlock3", 1);
@@ -274,7 +274,7 @@ public class MainMenuButtonScript : MonoBehaviour
         yield return new WaitForSeconds(0.2f);
         AUDIOgameObject.GetComponent<PlaySoundsSlow>().NewUnlockSound();
         GameObject unlockPrefab = (GameObject)Resources.Load("Unlocks/Unlock2");
-        GameObject unlockInstance = (GameObject)Instantiate(unlockPrefab, new Vector3(0, 1.1f, -3.9f), transform.rotation);
+        GameObject unlockInstance = Instantiate(unlockPrefab, new Vector3(0, 1.1f, -3.9f), transform.rotation);
         unlockInstance.transform.SetParent(MAINCANVASgameObject.transform, false);
 
         PlayerPrefs.SetInt("Unlock2", 1);
@@ -295,7 +295,7 @@ public class MainMenuButtonScript : MonoBehaviour
         yield return new WaitForSeconds(0.2f);
         AUDIOgameObject.GetComponent<PlaySoundsSlow>().NewUnlockSound();
         GameObject unlockPrefab = (GameObject)Resources.Load("Unlocks/Unlock25");
-        GameObject unlockInstance = (GameObject)Instantiate(unlockPrefab, new Vector3(0, 1.1f, -3.9f), transform.rotation);
+        GameObject unlockInstance = Instantiate(unlockPrefab, new Vector3(0, 1.1f, -3.9f), transform.rotation);
         unlockInstance.transform.SetParent(MAINCANVASgameObject.transform, false);
 
         PlayerPrefs.SetInt("Unlock25", 1);

@@ -270,7 +270,7 @@ public class OptionsScript : MonoBehaviour {
 		audioSource.Play ();
 
 		GameObject prefab = Resources.Load ("Unlocks/Unlock26")as GameObject;
-		GameObject instance = Instantiate (prefab, new Vector3 (0, 1.1f, -3.9f), this.transform.rotation) as GameObject;
+		GameObject instance = Instantiate (prefab, new Vector3 (0, 1.1f, -3.9f), this.transform.rotation);
 		// With worldPositionStays false, the spawn position above becomes the prefab's local
 		// offset inside the canvas.
 		instance.transform.SetParent (MAINCANVASgameObject.transform, false);
