@@ -373,15 +373,15 @@ public class MainMenuButtonScript : MonoBehaviour
         if (PlayerPrefs.GetInt("orientation") == 0)
         {
             Destroy(MAINCANVASgameObject);
-            GameObject characterselect = (GameObject)Resources.Load("characterextras");
-            Instantiate(characterselect, new Vector3(0, 1.1f, -3.9f), transform.rotation);
+            GameObject characterextras = (GameObject)Resources.Load("characterextras");
+            Instantiate(characterextras, new Vector3(0, 1.1f, -3.9f), transform.rotation);
         }
 
         else
         {
             Destroy(MAINCANVASgameObject);
-            GameObject characterselect = (GameObject)Resources.Load("characterextraslandscape");
-            Instantiate(characterselect, new Vector3(0, 1.1f, -3.9f), transform.rotation);
+            GameObject characterextras = (GameObject)Resources.Load("characterextraslandscape");
+            Instantiate(characterextras, new Vector3(0, 1.1f, -3.9f), transform.rotation);
         }
     }
     public void CustomizeTextures()
@@ -389,15 +389,15 @@ public class MainMenuButtonScript : MonoBehaviour
         if (PlayerPrefs.GetInt("orientation") == 0)
         {
             Destroy(MAINCANVASgameObject);
-            GameObject characterselect = (GameObject)Resources.Load("charactertexturecustomize");
-            Instantiate(characterselect, new Vector3(0, 1.1f, -3.9f), transform.rotation);
+            GameObject charactertexturecustomize = (GameObject)Resources.Load("charactertexturecustomize");
+            Instantiate(charactertexturecustomize, new Vector3(0, 1.1f, -3.9f), transform.rotation);
         }
 
         else
         {
             Destroy(MAINCANVASgameObject);
-            GameObject characterselect = (GameObject)Resources.Load("charactertexturecustomizelandscape");
-            Instantiate(characterselect, new Vector3(0, 1.1f, -3.9f), transform.rotation);
+            GameObject charactertexturecustomize = (GameObject)Resources.Load("charactertexturecustomizelandscape");
+            Instantiate(charactertexturecustomize, new Vector3(0, 1.1f, -3.9f), transform.rotation);
         }
     }
 
