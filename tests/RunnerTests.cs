@@ -16,7 +16,7 @@ public class RunnerTests
         return z;
     }
 
-    static GameObject Shown(string name)
+    static GameObject Hidden(string name)
     {
         GameObject go = World.Go(name);
         go.SetActive(false);
@@ -48,12 +48,12 @@ public class RunnerTests
         p.jetpackAnim = World.Anim(World.Go("Jetpack", go), "flap");
         p.boardAnim = World.Anim(World.Go("BoardAnim", go), "boardJump");
         p.MAINCANVASgameObject = World.Go("MainCanvas");
-        p.PRACTICEgameObject = Shown("Practice");
+        p.PRACTICEgameObject = Hidden("Practice");
         p.MUSICgameObject = music;
         p.AUDIOgameObject = audio;
-        p.levelCompleteParticles = Shown("LevelCompleteParticles");
+        p.levelCompleteParticles = Hidden("LevelCompleteParticles");
         p.removeMainCanvas = World.Go("RemoveMainCanvas");
-        p.showLevelComplete = Shown("LevelComplete");
+        p.showLevelComplete = Hidden("LevelComplete");
         p.showJetpack = World.Go("ShowJetpack");
         p.showBoard = World.Go("ShowBoard");
         p.deathParticle2 = World.Add<ParticleSystem>("DeathParticle");
@@ -216,10 +216,10 @@ public class RunnerTests
         endAnim.anim = World.Anim(World.Go("EndAnim"), "end");
         endAnim.anim2 = World.Anim(World.Go("EndAnim2"), "end2");
         endAnim.particle = World.Add<ParticleSystem>("EndParticle");
-        endAnim.coins = Shown("Coins");
-        endAnim.coinsCanvas = Shown("CoinsCanvas");
-        endAnim.unlocksGameObject = Shown("Unlocks");
-        endAnim.buttonsGameObject = Shown("Buttons");
+        endAnim.coins = Hidden("Coins");
+        endAnim.coinsCanvas = Hidden("CoinsCanvas");
+        endAnim.unlocksGameObject = Hidden("Unlocks");
+        endAnim.buttonsGameObject = Hidden("Buttons");
         endAnim.removePause = World.Go("Pause");
 
         Transform blockPrefab = Pooled<DespawnerScript>("Block"), powerPrefab = Pooled<FadeOutPowers>("Power");
@@ -302,7 +302,7 @@ public class RunnerTests
         {
             Image image = World.Add<Image>(name);
             T t = image.gameObject.AddComponent<T>();
-            typeof(T).GetField("buttons").SetValue(t, Shown(name + "Buttons"));
+            typeof(T).GetField("buttons").SetValue(t, Hidden(name + "Buttons"));
             typeof(T).GetField("playAnim").SetValue(t, World.Anim(image.gameObject, "shine"));
             typeof(T).GetField("trophySprite").SetValue(t, new Sprite(name));
             typeof(T).GetField("playParticle").SetValue(t, image.gameObject.AddComponent<ParticleSystem>());
