@@ -225,19 +225,19 @@ public class Level7CompleteCanvas : MonoBehaviour
 		// Only the branch for the active level flag runs, and each one reads that level's own wave
 		// counter. The tweet text includes the level's title and the store link.
 		if (Level7Script.Level7Bool)
-			Application.OpenURL("http://twitter.com/intent/tweet?text=" + WWW.EscapeURL("OMG! I got to Wave " + WaveCounter.waveFloat + " in Level 7 - Problematic in Dashy Square! https://play.google.com/store/apps/details?id=com.belrovo.dashysquarelite #dashysquare @dashysquare") + "&amp;url=" + WWW.EscapeURL(string.Empty) + "&amp;related=" + WWW.EscapeURL(string.Empty) + "&amp;lang=" + WWW.EscapeURL("en"));
+			Application.OpenURL(Address + "?text=" + WWW.EscapeURL("OMG! I got to Wave " + WaveCounter.waveFloat + " in Level 7 - Problematic in Dashy Square! https://play.google.com/store/apps/details?id=com.belrovo.dashysquarelite #dashysquare @dashysquare") + "&amp;url=" + WWW.EscapeURL(string.Empty) + "&amp;related=" + WWW.EscapeURL(string.Empty) + "&amp;lang=" + WWW.EscapeURL("en"));
 
         if (Level8Script.Level8Bool)
-            Application.OpenURL("http://twitter.com/intent/tweet?text=" + WWW.EscapeURL("OMG! I got to Wave " + WaveCounterLv8.waveFloat + " in Level 8 - Double Jump in Dashy Square! https://play.google.com/store/apps/details?id=com.belrovo.dashysquarelite #dashysquare @dashysquare") + "&amp;url=" + WWW.EscapeURL(string.Empty) + "&amp;related=" + WWW.EscapeURL(string.Empty) + "&amp;lang=" + WWW.EscapeURL("en"));
+            Application.OpenURL(Address + "?text=" + WWW.EscapeURL("OMG! I got to Wave " + WaveCounterLv8.waveFloat + " in Level 8 - Double Jump in Dashy Square! https://play.google.com/store/apps/details?id=com.belrovo.dashysquarelite #dashysquare @dashysquare") + "&amp;url=" + WWW.EscapeURL(string.Empty) + "&amp;related=" + WWW.EscapeURL(string.Empty) + "&amp;lang=" + WWW.EscapeURL("en"));
 
         if (Level9Script.Level9Bool)
-            Application.OpenURL("http://twitter.com/intent/tweet?text=" + WWW.EscapeURL("OMG! I got to Wave " + WaveCounterLv9.waveFloat + " in Level 9 - Windows in Dashy Square! https://play.google.com/store/apps/details?id=com.belrovo.dashysquarelite #dashysquare @dashysquare") + "&amp;url=" + WWW.EscapeURL(string.Empty) + "&amp;related=" + WWW.EscapeURL(string.Empty) + "&amp;lang=" + WWW.EscapeURL("en"));
+            Application.OpenURL(Address + "?text=" + WWW.EscapeURL("OMG! I got to Wave " + WaveCounterLv9.waveFloat + " in Level 9 - Windows in Dashy Square! https://play.google.com/store/apps/details?id=com.belrovo.dashysquarelite #dashysquare @dashysquare") + "&amp;url=" + WWW.EscapeURL(string.Empty) + "&amp;related=" + WWW.EscapeURL(string.Empty) + "&amp;lang=" + WWW.EscapeURL("en"));
 
         if (Level10Script.Level10Bool)
-            Application.OpenURL("http://twitter.com/intent/tweet?text=" + WWW.EscapeURL("OMG! I got to Wave " + WaveCounterLv10.waveFloat + " in Level 10 - Nine Circles in Dashy Square! https://play.google.com/store/apps/details?id=com.belrovo.dashysquarelite #dashysquare @dashysquare") + "&amp;url=" + WWW.EscapeURL(string.Empty) + "&amp;related=" + WWW.EscapeURL(string.Empty) + "&amp;lang=" + WWW.EscapeURL("en"));
+            Application.OpenURL(Address + "?text=" + WWW.EscapeURL("OMG! I got to Wave " + WaveCounterLv10.waveFloat + " in Level 10 - Nine Circles in Dashy Square! https://play.google.com/store/apps/details?id=com.belrovo.dashysquarelite #dashysquare @dashysquare") + "&amp;url=" + WWW.EscapeURL(string.Empty) + "&amp;related=" + WWW.EscapeURL(string.Empty) + "&amp;lang=" + WWW.EscapeURL("en"));
 
 		if (Level15Script.Level15Bool)
-			Application.OpenURL("http://twitter.com/intent/tweet?text=" + WWW.EscapeURL("OMG! I got to Wave " + WaveCounterLv15.waveFloat + " in Level 15 - Ludicrous Speed in Dashy Square! https://play.google.com/store/apps/details?id=com.belrovo.dashysquarelite #dashysquare @dashysquare") + "&amp;url=" + WWW.EscapeURL(string.Empty) + "&amp;related=" + WWW.EscapeURL(string.Empty) + "&amp;lang=" + WWW.EscapeURL("en"));
+			Application.OpenURL(Address + "?text=" + WWW.EscapeURL("OMG! I got to Wave " + WaveCounterLv15.waveFloat + " in Level 15 - Ludicrous Speed in Dashy Square! https://play.google.com/store/apps/details?id=com.belrovo.dashysquarelite #dashysquare @dashysquare") + "&amp;url=" + WWW.EscapeURL(string.Empty) + "&amp;related=" + WWW.EscapeURL(string.Empty) + "&amp;lang=" + WWW.EscapeURL("en"));
     }
 
     /// <summary>
